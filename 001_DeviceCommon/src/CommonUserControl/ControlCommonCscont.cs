@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 
 namespace CommonUserControl
@@ -15,6 +16,51 @@ namespace CommonUserControl
         public class LanguageItem
         {
             public string CurrentDisplay { get; set; } = "";
+        }
+
+        #region 语言编号
+        /// <summary>
+        /// The language of the texts: 0 English (Language\Eng.txt), 1 Chinese.
+        /// </summary>
+        public static int LanguageID = 0;
+
+        /// <summary>
+        /// True in the JALRITRO variant, whose server list shows region names instead of host names.
+        /// </summary>
+        public static bool isJALRITRO = false;
+
+        /// <summary>
+        /// Text numbers of the language file that the code names.
+        /// </summary>
+        public enum TextIndex
+        {
+            TextIndex_0141_Custom_8 = 141,
+            TextIndex_0201_Group_4 = 201,
+            TextIndex_0412_Manual_8 = 412,
+            TextIndex_412_Filter = 412,
+            TextIndex_0414_All_8 = 414,
+            TextIndex_417_Block = 417,
+            TextIndex_0421_Main_line_8 = 421,
+            TextIndex_0422_Sub_line_8 = 422,
+            TextIndex_0555_Group = 555,
+            TextIndex_01012_Delete = 1012,
+        }
+        #endregion
+
+        #region 颜色
+        public static Color SelectedColorBlue = Color.FromArgb(50, 161, 250);
+
+        public static Color BorderColor = Color.FromArgb(187, 187, 187);
+        #endregion
+
+        /// <summary>
+        /// The pages of a page strip (CustomLabelToolStripMenuItemBase).
+        /// </summary>
+        public enum PanelPageDefine
+        {
+            PanelPageDefine_Main,
+            PanelPageDefine_SubLine,
+            PanelPageDefine_SGCustom,
         }
 
         #region 语言

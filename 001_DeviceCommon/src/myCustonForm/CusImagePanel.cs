@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -8,6 +9,8 @@ namespace myCustonForm
     /// </summary>
     public class CusImagePanel : Panel
     {
+        private Color backColor;
+
         /// <summary>
         /// The picture drawn on the panel.
         /// </summary>
@@ -18,7 +21,7 @@ namespace myCustonForm
         }
 
         /// <summary>
-        /// True where the panel closes its form.
+        /// True where a click closes the panel's form.
         /// </summary>
         public bool isCloseButton { get; set; }
 
@@ -26,5 +29,29 @@ namespace myCustonForm
         /// True where the panel lights up under the mouse.
         /// </summary>
         public bool isShowMouseEnter { get; set; }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (isShowMouseEnter)
+            {
+                backColor = BackColor;
+                BackColor = Color.FromArgb(229, 241, 251);
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            if (isShowMouseEnter)
+                BackColor = backColor;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (isCloseButton)
+                FindForm()?.Close();
+        }
     }
 }

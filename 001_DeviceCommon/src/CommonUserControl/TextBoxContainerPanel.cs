@@ -1,0 +1,9 @@
+namespace CommonUserControl
+{
+    /// <summary>
+    /// The rounded frame drawn around a text box.
+    /// </summary>
+    public class TextBoxContainerPanel : CustomRoundPathPanel
+    {
+    }
+}
