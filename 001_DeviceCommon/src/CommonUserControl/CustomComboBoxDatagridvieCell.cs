@@ -98,11 +98,18 @@ namespace CommonUserControl
         {
             if (isDropDown)
             {
-                if (Items.Count == 0 && Column != null)
-                    Items.AddRange(Column.Items.ToArray());
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 if (DataGridView.EditingControl is ComboBox comboBox)
+                {
                     comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+                    // A cell with no list of its own drops down its column's current list.
+                    if (Items.Count == 0 && Column != null)
+                    {
+                        comboBox.Items.Clear();
+                        comboBox.Items.AddRange(Column.Items.ToArray());
+                        comboBox.SelectedItem = initialFormattedValue as string;
+                    }
+                }
                 return;
             }
             editingTextBox = DataGridView.EditingControl as TextBox;
