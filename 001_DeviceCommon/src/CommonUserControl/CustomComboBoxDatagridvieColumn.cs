@@ -39,7 +39,7 @@ namespace CommonUserControl
         public bool isHexInput { get; set; }
 
         /// <summary>
-        /// True where the cells take free text and show their hint text while empty.
+        /// True where the cells take free text with a hint (a setting of the designers).
         /// </summary>
         public bool isTextInputAndHint { get; set; }
 
