@@ -37,7 +37,7 @@ namespace CommonUserControl
             TextIndex_0141_Custom_8 = 141,
             TextIndex_0201_Group_4 = 201,
             TextIndex_0412_Manual_8 = 412,
-            TextIndex_412_Filter = 412,
+            TextIndex_412_Filter = 418,
             TextIndex_0414_All_8 = 414,
             TextIndex_417_Block = 417,
             TextIndex_0421_Main_line_8 = 421,
