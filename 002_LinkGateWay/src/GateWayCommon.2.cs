@@ -22,7 +22,7 @@ namespace LinkGateWay
             {
                 SceneLists.objects.Clear();
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                sceneLists jsonsceneLists = jsonSerializer.Deserialize<sceneLists>(strContext);
+                sceneLists jsonsceneLists = Newtonsoft.Json.JsonConvert.DeserializeObject<sceneLists>(strContext);
                 if (jsonsceneLists != null)
                 {
                     if (jsonsceneLists.objects != null && jsonsceneLists.objects.Count > 0)
@@ -56,7 +56,7 @@ namespace LinkGateWay
             {
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 sceneLists SceneResponseTmp = new sceneLists();
-                SceneResponseTmp = jsonSerializer.Deserialize<sceneLists>(strContext);
+                SceneResponseTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<sceneLists>(strContext);
                 if((SceneResponseTmp != null) && (SceneResponseTmp.objects != null))
                 {
                     if (SceneResponseTmp.objects.Count > 0)
@@ -92,7 +92,7 @@ namespace LinkGateWay
             else if (strTopic == getDeviceListTopic)
             {
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                oidLists oidlist = jsonSerializer.Deserialize<oidLists>(strContext);
+                oidLists oidlist = Newtonsoft.Json.JsonConvert.DeserializeObject<oidLists>(strContext);
                 OidLists.objects.Clear();
                 if (oidlist != null && oidlist.objects!=null)
                 {
@@ -121,7 +121,7 @@ namespace LinkGateWay
             {
                 SidLists.objects.Clear();
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                sidLists sidlist = jsonSerializer.Deserialize<sidLists>(strContext);
+                sidLists sidlist = Newtonsoft.Json.JsonConvert.DeserializeObject<sidLists>(strContext);
                 if (sidlist != null && sidlist.objects != null)
                 {
                     for (int i = 0; i < sidlist.objects.Count; i++)
@@ -150,7 +150,7 @@ namespace LinkGateWay
             else if (strTopic == getFunctionAttributeTopic)
             {
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                sidLists SidListsTmp = jsonSerializer.Deserialize<sidLists>(strContext);
+                sidLists SidListsTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<sidLists>(strContext);
                 if (SidLists.objects.Count > 0 && (SidListsTmp != null) && (SidListsTmp.objects!=null))
                 {
                     if (SidListsTmp.objects.Count > 0)
@@ -215,7 +215,7 @@ namespace LinkGateWay
             else if (strTopic == getLogicListTopic)
             {
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                logicResponse LogicListResponsetmp = jsonSerializer.Deserialize<logicResponse>(strContext);
+                logicResponse LogicListResponsetmp = Newtonsoft.Json.JsonConvert.DeserializeObject<logicResponse>(strContext);
                 LogicResponse.objects.Clear();
                 if ((LogicListResponsetmp != null) && (LogicListResponsetmp.objects!=null) && (LogicListResponsetmp.objects.Count > 0))
                 {
@@ -240,7 +240,7 @@ namespace LinkGateWay
             {
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 logicResponse LogicResponseTmp = new logicResponse();
-                LogicResponseTmp = jsonSerializer.Deserialize<logicResponse>(strContext);
+                LogicResponseTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<logicResponse>(strContext);
                 if ((LogicResponse.objects.Count > 0) && (LogicResponseTmp != null) && (LogicResponseTmp.objects!=null))
                 {
                     for (int i = 0; i < LogicResponseTmp.objects.Count; i++)
@@ -356,7 +356,7 @@ namespace LinkGateWay
             {
                 spacesInfo.objects.Clear();
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                SpacesInfo SpacesInfoTmp = jsonSerializer.Deserialize<SpacesInfo>(strContext);
+                SpacesInfo SpacesInfoTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<SpacesInfo>(strContext);
                 if (SpacesInfoTmp != null)
                 {
                     if (SpacesInfoTmp.objects != null && SpacesInfoTmp.objects.Count > 0)
@@ -386,7 +386,7 @@ namespace LinkGateWay
             else if (strTopic == getRoomBindListTopic)
             {
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                HomeBindList homebindtmp = jsonSerializer.Deserialize<HomeBindList>(strContext);
+                HomeBindList homebindtmp = Newtonsoft.Json.JsonConvert.DeserializeObject<HomeBindList>(strContext);
                 myHomeBindList.objects.Clear();
                 if (homebindtmp != null && homebindtmp.objects != null)
                 {
@@ -465,7 +465,7 @@ namespace LinkGateWay
             {
                 strContext = strContext.Trim();
                 System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                AddDeviceDBKNX AddDeviceDBKNXTmp = jsonSerializer.Deserialize<AddDeviceDBKNX>(strContext);
+                AddDeviceDBKNX AddDeviceDBKNXTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<AddDeviceDBKNX>(strContext);
                 myAddDeviceDBToGWDriverKnx.objects.Clear();
 
                 if (AddDeviceDBKNXTmp != null && AddDeviceDBKNXTmp.objects != null)

@@ -137,7 +137,7 @@ namespace LinkGateWay
                 // The checks run in order: delete first, then new, then edited. An object flagged
                 // for deletion goes only to the delete list, even if it is also marked new or
                 // edited.
-                if (PageIndex == 0 || sidObjectTmp.isDeleteSidInfo)
+                if (sidObjectTmp.isDeleteSidInfo)
                 {
                     listDeleteSid.Add(sidObjectTmp);
                 }
@@ -206,7 +206,7 @@ namespace LinkGateWay
             for (int i = 0; i < SceneLists.objects.Count; i++)
             {
                 sceneObj sidObjectTmp = SceneLists.objects[i];
-                if (PageIndex == 0 || sidObjectTmp.isDelete)
+                if (sidObjectTmp.isDelete)
                 {
                     listSceneDelete.Add(sidObjectTmp);
                 }
@@ -262,7 +262,7 @@ namespace LinkGateWay
             for (int i = 0; i < LogicResponse.objects.Count; i++)
             {
                 LogicObject sidObjectTmp = LogicResponse.objects[i];
-                if (PageIndex == 0 || sidObjectTmp.isDeleteLogic)
+                if (sidObjectTmp.isDeleteLogic)
                 {
                     listLogicDelete.Add(sidObjectTmp);
                 }

@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Security.Cryptography;
 using System.Linq;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Reader;
 using DeviceCommon;
 namespace LinkGateWay
 {

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using DeviceCommon;
+
 namespace LinkGateWay
 {
     /// <summary>
@@ -19,5 +22,10 @@ namespace LinkGateWay
         /// Set by the gateway's answer at the end of a driver install.
         /// </summary>
         public static bool isLinkDriverSetupSuccee;
+
+        /// <summary>
+        /// The projects open in the program, the newest first.
+        /// </summary>
+        public static List<KNXProjectStruct> myProjectList = new List<KNXProjectStruct>();
     }
 }

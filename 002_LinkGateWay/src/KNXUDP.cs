@@ -22,6 +22,12 @@ namespace LinkGateWay
     {
         private static Socket hjSocket;
 
+        /// <summary>
+        /// Where searches and P2P requests go: LINKGATEWAY_SEARCH_ADDRESS, else the gateways'
+        /// multicast group.
+        /// </summary>
+        public static string strSearchAddress = Environment.GetEnvironmentVariable("LINKGATEWAY_SEARCH_ADDRESS") ?? "239.0.168.188";
+
         public static ObservableCollection<DeviceCommon.WaitSession> myWaitParam = new ObservableCollection<DeviceCommon.WaitSession>();
 
         /// <summary>
@@ -121,7 +127,7 @@ namespace LinkGateWay
         {
             try
             {
-                
+                row_OnPacketArrival(session, new RowSocket.PacketArrivedEventArgs() { Protocol = "UDP" });
             }
             catch(Exception ex)
             { 
@@ -338,7 +344,7 @@ namespace LinkGateWay
             {
                 start = DateTime.Now;
                 end = DateTime.Now;
-                SendBufToRemote(byt, "239.0.168.188", 8585);
+                SendBufToRemote(byt, strSearchAddress, 8585);
                 if (iCount > 5)
                     break;
 
@@ -363,7 +369,7 @@ namespace LinkGateWay
             string sFinal = CreatFinalSendContent(sTopic, jsonContent);
 
             byte[] byt = Encoding.UTF8.GetBytes(sFinal);
-            SendBufToRemote(byt, "239.0.168.188", 8585);
+            SendBufToRemote(byt, strSearchAddress, 8585);
         }
         #endregion
 
@@ -397,7 +403,7 @@ namespace LinkGateWay
             {
                 start = DateTime.Now;
                 end = DateTime.Now;
-                SendBufToRemote(byt, "239.0.168.188", 8585);
+                SendBufToRemote(byt, strSearchAddress, 8585);
                 if (iCount > 10)
                     break;
 
