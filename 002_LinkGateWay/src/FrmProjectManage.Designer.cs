@@ -18,6 +18,16 @@ namespace LinkGateWay
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.tsmProject = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.pbProgress = new System.Windows.Forms.ToolStripProgressBar();
+            this.lvGateways = new System.Windows.Forms.ListView();
+            this.chMac = new System.Windows.Forms.ColumnHeader();
+            this.chIP = new System.Windows.Forms.ColumnHeader();
+            this.chName = new System.Windows.Forms.ColumnHeader();
+            this.chGatewayId = new System.Windows.Forms.ColumnHeader();
+            this.chState = new System.Windows.Forms.ColumnHeader();
             this.statusMain = new System.Windows.Forms.StatusStrip();
             this.lbStatus = new System.Windows.Forms.ToolStripStatusLabel();
             this.pnlPage = new System.Windows.Forms.Panel();
@@ -41,13 +51,36 @@ namespace LinkGateWay
             // 
             // tsmGateway
             // 
+            this.tsmGateway.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmFindGateway,
+            this.tsmReadGateway,
+            this.tsmWriteGateway});
             this.tsmGateway.Name = "tsmGateway";
             this.tsmGateway.Text = "Gateway";
+            // 
+            // tsmFindGateway
+            // 
+            this.tsmFindGateway.Name = "tsmFindGateway";
+            this.tsmFindGateway.Text = "Find gateways";
+            this.tsmFindGateway.Click += new System.EventHandler(this.tsmFindGateway_Click);
+            // 
+            // tsmReadGateway
+            // 
+            this.tsmReadGateway.Name = "tsmReadGateway";
+            this.tsmReadGateway.Text = "Read the gateway";
+            this.tsmReadGateway.Click += new System.EventHandler(this.tsmReadGateway_Click);
+            // 
+            // tsmWriteGateway
+            // 
+            this.tsmWriteGateway.Name = "tsmWriteGateway";
+            this.tsmWriteGateway.Text = "Write to the gateway";
+            this.tsmWriteGateway.Click += new System.EventHandler(this.tsmWriteGateway_Click);
             // 
             // statusMain
             // 
             this.statusMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.lbStatus});
+            this.lbStatus,
+            this.pbProgress});
             this.statusMain.Location = new System.Drawing.Point(0, 698);
             this.statusMain.Name = "statusMain";
             this.statusMain.Size = new System.Drawing.Size(1024, 22);
@@ -57,10 +90,58 @@ namespace LinkGateWay
             this.lbStatus.Name = "lbStatus";
             this.lbStatus.Text = "Ready";
             // 
+            // pbProgress
+            // 
+            this.pbProgress.Name = "pbProgress";
+            this.pbProgress.Size = new System.Drawing.Size(200, 16);
+            this.pbProgress.Visible = false;
+            // 
             // pnlPage
             // 
+            this.pnlPage.Controls.Add(this.lvGateways);
             this.pnlPage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlPage.Name = "pnlPage";
+            // 
+            // lvGateways
+            // 
+            this.lvGateways.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.chMac,
+            this.chIP,
+            this.chName,
+            this.chGatewayId,
+            this.chState});
+            this.lvGateways.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvGateways.FullRowSelect = true;
+            this.lvGateways.HideSelection = false;
+            this.lvGateways.MultiSelect = false;
+            this.lvGateways.Name = "lvGateways";
+            this.lvGateways.View = System.Windows.Forms.View.Details;
+            this.lvGateways.ItemActivate += new System.EventHandler(this.lvGateways_ItemActivate);
+            // 
+            // chMac
+            // 
+            this.chMac.Text = "MAC";
+            this.chMac.Width = 200;
+            // 
+            // chIP
+            // 
+            this.chIP.Text = "IP address";
+            this.chIP.Width = 140;
+            // 
+            // chName
+            // 
+            this.chName.Text = "Name";
+            this.chName.Width = 200;
+            // 
+            // chGatewayId
+            // 
+            this.chGatewayId.Text = "Gateway ID";
+            this.chGatewayId.Width = 140;
+            // 
+            // chState
+            // 
+            this.chState.Text = "In the project";
+            this.chState.Width = 300;
             // 
             // FrmProjectManage
             // 
@@ -86,5 +167,15 @@ namespace LinkGateWay
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;
+        private System.Windows.Forms.ToolStripMenuItem tsmFindGateway;
+        private System.Windows.Forms.ToolStripMenuItem tsmReadGateway;
+        private System.Windows.Forms.ToolStripMenuItem tsmWriteGateway;
+        private System.Windows.Forms.ToolStripProgressBar pbProgress;
+        private System.Windows.Forms.ListView lvGateways;
+        private System.Windows.Forms.ColumnHeader chMac;
+        private System.Windows.Forms.ColumnHeader chIP;
+        private System.Windows.Forms.ColumnHeader chName;
+        private System.Windows.Forms.ColumnHeader chGatewayId;
+        private System.Windows.Forms.ColumnHeader chState;
     }
 }
