@@ -89,9 +89,14 @@ namespace GatewayStandIn
                     c.Close();
                 connections.Clear();
             }
-            foreach (Thread t in threads.ToList())
+            List<Thread> started;
+            lock (threads)
+            {
+                started = threads.ToList();
+                threads.Clear();
+            }
+            foreach (Thread t in started)
                 t.Join(2000);
-            threads.Clear();
         }
 
         void StartThread(ThreadStart body)

@@ -33,7 +33,7 @@ namespace GatewayStandIn
                     ["device_mac"] = m, ["device_model"] = "GatewayStandIn", ["device_name"] = "Gateway",
                     ["gatewayId"] = gatewayId, ["hw_version"] = "1.0", ["fw_version"] = "1.0.0",
                     ["dhcp"] = "false", ["remote"] = "false",
-                    ["ip_mac"] = string.Join(":", Enumerable.Range(0, 6).Select(i => m.Substring(m.Length - 12 + 2 * i, 2))),
+                    ["ip_mac"] = m.Length < 12 ? "" : string.Join(":", Enumerable.Range(0, 6).Select(i => m.Substring(m.Length - 12 + 2 * i, 2))),
                     ["ip_address"] = address, ["ip_gateway"] = "127.0.0.1", ["netmask"] = "255.0.0.0",
                     ["dns1"] = "127.0.0.1", ["dns2"] = "", ["gatewayType"] = "knx", ["connected"] = "false",
                     ["group_name"] = "", ["project_name"] = "", ["user_account"] = "", ["homeId"] = "0", ["server_addr"] = ""
