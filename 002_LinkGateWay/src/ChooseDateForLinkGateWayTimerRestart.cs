@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CommonUserControl;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 
 namespace LinkGateWay
 {

@@ -14,7 +14,7 @@ namespace LinkGateWay
     [ToolboxItem(false)]
     public class ChooseDateForLogicRepeatMonth : UserPaintPanel
     {
-        public DeviceCommon.GateWayCommon.CycleObj CycleObjTmp { get; set; }
+        public GateWayCommon.CycleObj CycleObjTmp { get; set; }
 
         // 选中日期触发事件
         public event EventHandler SelectedEven;

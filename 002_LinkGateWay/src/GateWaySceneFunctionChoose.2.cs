@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using System.ComponentModel;
 using DeviceCommon;
-using static DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 
 namespace LinkGateWay
 {
@@ -477,7 +477,7 @@ namespace LinkGateWay
                                     if (GateWayCommonTmp.objects.spkType == null) isSpt = false;
                                     // The helper fills tempObj.attributes. The list starts empty,
                                     // so nothing found means no rows for the device.
-                                    DeviceCommon.GateWayCommon.CheckSidObjectAttribut(objtmp, isSpt, tempObj, "key");
+                                    GateWayCommon.CheckSidObjectAttribut(objtmp, isSpt, tempObj, "key");
                                     tempObj.attributes.ForEach(t => attributesFun.Add(t));
                                     tempObj = null;
                                 }
@@ -1778,7 +1778,7 @@ namespace LinkGateWay
                         // Scene links are listed with a single row, whatever statuses they hold.
                         string strremark = "";
                         if (temp.delay != null) strremark = temp.delay;
-                        DeviceCommon.GateWayCommon.statusObj tempStatus = null;
+                        GateWayCommon.statusObj tempStatus = null;
                         var sceneTemp = GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
                         string strSubNetID = "";
                         string strDeviceID = "";
@@ -1842,7 +1842,7 @@ namespace LinkGateWay
                             SelectValue = "";
                             // The entry itself is modified: a null status list is replaced with an
                             // empty one.
-                            if (temp.status == null) temp.status = new ObservableCollection<DeviceCommon.GateWayCommon.statusObj>();
+                            if (temp.status == null) temp.status = new ObservableCollection<GateWayCommon.statusObj>();
                             if (temp.status.Where(p => p.key == "scene").Count() > 0)
                             {
                                 var statusScene = temp.status.Where(p => p.key == "scene").FirstOrDefault();
@@ -1862,7 +1862,7 @@ namespace LinkGateWay
                                 // and replaced by scene = "0". This changes the list passed in,
                                 // not just the display.
                                 temp.status.Clear();
-                                temp.status.Add(new DeviceCommon.GateWayCommon.statusObj() { key = "scene", value = "0" });
+                                temp.status.Add(new GateWayCommon.statusObj() { key = "scene", value = "0" });
                                 tempStatus = temp.status[0];
                                 // The description then shows only the scene number from the scene
                                 // list.
@@ -1892,7 +1892,7 @@ namespace LinkGateWay
                         // as "true", so the row always has a value to show.
                         if (temp.status.Where(p => p.key == "enable").Count() <= 0)
                         {
-                            temp.status.Add(new DeviceCommon.GateWayCommon.statusObj() { key = "enable", value = "true" });
+                            temp.status.Add(new GateWayCommon.statusObj() { key = "enable", value = "true" });
                         }
                         var statusTmp = temp.status.Where(p => p.key == "enable").FirstOrDefault();
                         // Only "true" and "false" map to the enabled and disabled captions. Other
@@ -1901,7 +1901,7 @@ namespace LinkGateWay
                         else if (statusTmp.value == "false") SelectValue = ControlCommonCscont.strBQY;
                         string strremark = "";
                         if (temp.delay != null) strremark = temp.delay;
-                        DeviceCommon.GateWayCommon.LogicObject logicTemp = GateWayCommonTmp.LogicResponse.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
+                        GateWayCommon.LogicObject logicTemp = GateWayCommonTmp.LogicResponse.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
                         // Logic rows show the logic name and caption, with an empty address
                         // description, and count as configured.
                         object[] temps = { false, temp.sid, intNum.ToString(), logicTemp.name , ControlCommonCscont.myLanguageList[326].CurrentDisplay   //logic序号

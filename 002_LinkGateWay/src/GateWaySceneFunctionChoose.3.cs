@@ -1,16 +1,13 @@
 using CommonUserControl;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Linq;
 using System.Windows.Forms;
-using static DeviceCommon.publicCommon;
-using Common = DeviceCommon.GateWayCommon.Common;
 using Drawing2D = System.Drawing.Drawing2D;
 using Point = System.Drawing.Point;
 using Newtonsoft.Json;
-using static DeviceCommon.publicCommon.privatefunscont;
 
 
 namespace LinkGateWay
@@ -55,7 +52,7 @@ namespace LinkGateWay
             // take part in drag highlighting.
             if ((!(e.RowIndex < 0)) && (CurrentSceneObj != null) && AllowDrop)
             {
-                DeviceCommon.GateWayCommon.SceneFuncObj sceneFuncobj = (DeviceCommon.GateWayCommon.SceneFuncObj)this.Rows[e.RowIndex].Cells[clSceneObject.Index].Value;
+                GateWayCommon.SceneFuncObj sceneFuncobj = (GateWayCommon.SceneFuncObj)this.Rows[e.RowIndex].Cells[clSceneObject.Index].Value;
                 // A function can span several rows; the scan below finds its visible rows so they
                 // can be framed as one block.
                 if (sceneFuncobj.isDragOver)
@@ -69,7 +66,7 @@ namespace LinkGateWay
                     // the same function is tinted, hidden rows excluded.
                     for (int i = 0; i < RowCount; i++)
                     {
-                        DeviceCommon.GateWayCommon.SceneFuncObj sceneFuncobj1 = (DeviceCommon.GateWayCommon.SceneFuncObj)this.Rows[i].Cells[clSceneObject.Index].Value;
+                        GateWayCommon.SceneFuncObj sceneFuncobj1 = (GateWayCommon.SceneFuncObj)this.Rows[i].Cells[clSceneObject.Index].Value;
                         if (Rows[i].Visible && sceneFuncobj1.Equals(sceneFuncobj))
                         {
                             if (!b)
@@ -103,7 +100,7 @@ namespace LinkGateWay
                     // back so the tint does not remain.
                     for (int i = 0; i < RowCount; i++)
                     {
-                        DeviceCommon.GateWayCommon.SceneFuncObj sceneFuncobj1 = (DeviceCommon.GateWayCommon.SceneFuncObj)this.Rows[i].Cells[clSceneObject.Index].Value;
+                        GateWayCommon.SceneFuncObj sceneFuncobj1 = (GateWayCommon.SceneFuncObj)this.Rows[i].Cells[clSceneObject.Index].Value;
                         if (Rows[i].Visible && sceneFuncobj1.Equals(sceneFuncobj))
                         {
                             for (int j = 0; j < ColumnCount; j++)

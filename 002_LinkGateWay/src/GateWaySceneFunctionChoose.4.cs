@@ -1,6 +1,6 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.ControlTargets;
+using static DeviceCommon.ControlTargets;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,6 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -2,7 +2,7 @@
 
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

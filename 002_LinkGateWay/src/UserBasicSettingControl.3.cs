@@ -12,7 +12,6 @@ using CommonUserControl;
 namespace LinkGateWay
 {
     #region 网关基础设置
-    [ToolboxItem(false)]
     public partial class UserBasicSettingControl : CommonUserControl.CustomUserControl
     {
         #region 事件处理方法

@@ -6,8 +6,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using Microsoft.Win32;
 namespace LinkGateWay
 {

@@ -1,6 +1,6 @@
 using CommonUserControl;
 using DeviceCommon;
-using GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using SplashForm;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using CommonUserControl;
 using DeviceCommon;
-using GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using System.Windows.Forms;
 namespace LinkGateWay
 {

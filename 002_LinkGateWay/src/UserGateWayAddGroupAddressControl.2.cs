@@ -5,8 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceCommon;
 using CommonUserControl;
-using DeviceCommon.GateWayCommon;
-using DeviceCommon.UploadProjectInfoToClound;
+using static LinkGateWay.GateWayCommon;
+using static DeviceCommon.UploadProjectInfoToClound;
 
 namespace LinkGateWay
 {
@@ -17,7 +17,6 @@ namespace LinkGateWay
     /// 2.Command2, GA1 ... GAn ...
     /// 3.GA1 for RGBW
     /// </summary>
-    [ToolboxItem(false)]
     public partial class UserGateWayAddGroupAddressControl : CustomUserControl
     {
         /// <summary>

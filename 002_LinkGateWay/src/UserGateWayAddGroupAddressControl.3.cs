@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using DeviceCommon;
 using CommonUserControl;
 using System.Net.NetworkInformation;
@@ -18,7 +18,6 @@ using QRCoder;
 
 namespace LinkGateWay
 {
-    [ToolboxItem(false)]
     public partial class UserGateWayAddGroupAddressControl :CustomUserControl
     {
         /// <summary>

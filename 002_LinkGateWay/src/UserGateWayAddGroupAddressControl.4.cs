@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using CommonUserControl;
 
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using System.Net.NetworkInformation;
 
 namespace LinkGateWay

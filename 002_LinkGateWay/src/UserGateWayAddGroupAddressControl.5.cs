@@ -16,7 +16,6 @@ using QRCoder;
 using IPAddressControlLib;
 using NeoTabControlLibrary;
 using System.Data;
-using ShadowForm;
 using System.Timers;
 using System.ComponentModel;
 using System.Device.Location;

@@ -9,7 +9,6 @@ using System.IO;
 using System.Data;
 namespace LinkGateWay
 {
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class UserGateWayAddGroupAddressControl : CustomUserControl
     {
         #region Data handle

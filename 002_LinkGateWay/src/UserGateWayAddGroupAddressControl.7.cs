@@ -1,6 +1,6 @@
 using CommonUserControl;
 using DeviceCommon;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -13,7 +13,6 @@ using System.Windows.Forms;
 
 namespace LinkGateWay
 {
-    [ToolboxItem(false)]
     public partial class UserGateWayAddGroupAddressControl : CustomUserControl
     {
         #region ====大小写与其事件===

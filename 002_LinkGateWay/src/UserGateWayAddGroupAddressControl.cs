@@ -1,5 +1,5 @@
 using CommonUserControl;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using myCustonForm;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -14,12 +14,12 @@ namespace LinkGateWay
     [System.ComponentModel.ToolboxItem(false)]
     public partial class UserGateWayKnxDriverFilter : CommonUserControl.CustomUserControl
     {
-        DeviceCommon.GateWayCommon GateWayCommonTmp;
+        GateWayCommon GateWayCommonTmp;
         public UserGateWayKnxDriverFilter()
         {
             InitializeComponent();
         }
-        public UserGateWayKnxDriverFilter(DeviceCommon.GateWayCommon gate)
+        public UserGateWayKnxDriverFilter(GateWayCommon gate)
         {
             // ShowInfo and every handler that edits the settings need this instance. Only this
             // constructor sets it.
@@ -625,7 +625,7 @@ namespace LinkGateWay
                     // Anything else leaves the current settings untouched.
                     if (strData != null && strData != "" && strData.Contains("telegram_routing"))
                     {
-                        DeviceCommon.GateWayCommon.KNXFilterStruct temp = Newtonsoft.Json.JsonConvert.DeserializeObject<DeviceCommon.GateWayCommon.KNXFilterStruct>(strData);
+                        GateWayCommon.KNXFilterStruct temp = Newtonsoft.Json.JsonConvert.DeserializeObject<GateWayCommon.KNXFilterStruct>(strData);
                         if (temp != null && temp.telegram_routing != null && temp.telegram_routing.Count > 0)
                         {
                             // Multicast and every routing entry are replaced with clones from the

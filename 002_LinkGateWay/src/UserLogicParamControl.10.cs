@@ -1,5 +1,4 @@
 using DeviceCommon;
-using myCustomForm;
 using System;
 using System.ComponentModel;
 using System.Linq;

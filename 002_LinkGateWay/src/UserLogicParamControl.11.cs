@@ -5,7 +5,7 @@ namespace LinkGateWay
     using System.Linq;
     using System.Windows.Forms;
     using CommonUserControl;
-    using DeviceCommon.GateWayCommon;
+    using static LinkGateWay.GateWayCommon;
     using static CommonUserControl.ControlCommonCscont;
 
     public partial class UserLogicParamControl : BaseDataGirdViewControl

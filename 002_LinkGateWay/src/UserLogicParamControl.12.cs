@@ -63,9 +63,9 @@ namespace LinkGateWay
             // Drag feedback is drawn only while a logic object is loaded and dropping is allowed.
             if (e.RowIndex >= 0 && CurrentLogicObj != null && AllowDrop)
             {
-                if ((this.Rows[e.RowIndex].Cells[clInputObject.Index].Value != null) && (this.Rows[e.RowIndex].Cells[clInputObject.Index].Value is DeviceCommon.GateWayCommon.LogicOutput))
+                if ((this.Rows[e.RowIndex].Cells[clInputObject.Index].Value != null) && (this.Rows[e.RowIndex].Cells[clInputObject.Index].Value is GateWayCommon.LogicOutput))
                 {
-                    DeviceCommon.GateWayCommon.LogicOutput entity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[e.RowIndex].Cells[clInputObject.Index].Value;
+                    GateWayCommon.LogicOutput entity = (GateWayCommon.LogicOutput)this.Rows[e.RowIndex].Cells[clInputObject.Index].Value;
                     if (entity.isDragOver)
                     {
                         // All visible rows holding the same LogicOutput are treated as one block;
@@ -76,7 +76,7 @@ namespace LinkGateWay
                         int count = 0;
                         for (int i = 0; i < this.RowCount; i++)
                         {
-                            DeviceCommon.GateWayCommon.LogicOutput rowEntity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[i].Cells[clInputObject.Index].Value;
+                            GateWayCommon.LogicOutput rowEntity = (GateWayCommon.LogicOutput)this.Rows[i].Cells[clInputObject.Index].Value;
                             // The cast assumes every row's clInputObject value is a LogicOutput;
                             // any other value throws here.
                             if (this.Rows[i].Visible == true && rowEntity.Equals(entity))
@@ -117,7 +117,7 @@ namespace LinkGateWay
                         // the template selection colour back, undoing the shading above.
                         for (int i = 0; i < this.RowCount; i++)
                         {
-                            DeviceCommon.GateWayCommon.LogicOutput rowEntity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[i].Cells[clInputObject.Index].Value;
+                            GateWayCommon.LogicOutput rowEntity = (GateWayCommon.LogicOutput)this.Rows[i].Cells[clInputObject.Index].Value;
                             if (this.Rows[i].Visible == true && rowEntity.Equals(entity))
                             {
                                 for (int j = 0; j < this.ColumnCount; j++)
@@ -175,7 +175,7 @@ namespace LinkGateWay
                                     // "R,G,B"; for RGBW the fourth field of the old value is kept,
                                     // e.g. "10,20,30,200" with a picked colour of 255,0,0 becomes
                                     // "255,0,0,200".
-                                    DeviceCommon.GateWayCommon.InputFunction function = (DeviceCommon.GateWayCommon.InputFunction)this.Rows[e.RowIndex].Cells[clParamObj.Index].Value;
+                                    GateWayCommon.InputFunction function = (GateWayCommon.InputFunction)this.Rows[e.RowIndex].Cells[clParamObj.Index].Value;
                                     if (function != null)
                                     {
                                         if ((this[e.ColumnIndex, e.RowIndex] as CommonUserControl.CustomComboBoxDatagridvieCell).isRGBInput)
@@ -271,14 +271,14 @@ namespace LinkGateWay
                         return;
                     }
 
-                    DeviceCommon.GateWayCommon.LogicOutput targetEntity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[targetRowIndex].Cells[clInputObject.Index].Value;
+                    GateWayCommon.LogicOutput targetEntity = (GateWayCommon.LogicOutput)this.Rows[targetRowIndex].Cells[clInputObject.Index].Value;
 
                     if (e.Data.GetDataPresent(typeof(System.Windows.Forms.DataGridViewRow)))
                     {
                         System.Windows.Forms.DataGridViewRow draggedRow = (System.Windows.Forms.DataGridViewRow)e.Data.GetData(typeof(System.Windows.Forms.DataGridViewRow));
                         // The dragged entity is read back from this grid by the row's index, so
                         // only rows dragged from this same grid reorder correctly.
-                        DeviceCommon.GateWayCommon.LogicOutput draggedEntity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[draggedRow.Index].Cells[clInputObject.Index].Value;
+                        GateWayCommon.LogicOutput draggedEntity = (GateWayCommon.LogicOutput)this.Rows[draggedRow.Index].Cells[clInputObject.Index].Value;
 
                         int oldIndex = CurrentLogicObj.output.IndexOf(draggedEntity);
 
@@ -300,7 +300,7 @@ namespace LinkGateWay
                         {
                             if (this.Rows[i].Visible == true)
                             {
-                                DeviceCommon.GateWayCommon.LogicOutput entity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[i].Cells[clInputObject.Index].Value;
+                                GateWayCommon.LogicOutput entity = (GateWayCommon.LogicOutput)this.Rows[i].Cells[clInputObject.Index].Value;
                                 if (entity.Equals(draggedEntity))
                                 {
                                     try
@@ -364,7 +364,7 @@ namespace LinkGateWay
                         // Effect is set only over a data row; elsewhere it keeps its current
                         // value.
                         e.Effect = System.Windows.Forms.DragDropEffects.Move;
-                        DeviceCommon.GateWayCommon.LogicOutput targetEntity = (DeviceCommon.GateWayCommon.LogicOutput)this.Rows[dataGridViewHit.RowIndex].Cells[clInputObject.Index].Value;
+                        GateWayCommon.LogicOutput targetEntity = (GateWayCommon.LogicOutput)this.Rows[dataGridViewHit.RowIndex].Cells[clInputObject.Index].Value;
                         targetEntity.isDragOver = true;
 
                     }

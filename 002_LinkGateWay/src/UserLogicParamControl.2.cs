@@ -1,5 +1,5 @@
 using CommonUserControl;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -10,7 +10,6 @@ using System.Windows.Forms.VisualStyles;
 
 namespace LinkGateWay
 {
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class UserLogicParamControl : BaseDataGirdViewControl
     {
         #region ViewLogic(畫面圖制)

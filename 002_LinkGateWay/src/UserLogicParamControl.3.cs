@@ -1,6 +1,5 @@
 using CommonUserControl;
 using DeviceCommon;
-using LinkGateWay.LanguageUtil;
 using NeoTabControlLibrary;
 using System;
 using System.Collections.Generic;

@@ -18,14 +18,14 @@ namespace LinkGateWay
         /// <summary>
         /// 获取Function busPro类型配置
         /// </summary>
-        private string GetFunctionBusproConfig(DeviceCommon.GateWayCommon.sidObject sidObject)
+        private string GetFunctionBusproConfig(GateWayCommon.sidObject sidObject)
         {
             string strDescription = "";
             string channel;
             string strSubNetID;
             string strDeviceID;
             string strChannel;
-            DeviceCommon.GateWayCommon.oidObject myOidObject;
+            GateWayCommon.oidObject myOidObject;
             DeviceCommon.DeviceBasic device;
 
             // For the MQTT gateway the address comes from the OID list rather than the bus device
@@ -36,9 +36,9 @@ namespace LinkGateWay
                 strDeviceID = "";
                 channel = sidObject.Channel.ToString();
                 string strOid = sidObject.oid;
-                if (GateWayCommonTmp.OidLists.objects.Where((DeviceCommon.GateWayCommon.oidObject P) => P.oid == strOid).Count() > 0)
+                if (GateWayCommonTmp.OidLists.objects.Where((GateWayCommon.oidObject P) => P.oid == strOid).Count() > 0)
                 {
-                    myOidObject = GateWayCommonTmp.OidLists.objects.Where((DeviceCommon.GateWayCommon.oidObject P) => P.oid == strOid).FirstOrDefault();
+                    myOidObject = GateWayCommonTmp.OidLists.objects.Where((GateWayCommon.oidObject P) => P.oid == strOid).FirstOrDefault();
                     // The address is expected as four hex digits, subnet then device, e.g. "0A1F"
                     // gives subnet 10 and device 31. Any other length leaves the description
                     // empty.
@@ -73,7 +73,7 @@ namespace LinkGateWay
                     strSubNetID = "";
                     strDeviceID = "";
                     strChannel = "";
-                    DeviceCommon.GateWayCommon.AddDeviceDBBUSObjects busObject = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
+                    GateWayCommon.AddDeviceDBBUSObjects busObject = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
                     // A non-empty value in attrs takes precedence over the object's own field. A
                     // value that is not hex is skipped and leaves the part empty, which suppresses
                     // the whole description.
@@ -138,14 +138,14 @@ namespace LinkGateWay
                 }
                 else if (GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObject.sid).Count() > 0)
                 {
-                    DeviceCommon.GateWayCommon.AddDeviceDBKNXObjects knxObject = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
+                    GateWayCommon.AddDeviceDBKNXObjects knxObject = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
                     if (knxObject != null && knxObject.attrs.Count > 0)
                     {
                         // The result lists write addresses first and then read addresses after a
                         // line break. Each address is followed by a comma, so the text ends with a
                         // trailing comma and a label with no address still appears.
                         strDescription = ControlCommonCscont.myLanguageList[2251].CurrentDisplay + ":";
-                        foreach (DeviceCommon.GateWayCommon.Addr_listNew knxAddr in knxObject.attrs)
+                        foreach (GateWayCommon.Addr_listNew knxAddr in knxObject.attrs)
                         {
                             // Type "1" uses the single formatted address, while type "2" lists
                             // every entry in write_para or read_para.
@@ -155,14 +155,14 @@ namespace LinkGateWay
                             }
                             else if (knxAddr.type == "2")
                             {
-                                foreach(DeviceCommon.GateWayCommon.knxAddressParam knxAddr2 in knxAddr.write_para)
+                                foreach(GateWayCommon.knxAddressParam knxAddr2 in knxAddr.write_para)
                                 {
                                     strDescription = strDescription + knxAddr2.strKNXFomatGroupAddr + ",";
                                 }
                             }
                         }
                         strDescription = strDescription + "\r\n" + ControlCommonCscont.myLanguageList[2422].CurrentDisplay + ":";
-                        foreach (DeviceCommon.GateWayCommon.Addr_listNew knxAddr in knxObject.attrs)
+                        foreach (GateWayCommon.Addr_listNew knxAddr in knxObject.attrs)
                         {
                             if (knxAddr.type == "1")
                             {
@@ -170,7 +170,7 @@ namespace LinkGateWay
                             }
                             else if (knxAddr.type == "2")
                             {
-                                foreach (DeviceCommon.GateWayCommon.knxAddressParam knxAddr2 in knxAddr.read_para)
+                                foreach (GateWayCommon.knxAddressParam knxAddr2 in knxAddr.read_para)
                                 {
                                     strDescription = strDescription + knxAddr2.strKNXFomatGroupAddr + ",";
                                 }
@@ -188,27 +188,27 @@ namespace LinkGateWay
         /// one. tempObj decides where the existing "scene" condition is looked up and is stored in
         /// the row for later use.
         /// </summary>
-        private void ShowLogicSenceOutput(ref int intTmp, DeviceCommon.GateWayCommon.sceneObj sidObject, object tempObj)
+        private void ShowLogicSenceOutput(ref int intTmp, GateWayCommon.sceneObj sidObject, object tempObj)
         {
             bool isEditAble = false;
             string senceDelayString = "";
-            DeviceCommon.GateWayCommon.InputFunction senceInputFunction = null;
-            if(tempObj is DeviceCommon.GateWayCommon.LogicInput)
+            GateWayCommon.InputFunction senceInputFunction = null;
+            if(tempObj is GateWayCommon.LogicInput)
             {
                 // Only an existing "scene" condition or status makes the row editable; otherwise a
                 // default is built below and the row stays non-editable.
-                if ((tempObj as DeviceCommon.GateWayCommon.LogicInput).condition.Select(p => p.key).Contains("scene"))
+                if ((tempObj as GateWayCommon.LogicInput).condition.Select(p => p.key).Contains("scene"))
                 {
-                    senceInputFunction = (tempObj as DeviceCommon.GateWayCommon.LogicInput).condition.Where(p => p.key == "scene").FirstOrDefault();
+                    senceInputFunction = (tempObj as GateWayCommon.LogicInput).condition.Where(p => p.key == "scene").FirstOrDefault();
                     isEditAble = true;
                 }
             }
-            else if(tempObj is DeviceCommon.GateWayCommon.LogicOutput)
+            else if(tempObj is GateWayCommon.LogicOutput)
             {
-                senceDelayString = (tempObj as DeviceCommon.GateWayCommon.LogicOutput).delay;
-                if ((tempObj as DeviceCommon.GateWayCommon.LogicOutput).status.Select(p => p.key).Contains("scene"))
+                senceDelayString = (tempObj as GateWayCommon.LogicOutput).delay;
+                if ((tempObj as GateWayCommon.LogicOutput).status.Select(p => p.key).Contains("scene"))
                 {
-                    senceInputFunction = (tempObj as DeviceCommon.GateWayCommon.LogicOutput).status.Where(p => p.key == "scene").FirstOrDefault();
+                    senceInputFunction = (tempObj as GateWayCommon.LogicOutput).status.Where(p => p.key == "scene").FirstOrDefault();
                     isEditAble = true;
                 }
             }
@@ -217,9 +217,9 @@ namespace LinkGateWay
             // "sid".
             if (senceInputFunction == null)
             {
-                senceInputFunction = new DeviceCommon.GateWayCommon.InputFunction();
+                senceInputFunction = new GateWayCommon.InputFunction();
                 senceInputFunction.key = "scene";
-                if (tempObj is DeviceCommon.GateWayCommon.LogicInput)
+                if (tempObj is GateWayCommon.LogicInput)
                 {
                     senceInputFunction.data_type = "string";
                 }
@@ -241,7 +241,7 @@ namespace LinkGateWay
             // addresses only.
             if (sidObject.src != null && sidObject.src == "knx")
             {
-                DeviceCommon.GateWayCommon.AddDeviceDBKNXObjects knxObject = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
+                GateWayCommon.AddDeviceDBKNXObjects knxObject = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
                 if (knxObject != null && knxObject.attrs.Count > 0)
                 {
                     valueText = ControlCommonCscont.myLanguageList[2251].CurrentDisplay + ":" + knxObject.attrs[0].strKNXFomatWriteGroupAddr
@@ -250,7 +250,7 @@ namespace LinkGateWay
             }
             // This lookup runs regardless of src, so a bus match overwrites both the scene number
             // and the KNX text.
-            DeviceCommon.GateWayCommon.AddDeviceDBBUSObjects busObject = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
+            GateWayCommon.AddDeviceDBBUSObjects busObject = GateWayCommonTmp.myAddDeviceDBToGWDriverBus.objects.Where(p => p.sid == sidObject.sid).FirstOrDefault();
             if (busObject != null && busObject.attrs != null)
             {
                 if (busObject.attrs.net_id != null && busObject.attrs.net_id != "")

@@ -1,6 +1,6 @@
 using CommonUserControl;
 using CommonUserControl.Properties;
-using DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using myCustonForm;
 using NeoTabControlLibrary;
 using Newtonsoft.Json;
@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace LinkGateWay
 {
-    [ToolboxItem(false)]
     public partial class UserLogicParamControl : BaseDataGirdViewControl
     {
         /// <summary>

@@ -6,10 +6,9 @@ using CommonUserControl;
 using DeviceCommon;
 namespace LinkGateWay
 {
-    [ToolboxItem(false)]
     public partial class UserLogicParamControl : BaseDataGirdViewControl
     {
-        private void SysTimeHint(DeviceCommon.GateWayCommon.InputFunction temp, int RowIndex)
+        private void SysTimeHint(GateWayCommon.InputFunction temp, int RowIndex)
         {
             if (temp.key == "before_sunrise" || temp.key == "after_sunrise" || temp.key == "before_sunset" ||
                     temp.key == "after_sunset" || temp.key == "timesection" || temp.key == "timepoint")
@@ -56,9 +55,9 @@ namespace LinkGateWay
                     }
                     else if (tempfunction.key == "set_temp")
                     {
-                        DeviceCommon.GateWayCommon.LogicInput LogicInputTmp = null;
-                        if (this[clInputObject.Index, e.RowIndex].Value != null && this[clInputObject.Index, e.RowIndex].Value is DeviceCommon.GateWayCommon.LogicInput)
-                            LogicInputTmp = (DeviceCommon.GateWayCommon.LogicInput)this[clInputObject.Index, e.RowIndex].Value;
+                        GateWayCommon.LogicInput LogicInputTmp = null;
+                        if (this[clInputObject.Index, e.RowIndex].Value != null && this[clInputObject.Index, e.RowIndex].Value is GateWayCommon.LogicInput)
+                            LogicInputTmp = (GateWayCommon.LogicInput)this[clInputObject.Index, e.RowIndex].Value;
                         if (LogicInputTmp != null)
                         {
                             // Looks up the gateway child object whose sid matches the row's input

@@ -1,6 +1,5 @@
 using CommonUserControl;
 using DeviceCommon;
-using ShadowForm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 using control = CommonUserControl.ControlCommonCscont;
 
 namespace LinkGateWay
@@ -215,7 +214,7 @@ namespace LinkGateWay
                             // does not advance Index.
                             if (GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).Count() > 0)
                             {
-                                DeviceCommon.GateWayCommon.sceneObj so = GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
+                                GateWayCommon.sceneObj so = GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
                                 ShowLogicSenceOutput(ref Index, so, lins);
                             }
                         }
@@ -355,7 +354,7 @@ namespace LinkGateWay
                         }
                         else if (GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).Count() > 0)//设备不包含显示情景
                         {
-                            DeviceCommon.GateWayCommon.sceneObj so = GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
+                            GateWayCommon.sceneObj so = GateWayCommonTmp.SceneLists.objects.Where(p => p.sid == temp.sid).FirstOrDefault();
                             ShowLogicSenceOutput(ref Index, so, output);
                         }
                         else if (GateWayCommonTmp.LogicResponse.objects.Where(p => p.sid == temp.sid).Count() > 0)//设备不包含但逻辑包含显示逻辑

@@ -29,7 +29,7 @@ namespace LinkGateWay
         {
             // The key-object column holds a TemplateKeyInfo per row; the cast throws if a row
             // carries any other value or none.
-            var tmp = (DeviceCommon.GateWayCommon.TemplateKeyInfo)ModbusStanderTemplateParamTmp[ModbusStanderTemplateParamTmp.clKeyObject.Index, RowIndex].Value;
+            var tmp = (GateWayCommon.TemplateKeyInfo)ModbusStanderTemplateParamTmp[ModbusStanderTemplateParamTmp.clKeyObject.Index, RowIndex].Value;
             // Visibility is set both before and after ShowInfo, so VisibleChanged moves the hint
             // panel around ShowInfo's layout work and the final state still follows isExtend.
             ModbusStanderTemplateDataTypeTmp.Visible = tmp.isExtend;
@@ -232,7 +232,7 @@ namespace LinkGateWay
             {
                 if (ModbusStandarClientCustomControlWR != null && ModbusStandarClientCustomControlWR.RowCount > 0)
                 {
-                    List<DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp> FunctionLists = new List<DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp>();
+                    List<GateWayCommon.ModbusStandarClientCustomizeDownUp> FunctionLists = new List<GateWayCommon.ModbusStandarClientCustomizeDownUp>();
                     // The selected rows are collected first and removed afterwards, because
                     // ShowInfo rebuilds the grid and editing the list while reading rows would
                     // invalidate it.
@@ -240,7 +240,7 @@ namespace LinkGateWay
                     {
                         if (ModbusStandarClientCustomControlWR.Rows[i].Selected)
                         {
-                            DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp mtmp = (DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp)ModbusStandarClientCustomControlWR.Rows[i].Cells[ModbusStandarClientCustomControlWR.clSceneObject.Index].Value;
+                            GateWayCommon.ModbusStandarClientCustomizeDownUp mtmp = (GateWayCommon.ModbusStandarClientCustomizeDownUp)ModbusStandarClientCustomControlWR.Rows[i].Cells[ModbusStandarClientCustomControlWR.clSceneObject.Index].Value;
                             // Several rows can point to the same object, so each object is queued
                             // only once.
                             if (!FunctionLists.Contains(mtmp)) FunctionLists.Add(mtmp);
@@ -264,12 +264,12 @@ namespace LinkGateWay
             {
                 if (ModbusStandarClientCustomControlReport != null && ModbusStandarClientCustomControlReport.RowCount > 0)
                 {
-                    List<DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp> FunctionLists = new List<DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp>();
+                    List<GateWayCommon.ModbusStandarClientCustomizeDownUp> FunctionLists = new List<GateWayCommon.ModbusStandarClientCustomizeDownUp>();
                     for (int i = ModbusStandarClientCustomControlReport.RowCount - 1; i >= 0; i--)
                     {
                         if (ModbusStandarClientCustomControlReport.Rows[i].Selected)
                         {
-                            DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp mtmp = (DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp)ModbusStandarClientCustomControlReport.Rows[i].Cells[ModbusStandarClientCustomControlReport.clSceneObject.Index].Value;
+                            GateWayCommon.ModbusStandarClientCustomizeDownUp mtmp = (GateWayCommon.ModbusStandarClientCustomizeDownUp)ModbusStandarClientCustomControlReport.Rows[i].Cells[ModbusStandarClientCustomControlReport.clSceneObject.Index].Value;
                             if (!FunctionLists.Contains(mtmp)) FunctionLists.Add(mtmp);
                         }
                     }
@@ -288,12 +288,12 @@ namespace LinkGateWay
         {
             if (ModbusStandarClientCustomControlWR != null && ModbusStandarClientCustomControlWR.RowCount > 0)
             {
-                List<DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp> FunctionLists = new List<DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp>();
+                List<GateWayCommon.ModbusStandarClientCustomizeDownUp> FunctionLists = new List<GateWayCommon.ModbusStandarClientCustomizeDownUp>();
                 for (int i = ModbusStandarClientCustomControlWR.RowCount - 1; i >= 0; i--)
                 {
                     if (ModbusStandarClientCustomControlWR.Rows[i].Selected)
                     {
-                        DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp mtmp = (DeviceCommon.GateWayCommon.ModbusStandarClientCustomizeDownUp)ModbusStandarClientCustomControlWR.Rows[i].Cells[ModbusStandarClientCustomControlWR.clSceneObject.Index].Value;
+                        GateWayCommon.ModbusStandarClientCustomizeDownUp mtmp = (GateWayCommon.ModbusStandarClientCustomizeDownUp)ModbusStandarClientCustomControlWR.Rows[i].Cells[ModbusStandarClientCustomControlWR.clSceneObject.Index].Value;
                         if (!FunctionLists.Contains(mtmp)) FunctionLists.Add(mtmp);
                     }
                 }
@@ -349,12 +349,12 @@ namespace LinkGateWay
             {
                 if (ModbusStandarClientStandarControlTmp != null && ModbusStandarClientStandarControlTmp.RowCount > 0)
                 {
-                    List<DeviceCommon.GateWayCommon.ModbusCommonObjectsInfo> FunctionLists = new List<DeviceCommon.GateWayCommon.ModbusCommonObjectsInfo>();
+                    List<GateWayCommon.ModbusCommonObjectsInfo> FunctionLists = new List<GateWayCommon.ModbusCommonObjectsInfo>();
                     for (int i = ModbusStandarClientStandarControlTmp.RowCount - 1; i >= 0; i--)
                     {
                         if (ModbusStandarClientStandarControlTmp.Rows[i].Selected)
                         {
-                            DeviceCommon.GateWayCommon.ModbusCommonObjectsInfo mtmp = (DeviceCommon.GateWayCommon.ModbusCommonObjectsInfo)ModbusStandarClientStandarControlTmp.Rows[i].Cells[ModbusStandarClientStandarControlTmp.clSceneObject.Index].Value;
+                            GateWayCommon.ModbusCommonObjectsInfo mtmp = (GateWayCommon.ModbusCommonObjectsInfo)ModbusStandarClientStandarControlTmp.Rows[i].Cells[ModbusStandarClientStandarControlTmp.clSceneObject.Index].Value;
                             if (!FunctionLists.Contains(mtmp)) FunctionLists.Add(mtmp);
                         }
                     }

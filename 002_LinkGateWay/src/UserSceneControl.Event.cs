@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using System.Drawing;
 using DeviceCommon;
-using static DeviceCommon.GateWayCommon;
+using static LinkGateWay.GateWayCommon;
 
 namespace LinkGateWay
 {

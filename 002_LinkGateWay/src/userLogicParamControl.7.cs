@@ -2,7 +2,7 @@ namespace LinkGateWay
 {
     using CommonUserControl;
     using DeviceCommon;
-    using DeviceCommon.GateWayCommon;
+    using static LinkGateWay.GateWayCommon;
     using System;
     using System.Linq;
     using System.Windows.Forms;
