@@ -64,5 +64,60 @@ namespace DeviceCommon
             Uri uri = new Uri(strUrl);
             return new string[] { uri.Host, uri.Port.ToString() };
         }
+
+        #region KNX group address
+        /// <summary>
+        /// The limits of a three-level group address: main group, middle group, sub group.
+        /// </summary>
+        private static readonly int[] GroupAddressLimits = { 31, 7, 255 };
+
+        /// <summary>
+        /// A typed group address in the form main/middle/sub, each part cut to its limit (31, 7,
+        /// 255). Missing parts are filled with 0 where isFullAddress is set; text that is not a
+        /// group address comes back unchanged.
+        /// </summary>
+        public static string CheckGroupAddress(string strAddress, bool isFullAddress = true)
+        {
+            if (strAddress == null)
+                return "";
+            string[] parts = strAddress.Trim().Split('/');
+            if (parts.Length > 3)
+                return strAddress;
+            int count = isFullAddress ? 3 : parts.Length;
+            string[] result = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                int value = 0;
+                if (i < parts.Length && !int.TryParse(parts[i].Trim(), out value))
+                    return strAddress;
+                result[i] = Math.Max(0, Math.Min(GroupAddressLimits[i], value)).ToString();
+            }
+            return string.Join("/", result);
+        }
+
+        /// <summary>
+        /// A group address main/middle/sub as the gateway stores it: four hex digits, main group
+        /// in the top five bits, middle group in the next three, sub group in the low byte.
+        /// </summary>
+        public static string GetKNXGroupAddressAsHex(string strAddress)
+        {
+            string[] parts = CheckGroupAddress(strAddress).Split('/');
+            if (parts.Length != 3)
+                return strAddress;
+            int value = (Convert.ToInt32(parts[0]) << 11) | (Convert.ToInt32(parts[1]) << 8) | Convert.ToInt32(parts[2]);
+            return value.ToString("X4");
+        }
+
+        /// <summary>
+        /// The main/middle/sub form of a stored hex group address; other text comes back unchanged.
+        /// </summary>
+        public static string GetKNXGroupAddressFromHex(string strHex)
+        {
+            int value;
+            if (strHex == null || strHex.Length != 4 || !int.TryParse(strHex, System.Globalization.NumberStyles.HexNumber, null, out value))
+                return strHex;
+            return (value >> 11) + "/" + ((value >> 8) & 7) + "/" + (value & 255);
+        }
+        #endregion
     }
 }

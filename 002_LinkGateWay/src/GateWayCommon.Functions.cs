@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using DeviceCommon;
+using Newtonsoft.Json;
 
 namespace LinkGateWay
 {
@@ -172,8 +173,10 @@ namespace LinkGateWay
         {
             public string name;
             public string type;
-            public string strKNXFomatWriteGroupAddr;
-            public string strKNXFomatReadGroupAddr;
+            [JsonIgnore]
+            public virtual string strKNXFomatWriteGroupAddr { get { return string.Join(",", write_group_addr.Select(CommonFunction.GetKNXGroupAddressFromHex)); } }
+            [JsonIgnore]
+            public virtual string strKNXFomatReadGroupAddr { get { return string.Join(",", read_group_addr.Select(CommonFunction.GetKNXGroupAddressFromHex)); } }
             public ObservableCollection<string> write_group_addr = new ObservableCollection<string>();
             public ObservableCollection<string> read_group_addr = new ObservableCollection<string>();
             public ObservableCollection<knxAddressParam> write_para = new ObservableCollection<knxAddressParam>();
@@ -197,14 +200,26 @@ namespace LinkGateWay
             public string g_read_group_addr;
             public string b_write_group_addr;
             public string b_read_group_addr;
-            public string strKNXFomatStopWriteGroupAddr;
-            public string strKNXFomatStopReadGroupAddr;
-            public string strKNXFomatRGB_R_WriteGroupAddr;
-            public string strKNXFomatRGB_R_ReadGroupAddr;
-            public string strKNXFomatRGB_G_WriteGroupAddr;
-            public string strKNXFomatRGB_G_ReadGroupAddr;
-            public string strKNXFomatRGB_B_WriteGroupAddr;
-            public string strKNXFomatRGB_B_ReadGroupAddr;
+            [JsonIgnore]
+            public override string strKNXFomatWriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(write_group_addr); } }
+            [JsonIgnore]
+            public override string strKNXFomatReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(read_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatStopWriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(stop_write_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatStopReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(stop_read_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatRGB_R_WriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(r_write_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatRGB_R_ReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(r_read_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatRGB_G_WriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(g_write_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatRGB_G_ReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(g_read_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatRGB_B_WriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(b_write_group_addr); } }
+            [JsonIgnore]
+            public string strKNXFomatRGB_B_ReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(b_read_group_addr); } }
         }
 
         /// <summary>
@@ -217,7 +232,8 @@ namespace LinkGateWay
             public string on_value;
             public string off_value;
             public string unit;
-            public string strKNXFomatGroupAddr;
+            [JsonIgnore]
+            public string strKNXFomatGroupAddr { get { return string.Join(",", group_addr.Select(CommonFunction.GetKNXGroupAddressFromHex)); } }
             public ObservableCollection<string> group_addr = new ObservableCollection<string>();
         }
 
