@@ -18,6 +18,8 @@ namespace LinkGateWay
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.tsmProject = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmPages = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,7 +41,8 @@ namespace LinkGateWay
             // 
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmProject,
-            this.tsmGateway});
+            this.tsmGateway,
+            this.tsmPages});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(1024, 24);
@@ -57,6 +60,19 @@ namespace LinkGateWay
             this.tsmWriteGateway});
             this.tsmGateway.Name = "tsmGateway";
             this.tsmGateway.Text = "Gateway";
+            // 
+            // tsmPages
+            // 
+            this.tsmPages.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmGateways});
+            this.tsmPages.Name = "tsmPages";
+            this.tsmPages.Text = "Pages";
+            // 
+            // tsmGateways
+            // 
+            this.tsmGateways.Name = "tsmGateways";
+            this.tsmGateways.Text = "Gateways";
+            this.tsmGateways.Click += new System.EventHandler(this.tsmGateways_Click);
             // 
             // tsmFindGateway
             // 
@@ -164,6 +180,8 @@ namespace LinkGateWay
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem tsmProject;
         private System.Windows.Forms.ToolStripMenuItem tsmGateway;
+        private System.Windows.Forms.ToolStripMenuItem tsmPages;
+        private System.Windows.Forms.ToolStripMenuItem tsmGateways;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;

@@ -16,6 +16,27 @@ namespace LinkGateWay
         }
 
         /// <summary>
+        /// Shows a page in the page panel in place of the one shown before; a page shown before
+        /// stays in the panel, hidden, until it is shown again.
+        /// </summary>
+        public void ShowPage(Control page)
+        {
+            if (!pnlPage.Controls.Contains(page))
+            {
+                page.Dock = DockStyle.Fill;
+                pnlPage.Controls.Add(page);
+            }
+            foreach (Control control in pnlPage.Controls)
+                control.Visible = control == page;
+            page.BringToFront();
+        }
+
+        private void tsmGateways_Click(object sender, EventArgs e)
+        {
+            ShowPage(lvGateways);
+        }
+
+        /// <summary>
         /// Tells the user that the gateway did not answer; safe to call from a worker thread.
         /// </summary>
         public void ShowTimeoutMessage()
