@@ -612,6 +612,9 @@ namespace LinkGateWay
                 // The text is read from the clipboard's audio stream, the same format
                 // btnCopy_Click writes.
                 System.IO.MemoryStream ImageStream = Clipboard.GetAudioStream() as System.IO.MemoryStream;
+                // Mono's clipboard hands back the copied stream itself, already closed: read a copy of its bytes.
+                if (ImageStream != null)
+                    ImageStream = new System.IO.MemoryStream(ImageStream.ToArray());
 
                 if (ImageStream != null)
                 {

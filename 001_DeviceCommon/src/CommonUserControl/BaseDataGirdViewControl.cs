@@ -8,7 +8,7 @@ namespace CommonUserControl
     /// minute parts of its time cells (CustomComboBoxDatagridvieCell with
     /// isMinuteAndSecondsInput).
     /// </summary>
-    public class BaseDataGirdViewControl : DataGridView
+    public partial class BaseDataGirdViewControl : DataGridView
     {
         public BaseDataGirdViewControl()
         {
