@@ -168,7 +168,7 @@ namespace LinkGateWay
             public ObservableCollection<ModbusStandarClientCustomizeDownUp> up = new ObservableCollection<ModbusStandarClientCustomizeDownUp>();
         }
 
-        public class ModbusStandarClientCustomizeDownUp
+        public partial class ModbusStandarClientCustomizeDownUp
         {
             public string sid;
         }

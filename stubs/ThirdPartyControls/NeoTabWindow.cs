@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace NeoTabControlLibrary
 {
-    public class NeoTabWindow : TabControl
+    public class NeoTabWindow : TabControl, System.ComponentModel.ISupportInitialize
     {
         private int titleHeight;
 
@@ -37,6 +37,17 @@ namespace NeoTabControlLibrary
                     ItemSize = new System.Drawing.Size(ItemSize.Width, value);
                 }
             }
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            // Mono leaves the page that takes a removed page's place hidden.
+            if (SelectedTab != null) SelectedTab.Show();
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

@@ -12,6 +12,7 @@ namespace CommonUserControl
         public ImageCombo()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            DropDownStyle = ComboBoxStyle.DropDownList;
             DrawMode = DrawMode.OwnerDrawFixed;
         }
 
