@@ -33,7 +33,7 @@ namespace LinkGateWay
             this.lbKey.Dock = System.Windows.Forms.DockStyle.Top;
             this.lbKey.Name = "lbKey";
             this.lbKey.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);
-            this.lbKey.Size = new System.Drawing.Size(498, 22);
+            this.lbKey.Size = new System.Drawing.Size(498, 18);
             this.lbKey.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // dgvConfig
@@ -43,7 +43,7 @@ namespace LinkGateWay
             this.dgvConfig.AllowUserToResizeRows = false;
             this.dgvConfig.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvConfig.BackgroundColor = System.Drawing.Color.White;
-            this.dgvConfig.ColumnHeadersHeight = 22;
+            this.dgvConfig.ColumnHeadersHeight = 20;
             this.dgvConfig.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.clName,
             this.clRead,
@@ -51,7 +51,7 @@ namespace LinkGateWay
             this.dgvConfig.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvConfig.Name = "dgvConfig";
             this.dgvConfig.RowHeadersVisible = false;
-            this.dgvConfig.RowTemplate.Height = 22;
+            this.dgvConfig.RowTemplate.Height = 20;
             this.dgvConfig.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvConfig_CellValueChanged);
             // 
             // clName
