@@ -21,6 +21,7 @@ namespace LinkGateWay
             this.tsmPages = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmKnxFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmModbusClient = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -66,7 +67,8 @@ namespace LinkGateWay
             // 
             this.tsmPages.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmGateways,
-            this.tsmKnxFilter});
+            this.tsmKnxFilter,
+            this.tsmModbusClient});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -81,6 +83,12 @@ namespace LinkGateWay
             this.tsmKnxFilter.Name = "tsmKnxFilter";
             this.tsmKnxFilter.Text = "KNX line filter";
             this.tsmKnxFilter.Click += new System.EventHandler(this.tsmKnxFilter_Click);
+            // 
+            // tsmModbusClient
+            // 
+            this.tsmModbusClient.Name = "tsmModbusClient";
+            this.tsmModbusClient.Text = "Modbus client";
+            this.tsmModbusClient.Click += new System.EventHandler(this.tsmModbusClient_Click);
             // 
             // tsmFindGateway
             // 
@@ -191,6 +199,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmPages;
         private System.Windows.Forms.ToolStripMenuItem tsmGateways;
         private System.Windows.Forms.ToolStripMenuItem tsmKnxFilter;
+        private System.Windows.Forms.ToolStripMenuItem tsmModbusClient;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;
