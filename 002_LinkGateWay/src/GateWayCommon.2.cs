@@ -198,6 +198,8 @@ namespace LinkGateWay
                 {
                     myDeviceTime.objects.date = DeviceTimetmp.objects.date;
                     myDeviceTime.objects.time = DeviceTimetmp.objects.time;
+                    myDeviceTime.objects.timezone = DeviceTimetmp.objects.timezone;
+                    myDeviceTime.objects.dst = DeviceTimetmp.objects.dst;
                     myDeviceTime.isSaveDeviceTime = false;//读取中地读取不保留修改标记
                 }
             }

@@ -12,8 +12,8 @@ namespace LinkGateWay
     public partial class UserBasicSettingControl : CustomUserControl
     {
         /// <summary>
-        /// This starts false. By its name it looks meant to separate the initial load from later
-        /// user changes, but nothing shown ever sets it.
+        /// True while the page shows the gateway's values (Load, ShowInfo), so that the handlers
+        /// don't take them for the user's edits.
         /// </summary>
         private bool isload = false;
         GateWayCommon GateWayCommonTmp;

@@ -15,7 +15,7 @@ namespace CommonUserControl
         /// </summary>
         /// <param name="isShowHint">True: a hint tells the range when the text had to be changed.</param>
         /// <param name="isCanEmpty">True: an empty text stays empty.</param>
-        public static string IsNumStringMode(string strValue, long MinValue, long MaxValue, DataGridViewCell cell = null, bool isShowHint = false, bool isCanEmpty = false, bool Bol_huo = true)
+        public static string IsNumStringMode(this string strValue, long MinValue, long MaxValue, DataGridViewCell cell = null, bool isShowHint = false, bool isCanEmpty = false, bool Bol_huo = true)
         {
             string text = (strValue ?? "").Trim();
             if (isCanEmpty && text == "")

@@ -13,9 +13,19 @@ namespace DeviceCommon
         public event SureDelegate SureEvent;
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// The three cloud server hosts offered: LINKGATEWAY_SERVER_HOSTS (comma-separated), else
+        /// the program's own.
+        /// </summary>
+        public static string[] strServerHosts = (Environment.GetEnvironmentVariable("LINKGATEWAY_SERVER_HOSTS")
+            ?? "china-gateway.service.example,bahrain-gateway.service.example,test-gz.service.example").Split(',');
+
         public FrmChooseServer()
         {
             InitializeComponent();
+            this.lb1.Text = strServerHosts[0];
+            this.lb2.Text = strServerHosts[1];
+            this.lb3.Text = strServerHosts[2];
         }
 
         private void FrmChooseZone_Load(object sender, EventArgs e)
@@ -58,19 +68,19 @@ namespace DeviceCommon
                     // With no subscriber, a click returns nothing and the list stays open.
                     if (this.SureEvent != null)
                     {
-                        this.SureEvent("china-gateway.service.example");
+                        this.SureEvent(strServerHosts[0]);
                     }
                 }
                 else if (sender.Equals(this.lb2))
                 {
                     if (this.SureEvent != null)
                     {
-                        this.SureEvent("bahrain-gateway.service.example");
+                        this.SureEvent(strServerHosts[1]);
                     }
                 }
                 else if ((sender.Equals(this.lb3) && (this.SureEvent != null)))
                 {
-                    this.SureEvent("test-gz.service.example");
+                    this.SureEvent(strServerHosts[2]);
                 }
             }
             else if (this.SureEvent != null)
