@@ -11,11 +11,6 @@ namespace DeviceCommon
     public static class HDLUDP
     {
         /// <summary>
-        /// KNXnet/IP's UDP port.
-        /// </summary>
-        public const int KnxPort = 3671;
-
-        /// <summary>
         /// The local address the KNX socket binds.
         /// </summary>
         public static string strKnxLocalIp = "";
@@ -28,14 +23,15 @@ namespace DeviceCommon
         private static UdpClient knxSocket;
 
         /// <summary>
-        /// Opens the KNX socket on strKnxLocalIp; false when the address can't be bound.
+        /// Opens the KNX socket on strKnxLocalIp, KNXnet/IP's UDP port 3671; false when the
+        /// address can't be bound.
         /// </summary>
         public static bool StartKnxSocket()
         {
             CloseKnxSocket();
             try
             {
-                knxSocket = new UdpClient(new IPEndPoint(IPAddress.Parse(strKnxLocalIp), KnxPort));
+                knxSocket = new UdpClient(new IPEndPoint(IPAddress.Parse(strKnxLocalIp), 3671));
             }
             catch (Exception)
             {

@@ -479,6 +479,7 @@ namespace LinkGateWay
                 {
                     GateWayCommonTmp.myDeviceTime.objects.dst.enable = "false";
                 }
+                GateWayCommonTmp.myDeviceTime.isSaveDeviceTime = true;
             }
 
             #endregion
@@ -568,6 +569,7 @@ namespace LinkGateWay
                 // The order is month, week, day, hour, separated by commas. It differs from the
                 // order the controls are read above.
                 GateWayCommonTmp.myDeviceTime.objects.dst.start = strM + "," + strW + "," + strD + "," + strH;
+                GateWayCommonTmp.myDeviceTime.isSaveDeviceTime = true;
             }
             #endregion
         }
@@ -616,6 +618,7 @@ namespace LinkGateWay
             {
                 // The stop value is written only when the dst block exists.
                 GateWayCommonTmp.myDeviceTime.objects.dst.stop = strM + "," + strW + "," + strD + "," + strH;
+                GateWayCommonTmp.myDeviceTime.isSaveDeviceTime = true;
             }
             #endregion
         }
@@ -924,6 +927,7 @@ namespace LinkGateWay
                 GateWayCommonTmp.myDeviceTime.objects.timezone = "11.50";
             else if (cbZone.SelectedIndex == 46)
                 GateWayCommonTmp.myDeviceTime.objects.timezone = "12.00";
+            GateWayCommonTmp.myDeviceTime.isSaveDeviceTime = true;
         }
         #endregion
 
