@@ -22,6 +22,7 @@ namespace LinkGateWay
             this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmKnxFilter = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmModbusClient = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmBasicSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -68,7 +69,8 @@ namespace LinkGateWay
             this.tsmPages.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmGateways,
             this.tsmKnxFilter,
-            this.tsmModbusClient});
+            this.tsmModbusClient,
+            this.tsmBasicSettings});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -89,6 +91,12 @@ namespace LinkGateWay
             this.tsmModbusClient.Name = "tsmModbusClient";
             this.tsmModbusClient.Text = "Modbus client";
             this.tsmModbusClient.Click += new System.EventHandler(this.tsmModbusClient_Click);
+            // 
+            // tsmBasicSettings
+            // 
+            this.tsmBasicSettings.Name = "tsmBasicSettings";
+            this.tsmBasicSettings.Text = "Basic settings";
+            this.tsmBasicSettings.Click += new System.EventHandler(this.tsmBasicSettings_Click);
             // 
             // tsmFindGateway
             // 
@@ -200,6 +208,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmGateways;
         private System.Windows.Forms.ToolStripMenuItem tsmKnxFilter;
         private System.Windows.Forms.ToolStripMenuItem tsmModbusClient;
+        private System.Windows.Forms.ToolStripMenuItem tsmBasicSettings;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;
