@@ -38,7 +38,7 @@ namespace LinkGateWay
             ProjectStructTmp.ProjectName = txtProjectName.Text.Trim();
             // For example, "D:\Projects" and "Demo" give "D:\Projects\Demo.knxproj". If that file
             // already exists, CreatFile may change this to a numbered name.
-            ProjectStructTmp.ProjectSavePath = lbPath.Text.Trim() + "\\" + txtProjectName.Text.Trim() + ".knxproj";
+            ProjectStructTmp.ProjectSavePath = System.IO.Path.Combine(lbPath.Text.Trim(), txtProjectName.Text.Trim() + ".knxproj");
             ProjectStructTmp.ProjectPositionCountry = txtCountry.Text.Trim();
             ProjectStructTmp.ProjectPositionProvince = this.txtProvince.Text.Trim();
             ProjectStructTmp.ProjectPositionCity = this.txtCity.Text.Trim();
@@ -148,9 +148,9 @@ namespace LinkGateWay
             sf.LineAlignment = StringAlignment.Center;
             sf.Alignment = StringAlignment.Far;
 
-            string strXMLFile = System.Windows.Forms.Application.StartupPath + "\\Region\\Eng.xml";
+            string strXMLFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Region", "Eng.xml");
             // Language 1 reads Chn.xml. Every other language reads Eng.xml.
-            if (ControlCommonCscont.LanguageID == 1) strXMLFile = System.Windows.Forms.Application.StartupPath + "\\Region\\Chn.xml";
+            if (ControlCommonCscont.LanguageID == 1) strXMLFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Region", "Chn.xml");
             myCountryRegionInfo = RegionXMLReader.ReadXMLFile(strXMLFile);
             for (int i = 0; i < myCountryRegionInfo.Count; i++)
             {

@@ -17,6 +17,9 @@ namespace LinkGateWay
         {
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.tsmProject = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmNewProject = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmAddFloor = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmAddGatewayFloor = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmPages = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
@@ -49,8 +52,30 @@ namespace LinkGateWay
             // 
             // tsmProject
             // 
+            this.tsmProject.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmNewProject,
+            this.tsmAddFloor,
+            this.tsmAddGatewayFloor});
             this.tsmProject.Name = "tsmProject";
             this.tsmProject.Text = "Project";
+            // 
+            // tsmNewProject
+            // 
+            this.tsmNewProject.Name = "tsmNewProject";
+            this.tsmNewProject.Text = "New project…";
+            this.tsmNewProject.Click += new System.EventHandler(this.tsmNewProject_Click);
+            // 
+            // tsmAddFloor
+            // 
+            this.tsmAddFloor.Name = "tsmAddFloor";
+            this.tsmAddFloor.Text = "Add floors…";
+            this.tsmAddFloor.Click += new System.EventHandler(this.tsmAddFloor_Click);
+            // 
+            // tsmAddGatewayFloor
+            // 
+            this.tsmAddGatewayFloor.Name = "tsmAddGatewayFloor";
+            this.tsmAddGatewayFloor.Text = "Add floors to the gateway…";
+            this.tsmAddGatewayFloor.Click += new System.EventHandler(this.tsmAddGatewayFloor_Click);
             // 
             // tsmGateway
             // 
@@ -179,6 +204,9 @@ namespace LinkGateWay
 
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem tsmProject;
+        private System.Windows.Forms.ToolStripMenuItem tsmNewProject;
+        private System.Windows.Forms.ToolStripMenuItem tsmAddFloor;
+        private System.Windows.Forms.ToolStripMenuItem tsmAddGatewayFloor;
         private System.Windows.Forms.ToolStripMenuItem tsmGateway;
         private System.Windows.Forms.ToolStripMenuItem tsmPages;
         private System.Windows.Forms.ToolStripMenuItem tsmGateways;

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -28,6 +29,14 @@ namespace CommonUserControl
         /// The space left of each item's text.
         /// </summary>
         public int MargeeLeft { get; set; } = 4;
+
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            // Mono's combo box hands its colour on to its inner text box, which can't be
+            // transparent; the box draws its own items, so a transparent colour stays here.
+            if (BackColor.A == 255)
+                base.OnBackColorChanged(e);
+        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
