@@ -428,15 +428,18 @@ namespace LinkGateWay
                     res.objects.Add(logictmp);
                     // res holds only this one rule, because a new logicResponse is built on each
                     // pass, so this loop touches just logictmp.
+                    string strEnable = logictmp.enable;
                     for (int i = 0; i < res.objects.Count; i++)
                     { 
-                        // enable is cleared on every rule before sending, so editing a rule's
-                        // content does not also change whether it is enabled; that is done by
-                        // EditLogicEnableFunction.
+                        // enable is left out of the message, so editing a rule's content does not
+                        // also change whether it is enabled; that is done by
+                        // EditLogicEnableFunction, with the rule's enable put back below.
                         res.objects[i].enable = null; 
                     }
                     string sResult = null;
-                    if (KNXUDP.FinalTcpSendArray(ref sResult, tcpClient, res, res.id, editLogicTopic,this,true))
+                    bool isSent = KNXUDP.FinalTcpSendArray(ref sResult, tcpClient, res, res.id, editLogicTopic, this, true);
+                    logictmp.enable = strEnable;
+                    if (isSent)
                     {
                         KNXUDP.TimeBetwnNext(10);
                     }

@@ -1,0 +1,257 @@
+extern alias standin;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CommonUserControl;
+using DeviceCommon;
+using LinkGateWay;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using GatewayDevice = standin::GatewayStandIn.GatewayDevice;
+
+namespace LinkGateWay.Tests
+{
+    /// <summary>
+    /// The logic page, opened from the main window's Pages menu, against the gateway stand-in on
+    /// 127.0.0.110: rules made, disabled and deleted on the page reach the gateway on Write.
+    /// </summary>
+    public class LogicTests
+    {
+        const string Address = "127.0.0.110";
+        const string Functions = "[{'sid':'S1','name':'Ceiling','spk':'light.switch','attributes':[{'key':'on_off','data_type':'string','value':['on','off'],'max':1,'min':0}]},"
+            + "{'sid':'S2','name':'Bedroom AC','spk':'ac.standard','attributes':[]}]";
+        const string OneRule = "[{'sid':'L1','name':'Night','relation':'and','output_delay':'0','enable':'true',"
+            + "'input':[{'sid':'','condition_type':'1','condition':[{'key':'timepoint','data_type':'string','comparator':'=','value':'22:0'}]}],"
+            + "'output':[{'sid':'S1','target_type':'1','status':[{'key':'on_off','data_type':'string','comparator':'=','value':'off'}]}],"
+            + "'cycle':{'type':'once','value':[]}}]";
+
+        public LogicTests()
+        {
+            CommonHelper.myLocalIP = "127.0.0.1";
+            KNXUDP.strSearchAddress = Address;
+        }
+
+        private static GatewayDevice StartDevice(string logics)
+        {
+            GatewayDevice device = new GatewayDevice { Address = Address };
+            lock (device.State)
+            {
+                device.State.Data["functions"] = JArray.Parse(Functions);
+                device.State.Data["logics"] = JArray.Parse(logics);
+            }
+            device.Start();
+            return device;
+        }
+
+        /// <summary>
+        /// Runs the main window's read (0) or write (1) of the current gateway, pumping messages
+        /// until it reports.
+        /// </summary>
+        private static bool RunJob(FrmProjectManage frmMain, int iOperation)
+        {
+            bool? result = null;
+            GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(iOperation);
+            Assert.NotNull(job);
+            job.Finished += () => result = true;
+            job.Failed += s => result = false;
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (result == null && DateTime.Now < end)
+            {
+                foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().ToList())
+                    hint.Close();
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.NotNull(result);
+            return result.Value;
+        }
+
+        /// <summary>
+        /// Adds the stand-in to a shown main window, reads it and opens Pages → Logic.
+        /// </summary>
+        private static UserGateWayLogicPage OpenLogicPage(FrmProjectManage frmMain, GatewayDevice device)
+        {
+            frmMain.Show();
+            GateWayCommon gateway = new GateWayCommon();
+            gateway.objects.device_mac = device.Mac;
+            gateway.objects.ip_address = device.Address;
+            frmMain.AddGateway(gateway);
+            Assert.True(RunJob(frmMain, 0));
+            MenuStrip menu = (MenuStrip)frmMain.Controls.Find("menuMain", true)[0];
+            ToolStripMenuItem pages = (ToolStripMenuItem)menu.Items["tsmPages"];
+            pages.DropDownItems["tsmLogic"].PerformClick();
+            Application.DoEvents();
+            return (UserGateWayLogicPage)frmMain.Controls.Find("UserGateWayLogicPage", true).Single();
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control
+        {
+            return (T)page.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Control page, string name)
+        {
+            Find<Button>(page, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void Choose(Control page, string combo, string text)
+        {
+            ComboBox cb = Find<ComboBox>(page, combo);
+            cb.SelectedItem = cb.Items.Cast<object>().First(p => p.ToString().StartsWith(text));
+        }
+
+        /// <summary>
+        /// Ticks the row of a key in an inputs or outputs grid, then sets its value when given.
+        /// </summary>
+        private static void SetParam(UserLogicParamControl grid, string key, string value = null)
+        {
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(p => (string)p.Cells["clKey"].Value == key);
+            row.Cells[grid.clStatusEnable.Index].Value = true;
+            if (value != null)
+                row.Cells[grid.clParamValue.Index].Value = value;
+        }
+
+        [Fact]
+        public void ARuleMadeOnThePageIsCreatedOnWriteAndComesBackOnRead()
+        {
+            GatewayDevice device = StartDevice("[]");
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    UserGateWayLogicPage page = OpenLogicPage(frmMain, device);
+                    Click(page, "btnAdd");
+                    Find<TextBox>(page, "txtName").Text = "Lights off";
+                    Choose(page, "cbRelation", "or");
+                    Choose(page, "cbInput", "Ceiling");
+                    Click(page, "btnAddInput");
+                    SetParam(Find<UserLogicParamControl>(page, "dgvInput"), "on_off");
+                    Choose(page, "cbOutput", "Ceiling");
+                    Click(page, "btnAddOutput");
+                    SetParam(Find<UserLogicParamControl>(page, "dgvOutput"), "on_off", ControlCommonCscont.strOFF);
+
+                    Assert.True(RunJob(frmMain, 1));
+
+                    string sid;
+                    lock (device.State)
+                    {
+                        JObject logic = (JObject)Assert.Single(device.State.Data["logics"]);
+                        sid = (string)logic["sid"];
+                        Assert.Equal("Lights off", (string)logic["name"]);
+                        Assert.Equal("true", (string)logic["enable"]);
+                    }
+                    GateWayCommon readBack = new GateWayCommon();
+                    readBack.objects.device_mac = device.Mac;
+                    readBack.objects.ip_address = device.Address;
+                    frmMain.CurrentGateWay = readBack;
+                    Assert.True(RunJob(frmMain, 0));
+                    GateWayCommon.LogicObject rule = Assert.Single(readBack.LogicResponse.objects);
+                    Assert.Equal(sid, rule.sid);
+                    Assert.Equal("or", rule.relation);
+                    Assert.Equal("once", rule.cycle.type);
+                    GateWayCommon.LogicInput input = Assert.Single(rule.input);
+                    Assert.Equal("S1", input.sid);
+                    GateWayCommon.InputFunction condition = Assert.Single(input.condition);
+                    Assert.Equal("on_off", condition.key);
+                    Assert.Equal("on", condition.value);
+                    GateWayCommon.LogicOutput output = Assert.Single(rule.output);
+                    Assert.Equal("S1", output.sid);
+                    Assert.Equal("off", Assert.Single(output.status).value);
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void DisablingARuleSendsTheEnableRequest()
+        {
+            GatewayDevice device = StartDevice(OneRule);
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    UserGateWayLogicPage page = OpenLogicPage(frmMain, device);
+                    DataGridView dgvLogic = Find<DataGridView>(page, "dgvLogic");
+                    Assert.Equal(true, dgvLogic.Rows[0].Cells["clLogicEnable"].Value);
+                    dgvLogic.Rows[0].Cells["clLogicEnable"].Value = false;
+                    Assert.True(frmMain.CurrentGateWay.LogicResponse.objects[0].isSaveLogicEnable);
+
+                    Assert.True(RunJob(frmMain, 1));
+
+                    lock (device.State)
+                    {
+                        JObject logic = (JObject)Assert.Single(device.State.Data["logics"]);
+                        Assert.Equal("false", (string)logic["enable"]);
+                        Assert.Equal("22:0", (string)logic["input"][0]["condition"][0]["value"]);
+                    }
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void DeletingARuleRemovesItFromTheGateway()
+        {
+            GatewayDevice device = StartDevice(OneRule);
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    UserGateWayLogicPage page = OpenLogicPage(frmMain, device);
+                    Click(page, "btnDelete");
+                    Assert.Empty(Find<DataGridView>(page, "dgvLogic").Rows);
+
+                    Assert.True(RunJob(frmMain, 1));
+
+                    lock (device.State)
+                    {
+                        Assert.Empty(device.State.Data["logics"]);
+                    }
+                    Assert.Empty(frmMain.CurrentGateWay.LogicResponse.objects);
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void AValueOutsideTheCellsRangeIsRefused()
+        {
+            GatewayDevice device = StartDevice("[]");
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    UserGateWayLogicPage page = OpenLogicPage(frmMain, device);
+                    Click(page, "btnAdd");
+                    Choose(page, "cbInput", "Bedroom AC");
+                    Click(page, "btnAddInput");
+                    SetParam(Find<UserLogicParamControl>(page, "dgvInput"), "set_temp", "150");
+
+                    GateWayCommon.LogicInput input = Assert.Single(frmMain.CurrentGateWay.LogicResponse.objects[0].input);
+                    Assert.Equal("100", input.condition.Single(p => p.key == "set_temp").value);
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+    }
+}
