@@ -80,7 +80,7 @@ namespace LinkGateWay
             this.dgvLogic.Name = "dgvLogic";
             this.dgvLogic.RowHeadersVisible = false;
             this.dgvLogic.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvLogic.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvLogic_CurrentCellDirtyStateChanged);
+            this.dgvLogic.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLogic_CellClick);
             this.dgvLogic.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLogic_CellValueChanged);
             this.dgvLogic.SelectionChanged += new System.EventHandler(this.dgvLogic_SelectionChanged);
             // 
@@ -97,6 +97,7 @@ namespace LinkGateWay
             this.clLogicEnable.FillWeight = 25F;
             this.clLogicEnable.HeaderText = "Enable";
             this.clLogicEnable.Name = "clLogicEnable";
+            this.clLogicEnable.ReadOnly = true;
             // 
             // pnlListButtons
             // 

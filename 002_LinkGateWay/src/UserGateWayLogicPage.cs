@@ -113,10 +113,13 @@ namespace LinkGateWay
             ShowLogicList();
         }
 
-        private void dgvLogic_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        /// <summary>
+        /// A click on a rule's enable box turns it over (the column itself is read-only).
+        /// </summary>
+        private void dgvLogic_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvLogic.IsCurrentCellDirty)
-                dgvLogic.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (e.RowIndex < 0 || e.ColumnIndex != clLogicEnable.Index) return;
+            dgvLogic[e.ColumnIndex, e.RowIndex].Value = !Convert.ToBoolean(dgvLogic[e.ColumnIndex, e.RowIndex].Value);
         }
 
         private void dgvLogic_CellValueChanged(object sender, DataGridViewCellEventArgs e)

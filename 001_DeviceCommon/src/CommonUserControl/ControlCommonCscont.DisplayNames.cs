@@ -95,8 +95,8 @@ namespace CommonUserControl
         public static string strMan = "Occupied";
         public static string strNoMan = "Unoccupied";
         public static string strEnable = "Enable";
-        public static string strQY = "Under-voltage";
-        public static string strBQY = "Normal voltage";
+        public static string strQY = "Enabled";
+        public static string strBQY = "Disabled";
         public static string strACAlarmItem1 = "Alarm 1";
         public static string strACAlarmItem2 = "Alarm 2";
         public static string strACAlarmItem3 = "Alarm 3";
