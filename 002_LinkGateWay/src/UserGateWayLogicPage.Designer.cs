@@ -279,6 +279,7 @@ namespace LinkGateWay
             this.txtDelay.MaxLength = 5;
             this.txtDelay.Name = "txtDelay";
             this.txtDelay.Size = new System.Drawing.Size(200, 24);
+            this.txtDelay.TextChanged += new System.EventHandler(this.txtDelay_TextChanged);
             this.txtDelay.Leave += new System.EventHandler(this.txtDelay_Leave);
             // 
             // lbCycle

@@ -53,7 +53,17 @@ namespace LinkGateWay
             dgvInput.CellValueChanged += dgvParam_CellValueChanged;
             dgvOutput.CellValueChanged += dgvParam_CellValueChanged;
             dgvOutput.DragDrop += (s, e) => SetLogicChanged();
+            GateWayCommonTmp.DownloadOrUploadProcessEvent += GateWayCommonTmp_DownloadOrUploadProcessEvent;
             ShowLogicList();
+        }
+
+        /// <summary>
+        /// A read or write of the gateway that ends (100 %) shows its rules anew.
+        /// </summary>
+        private void GateWayCommonTmp_DownloadOrUploadProcessEvent(int process)
+        {
+            if (process == 100 && IsHandleCreated && !IsDisposed)
+                BeginInvoke(new Action(ShowLogicList));
         }
 
         #region 逻辑列表
@@ -238,13 +248,17 @@ namespace LinkGateWay
             SetLogicChanged();
         }
 
-        private void txtDelay_Leave(object sender, EventArgs e)
+        private void txtDelay_TextChanged(object sender, EventArgs e)
         {
             if (isLoading || CurrentLogicObj == null) return;
-            txtDelay.Text = ControlCommonFunction.IsNumStringMode(txtDelay.Text, 0, 65535);
-            if (CurrentLogicObj.output_delay == txtDelay.Text) return;
-            CurrentLogicObj.output_delay = txtDelay.Text;
+            CurrentLogicObj.output_delay = ControlCommonFunction.IsNumStringMode(txtDelay.Text, 0, 65535);
             SetLogicChanged();
+        }
+
+        private void txtDelay_Leave(object sender, EventArgs e)
+        {
+            if (CurrentLogicObj != null && txtDelay.Text != CurrentLogicObj.output_delay)
+                txtDelay.Text = CurrentLogicObj.output_delay;
         }
 
         /// <summary>

@@ -131,6 +131,8 @@ namespace LinkGateWay.Tests
                     Click(page, "btnAdd");
                     Find<TextBox>(page, "txtName").Text = "Lights off";
                     Choose(page, "cbRelation", "or");
+                    Find<TextBox>(page, "txtDelay").Text = "5";
+                    Choose(page, "cbCycle", "day");
                     Choose(page, "cbInput", "Ceiling");
                     Click(page, "btnAddInput");
                     SetParam(Find<UserLogicParamControl>(page, "dgvInput"), "on_off");
@@ -156,7 +158,8 @@ namespace LinkGateWay.Tests
                     GateWayCommon.LogicObject rule = Assert.Single(readBack.LogicResponse.objects);
                     Assert.Equal(sid, rule.sid);
                     Assert.Equal("or", rule.relation);
-                    Assert.Equal("once", rule.cycle.type);
+                    Assert.Equal("5", rule.output_delay);
+                    Assert.Equal("day", rule.cycle.type);
                     GateWayCommon.LogicInput input = Assert.Single(rule.input);
                     Assert.Equal("S1", input.sid);
                     GateWayCommon.InputFunction condition = Assert.Single(input.condition);
