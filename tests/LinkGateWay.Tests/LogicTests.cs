@@ -35,7 +35,8 @@ namespace LinkGateWay.Tests
 
         private static GatewayDevice StartDevice(string logics)
         {
-            GatewayDevice device = new GatewayDevice { Address = Address };
+            // A MAC of its own, so that no other stand-in's search reply is taken for this one.
+            GatewayDevice device = new GatewayDevice("0011223344551100", GatewayDevice.DefaultGatewayId) { Address = Address };
             lock (device.State)
             {
                 device.State.Data["functions"] = JArray.Parse(Functions);
