@@ -265,6 +265,9 @@ namespace LinkGateWay
                                             LogicInput inputTmp = new LogicInput();
                                             inputTmp.sid = input.sid;
                                             inputTmp.condition_type = input.condition_type;
+                                            inputTmp.detect_type = input.detect_type;
+                                            inputTmp.identifier = input.identifier;
+                                            inputTmp.hold_time = input.hold_time;
                                             if (input.condition != null)
                                             {
                                                 if (input.condition.Count > 0)
@@ -293,6 +296,7 @@ namespace LinkGateWay
                                             LogicOutput outputTmp = new LogicOutput();
                                             outputTmp.sid = output.sid;
                                             outputTmp.target_type = output.target_type;
+                                            outputTmp.delay = output.delay;
                                             if (output.status != null)
                                             {
                                                 if (output.status.Count > 0)

@@ -139,7 +139,9 @@ namespace LinkGateWay.Tests
                     SetParam(Find<UserLogicParamControl>(page, "dgvInput"), "on_off");
                     Choose(page, "cbOutput", "Ceiling");
                     Click(page, "btnAddOutput");
-                    SetParam(Find<UserLogicParamControl>(page, "dgvOutput"), "on_off", ControlCommonCscont.strOFF);
+                    UserLogicParamControl dgvOutput = Find<UserLogicParamControl>(page, "dgvOutput");
+                    SetParam(dgvOutput, "on_off", ControlCommonCscont.strOFF);
+                    dgvOutput[dgvOutput.clDelay.Index, 0].Value = "3";
 
                     Assert.True(RunJob(frmMain, 1));
 
@@ -169,6 +171,7 @@ namespace LinkGateWay.Tests
                     GateWayCommon.LogicOutput output = Assert.Single(rule.output);
                     Assert.Equal("S1", output.sid);
                     Assert.Equal("off", Assert.Single(output.status).value);
+                    Assert.Equal("3", output.delay);
                 }
             }
             finally
