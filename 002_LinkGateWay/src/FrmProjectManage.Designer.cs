@@ -26,6 +26,7 @@ namespace LinkGateWay
             this.tsmKnxFilter = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmModbusClient = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmBasicSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmLogic = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -95,7 +96,8 @@ namespace LinkGateWay
             this.tsmGateways,
             this.tsmKnxFilter,
             this.tsmModbusClient,
-            this.tsmBasicSettings});
+            this.tsmBasicSettings,
+            this.tsmLogic});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -122,6 +124,12 @@ namespace LinkGateWay
             this.tsmBasicSettings.Name = "tsmBasicSettings";
             this.tsmBasicSettings.Text = "Basic settings";
             this.tsmBasicSettings.Click += new System.EventHandler(this.tsmBasicSettings_Click);
+            // 
+            // tsmLogic
+            // 
+            this.tsmLogic.Name = "tsmLogic";
+            this.tsmLogic.Text = "Logic";
+            this.tsmLogic.Click += new System.EventHandler(this.tsmLogic_Click);
             // 
             // tsmFindGateway
             // 
@@ -237,6 +245,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmKnxFilter;
         private System.Windows.Forms.ToolStripMenuItem tsmModbusClient;
         private System.Windows.Forms.ToolStripMenuItem tsmBasicSettings;
+        private System.Windows.Forms.ToolStripMenuItem tsmLogic;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;
