@@ -3,7 +3,7 @@ namespace DeviceCommon
     /// <summary>
     /// Program-wide constants and switches.
     /// </summary>
-    public static class CsConst
+    public static partial class CsConst
     {
         /// <summary>
         /// The unit of temperatures in degrees Celsius.
