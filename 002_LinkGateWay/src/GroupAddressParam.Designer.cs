@@ -99,7 +99,8 @@ namespace LinkGateWay
             this.clGropuAddress.FillWeight = 15.14F;
             this.clGropuAddress.HeaderText = "Group address";
             this.clGropuAddress.Name = "clGropuAddress";
-            this.clGropuAddress.ReadOnly = true;
+            // Each row's cell is read-only where it shows "N/A" (RowsAdded); Mono keeps a cell of a read-only column read-only.
+            this.clGropuAddress.ReadOnly = false;
             this.clGropuAddress.isDrawBorder = true;
             this.clGropuAddress.Visible = false;
             this.clGropuAddress.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;

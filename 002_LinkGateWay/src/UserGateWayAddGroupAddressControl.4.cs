@@ -450,7 +450,11 @@ namespace LinkGateWay
             // parameter object itself in the last cell.
             if (type != null)
             {
-                dgv.Rows.Add(new object[] { strName, strParamName, type_num, off_value, value, type1, type });
+                // The cells are filled before the row is added: RowsAdded reads them (Mono raises
+                // it before Rows.Add(values) sets them).
+                DataGridViewRow row = (DataGridViewRow)dgv.RowTemplate.Clone();
+                row.CreateCells(dgv, new object[] { strName, strParamName, type_num, off_value, value, type1, type });
+                dgv.Rows.Add(row);
             }
             dgv.isLoad = false;
         }

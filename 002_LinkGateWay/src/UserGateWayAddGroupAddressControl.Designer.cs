@@ -150,7 +150,11 @@ namespace LinkGateWay
             this.dgvProjectList.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.dgvProjectList.Name = "dgvProjectList";
             this.dgvProjectList.RowHeadersVisible = false;
-            this.dgvProjectList.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
+            this.dgvProjectList.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.dgvProjectList.DefaultCellStyle.BackColor = System.Drawing.Color.White;
+            this.dgvProjectList.DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(34, 34, 34);
+            this.dgvProjectList.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(223, 235, 255);
+            this.dgvProjectList.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(34, 34, 34);
             this.dgvProjectList.RowTemplate.Height = 30;
             this.dgvProjectList.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dgvProjectList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;

@@ -103,7 +103,8 @@ namespace LinkGateWay
             isLoad = true;
             string strType = isParam || tmp.type == "2" ? (tmp.type == "2" ? clType.Items[1] : clType.Items[0]) : "N/A";
             string strAddr = tmp.type == "2" ? "N/A" : "";
-            // The cells are filled before the row is added: RowsAdded reads them.
+            // The cells are filled before the row is added: RowsAdded reads them (Mono raises it
+            // before Rows.Add(values) sets them).
             DataGridViewRow row = (DataGridViewRow)dgvProjectList.RowTemplate.Clone();
             row.CreateCells(dgvProjectList, temp.name, GetZoneName(temp.sid), strName, strAddr, strAddr, strType, tmp, temp);
             int RowIndex = dgvProjectList.Rows.Add(row);
@@ -138,6 +139,7 @@ namespace LinkGateWay
         {
             GroupAddressParam param = new GroupAddressParam(temp, tmp);
             param.RowIndex = RowIndex;
+            param.ScrollBars = ScrollBars.None;
             param.Left = clDevice.Width + clZone.Width;
             param.SetDataPoint();
             dgvProjectList.Controls.Add(param);
@@ -227,7 +229,8 @@ namespace LinkGateWay
             {
                 if (param.RowIndex >= dgvProjectList.RowCount) continue;
                 Rectangle rect = dgvProjectList.GetRowDisplayRectangle(param.RowIndex, false);
-                param.Top = rect.Height > 0 ? rect.Top + dgvProjectList.RowTemplate.Height : -param.Height;
+                // A table without rows, or under a row out of view, is moved out of view.
+                param.Top = rect.Height > 0 && param.RowCount > 0 ? rect.Top + dgvProjectList.RowTemplate.Height : -param.Height;
                 param.Left = clDevice.Width + clZone.Width;
                 param.Width = Math.Max(100, dgvProjectList.DisplayRectangle.Width - param.Left - 4);
             }
