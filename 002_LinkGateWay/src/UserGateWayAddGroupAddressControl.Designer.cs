@@ -17,6 +17,7 @@ namespace LinkGateWay
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.btnBatch = new CommonUserControl.CustomButton();
             this.lbFileName = new CommonUserControl.BaseDataGirdViewControl();
@@ -37,6 +38,8 @@ namespace LinkGateWay
             this.clObject = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clKnxObj = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.cmsList = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsmBigAnSmall = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lbFileName)).BeginInit();
             this.pnlAdd.SuspendLayout();
@@ -159,6 +162,8 @@ namespace LinkGateWay
             this.dgvProjectList.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dgvProjectList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgvProjectList.Size = new System.Drawing.Size(900, 32);
+            this.dgvProjectList.ContextMenuStrip = this.cmsList;
+            this.dgvProjectList.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvProjectList_CellMouseDown);
             this.dgvProjectList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvProjectList_CellEndEdit);
             this.dgvProjectList.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvProjectList_CellPainting);
             this.dgvProjectList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProjectList_CellValueChanged);
@@ -225,6 +230,17 @@ namespace LinkGateWay
             // 
             this.openFileDialog1.Filter = "Excel (*.xlsx;*.xls)|*.xlsx;*.xls|All files|*.*";
             // 
+            // cmsList
+            // 
+            this.cmsList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmBigAnSmall });
+            this.cmsList.Name = "cmsList";
+            // 
+            // tsmBigAnSmall
+            // 
+            this.tsmBigAnSmall.Name = "tsmBigAnSmall";
+            this.tsmBigAnSmall.Text = "Copy to all air conditioners";
+            this.tsmBigAnSmall.Click += new System.EventHandler(this.tsmBigAnSmall_Click);
+            // 
             // UserGateWayAddGroupAddressControl
             // 
             this.AutoScroll = true;
@@ -262,5 +278,7 @@ namespace LinkGateWay
         private System.Windows.Forms.DataGridViewTextBoxColumn clObject;
         private System.Windows.Forms.DataGridViewTextBoxColumn clKnxObj;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.ContextMenuStrip cmsList;
+        private System.Windows.Forms.ToolStripMenuItem tsmBigAnSmall;
     }
 }

@@ -237,6 +237,17 @@ namespace LinkGateWay
         }
         #endregion
 
+        /// <summary>
+        /// A right click chooses the function of its row as the one the menu acts on.
+        /// </summary>
+        private void dgvProjectList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0) return;
+            AddDeviceDBKNXObjects knxObj = (AddDeviceDBKNXObjects)dgvProjectList[clKnxObj.Index, e.RowIndex].Value;
+            sidObjectTmp = GateWayCommonTmp.SidLists.objects.FirstOrDefault(p => p.sid == knxObj.sid);
+            tsmBigAnSmall.Enabled = sidObjectTmp != null && (knxObj.spk.StartsWith("ac") || new[] { "hvac.ac", "hvac.ac_panel", "hvac.cac" }.Contains(knxObj.spk));
+        }
+
         #region 批量导入
         private void btnFloor_Click(object sender, EventArgs e)
         {

@@ -82,7 +82,7 @@ namespace LinkGateWay.Tests
 
         /// <summary>
         /// Pumps the window's messages meanwhile: answers the file dialog with the path (on Mono's
-        /// own dialog) and closes the hints that open, returning their texts.
+        /// own dialog) and answers OK to the hints that open, returning their texts.
         /// </summary>
         private static List<string> WithDialogs(string path, Action action)
         {
@@ -97,7 +97,7 @@ namespace LinkGateWay.Tests
                         if (form is FrmHint)
                         {
                             hints.Add(form.Controls.Find("lbHint", false)[0].Text);
-                            form.Close();
+                            ((Button)form.Controls.Find("btnOK", false)[0]).PerformClick();
                         }
                         else if (form.GetType().Name == "DialogForm" && form.Visible)
                         {
@@ -207,11 +207,50 @@ namespace LinkGateWay.Tests
             File.Delete(path);
         }
 
+        private static GateWayCommon.AddDeviceDBKNXObjects AirConditioner(GateWayCommon gateway, string strSid, string strOff, string strOn, string strUnit)
+        {
+            gateway.SidLists.objects.Add(new GateWayCommon.sidObject { sid = strSid, name = strSid, spk = "ac.standard" });
+            GateWayCommon.Addr_list onOff = new GateWayCommon.Addr_list { name = "on_off", type = "2" };
+            onOff.write_para.Add(new GateWayCommon.knxAddressParam { name = "off", value = strOff, unit = strUnit });
+            onOff.write_para.Add(new GateWayCommon.knxAddressParam { name = "on", value = strOn, unit = strUnit });
+            GateWayCommon.AddDeviceDBKNXObjects knxObj = new GateWayCommon.AddDeviceDBKNXObjects { sid = strSid, name = strSid, spk = "ac.standard" };
+            knxObj.attrs.Add(onOff);
+            gateway.myAddDeviceDBToGWDriverKnx.objects.Add(knxObj);
+            return knxObj;
+        }
+
+        [Fact]
+        public void TheMenuCopiesAnAirConditionersValuesToTheOthers()
+        {
+            using (FrmProjectManage frmMain = new FrmProjectManage())
+            {
+                frmMain.Show();
+                GateWayCommon gateway = new GateWayCommon();
+                gateway.objects.device_mac = "0011223344556692";
+                AirConditioner(gateway, "AC1", "10", "11", "1byte");
+                GateWayCommon.AddDeviceDBKNXObjects other = AirConditioner(gateway, "AC2", "0", "1", "1bit");
+                frmMain.AddGateway(gateway);
+                UserGateWayAddGroupAddressControl page = frmMain.ShowGroupAddressPage();
+
+                // A right click on AC1's row, then the menu's copy, answered OK.
+                DataGridView grid = (DataGridView)page.Controls.Find("dgvProjectList", true)[0];
+                typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
+                List<string> hints = WithDialogs(null, () => grid.ContextMenuStrip.Items["tsmBigAnSmall"].PerformClick());
+
+                Assert.Equal(new[] { ControlCommonCscont.myLanguageList[2824].CurrentDisplay }, hints);
+                Assert.Equal(new[] { "10", "11" }, other.attrs[0].write_para.Select(p => p.value));
+                Assert.All(other.attrs[0].write_para, p => Assert.Equal("1byte", p.unit));
+            }
+        }
+
         [Fact]
         public void AnEditedGroupAddressReachesTheGatewayOnWrite()
         {
             string path = WriteSpreadsheet(Sheet.Take(2).ToArray());
-            GatewayDevice device = new GatewayDevice { Address = Address };
+            // A MAC of its own: search answers of other stand-ins on this machine with the same MAC
+            // would move the gateway's address.
+            GatewayDevice device = new GatewayDevice("00112233445590AA", "10090") { Address = Address };
             device.Start();
             try
             {
