@@ -184,8 +184,9 @@ namespace LinkGateWay
         }
 
         /// <summary>
-        /// The group addresses of one attribute as the driver table holds them: one write and one
-        /// status (read) address, plus those of stop and of the R, G and B channels.
+        /// The group addresses of one attribute as the driver table holds them: the write and the
+        /// status (read) addresses, comma-separated views of Addr_listNew's lists, plus those of stop
+        /// and of the R, G and B channels.
         /// </summary>
         public class Addr_list : Addr_listNew
         {
@@ -200,10 +201,6 @@ namespace LinkGateWay
             public string g_read_group_addr;
             public string b_write_group_addr;
             public string b_read_group_addr;
-            [JsonIgnore]
-            public override string strKNXFomatWriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(write_group_addr); } }
-            [JsonIgnore]
-            public override string strKNXFomatReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(read_group_addr); } }
             [JsonIgnore]
             public string strKNXFomatStopWriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(stop_write_group_addr); } }
             [JsonIgnore]

@@ -266,13 +266,13 @@ namespace LinkGateWay.Tests
                     Assert.Empty(Import(page, path));
 
                     DataGridView grid = (DataGridView)page.Controls.Find("dgvProjectList", true)[0];
-                    grid[3, 0].Value = "2/3/4";
+                    grid[3, 0].Value = "2/3/4,2/3/5";
                     Assert.True(RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
                         JObject attr = (JObject)device.State.Data["driverconfig"]["knx"].Single()["attrs"].Single();
-                        Assert.Equal("1304", (string)attr["write_group_addr"]);
+                        Assert.Equal("1304,1305", (string)attr["write_group_addr"]);
                         Assert.Equal("0902", (string)attr["read_group_addr"]);
                         Assert.Equal("Ceiling", (string)device.State.Data["functions"].Single()["name"]);
                     }
