@@ -27,6 +27,7 @@ namespace LinkGateWay
             this.tsmModbusClient = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmBasicSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmLogic = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmGroupAddresses = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -97,7 +98,8 @@ namespace LinkGateWay
             this.tsmKnxFilter,
             this.tsmModbusClient,
             this.tsmBasicSettings,
-            this.tsmLogic});
+            this.tsmLogic,
+            this.tsmGroupAddresses});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -130,6 +132,12 @@ namespace LinkGateWay
             this.tsmLogic.Name = "tsmLogic";
             this.tsmLogic.Text = "Logic";
             this.tsmLogic.Click += new System.EventHandler(this.tsmLogic_Click);
+            // 
+            // tsmGroupAddresses
+            // 
+            this.tsmGroupAddresses.Name = "tsmGroupAddresses";
+            this.tsmGroupAddresses.Text = "Group addresses";
+            this.tsmGroupAddresses.Click += new System.EventHandler(this.tsmGroupAddresses_Click);
             // 
             // tsmFindGateway
             // 
@@ -246,6 +254,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmModbusClient;
         private System.Windows.Forms.ToolStripMenuItem tsmBasicSettings;
         private System.Windows.Forms.ToolStripMenuItem tsmLogic;
+        private System.Windows.Forms.ToolStripMenuItem tsmGroupAddresses;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;

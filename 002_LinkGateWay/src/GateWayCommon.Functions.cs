@@ -184,14 +184,15 @@ namespace LinkGateWay
         }
 
         /// <summary>
-        /// The group addresses of one attribute as the driver table holds them: one write and one
-        /// status (read) address, plus those of stop and of the R, G and B channels.
+        /// The group addresses of one attribute as the driver table holds them: the write and the
+        /// status (read) addresses, comma-separated views of Addr_listNew's lists, plus those of stop
+        /// and of the R, G and B channels.
         /// </summary>
         public class Addr_list : Addr_listNew
         {
             public string unit;
-            public new string write_group_addr;
-            public new string read_group_addr;
+            public new string write_group_addr { get { return string.Join(",", base.write_group_addr); } set { base.write_group_addr.Clear(); foreach (string s in (value ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)) base.write_group_addr.Add(s); } }
+            public new string read_group_addr { get { return string.Join(",", base.read_group_addr); } set { base.read_group_addr.Clear(); foreach (string s in (value ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)) base.read_group_addr.Add(s); } }
             public string stop_write_group_addr;
             public string stop_read_group_addr;
             public string r_write_group_addr;
@@ -200,10 +201,6 @@ namespace LinkGateWay
             public string g_read_group_addr;
             public string b_write_group_addr;
             public string b_read_group_addr;
-            [JsonIgnore]
-            public override string strKNXFomatWriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(write_group_addr); } }
-            [JsonIgnore]
-            public override string strKNXFomatReadGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(read_group_addr); } }
             [JsonIgnore]
             public string strKNXFomatStopWriteGroupAddr { get { return CommonFunction.GetKNXGroupAddressFromHex(stop_write_group_addr); } }
             [JsonIgnore]
