@@ -13,7 +13,7 @@ namespace LinkGateWay
         /// One function (sid) of the gateway: a light, curtain, air conditioner… of a bus device
         /// (oid), with its attributes; the flags mark what a write must add, edit or delete.
         /// </summary>
-        public class sidObject
+        public partial class sidObject
         {
             public string sid;
             public string oid;

@@ -79,7 +79,7 @@ namespace LinkGateWay
         private void txtAdd_Leave(object sender, System.EventArgs e)
         {
             if (this.isLoad) return;
-            this.txtAdd.Text = CommonFunction.IsNumStringMode(this.txtAdd.Text, 1, 255);
+            this.txtAdd.Text = ControlCommonFunction.IsNumStringMode(this.txtAdd.Text, 1, 255);
         }
 
         private void UserGateWayAddDeviceControl_SizeChanged(object sender, System.EventArgs e)

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DeviceCommon;
+
+namespace LinkGateWay
+{
+    public partial class frmChooseSidProperty
+    {
+        private bool isCommitOnTick;
+
+        /// <summary>
+        /// Lists the attributes the function's spk has (ticked where the function holds them, with
+        /// their values to choose under a ticked one) and those it holds beyond them, each
+        /// followed by its sensor ranges (a range of no attribute's key at the end).
+        /// </summary>
+        public void LoadList()
+        {
+            if (!isCommitOnTick)
+            {
+                // A tick counts at once, not only when the cell is left.
+                PageList.CurrentCellDirtyStateChanged += (s, e) => { if (PageList.IsCurrentCellDirty) PageList.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+                isCommitOnTick = true;
+            }
+            isLoad = true;
+            for (int i = PageList.Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = PageList.Controls[i];
+                if (c is ChooseAttributValue || c is SettingAttributRange)
+                {
+                    PageList.Controls.RemoveAt(i);
+                    c.Dispose();
+                }
+            }
+            PageList.Rows.Clear();
+            sidObjectTmp.SetattrKeyConfigsIniWhenEmpty();
+            UploadProjectInfoToClound.sidObject standard = new UploadProjectInfoToClound.sidObject();
+            GateWayCommon.CheckSidObjectAttribut(sidObjectTmp, isNewSpk, standard);
+            List<UploadProjectInfoToClound.Function> functions = standard.attributes
+                .Select(p => sidObjectTmp.attributes.FirstOrDefault(f => f.key == p.key) ?? p).ToList();
+            functions.AddRange(sidObjectTmp.attributes.Where(f => !functions.Contains(f)));
+            foreach (UploadProjectInfoToClound.Function function in functions)
+            {
+                bool isHeld = sidObjectTmp.attributes.Contains(function);
+                string strStatus = function.value != null && function.value.Count > 0 ? string.Join(", ", function.value) : function.min + " – " + function.max;
+                AddObject(isHeld, function.key, strStatus, function.key, function, isHeld && function.data_type == "string" && function.value.Count > 0);
+                AddRanges(sidObjectTmp.attrKeyConfigs.Where(p => p.key == function.key));
+            }
+            AddRanges(sidObjectTmp.attrKeyConfigs.Where(p => !functions.Any(f => f.key == p.key)));
+            isLoad = false;
+            SetControlTop();
+        }
+
+        private void AddRanges(IEnumerable<GateWayCommon.SidObjAdditionalConfigs> configs)
+        {
+            foreach (GateWayCommon.SidObjAdditionalConfigs config in configs.ToList())
+            {
+                foreach (GateWayCommon.SidObjAdditionalLevelConfigs level in config.configs)
+                    AddObject(true, config.key + " (" + config.unit + ")", level.desc, "", level, true, true);
+            }
+        }
+    }
+}
