@@ -97,14 +97,16 @@ namespace DeviceCommon
 
         /// <summary>
         /// A group address main/middle/sub as the gateway stores it: four hex digits, main group
-        /// in the top five bits, middle group in the next three, sub group in the low byte.
+        /// in the top five bits, middle group in the next three, sub group in the low byte; text
+        /// that is not a group address comes back unchanged.
         /// </summary>
         public static string GetKNXGroupAddressAsHex(string strAddress)
         {
             string[] parts = CheckGroupAddress(strAddress).Split('/');
-            if (parts.Length != 3)
+            int main, middle, sub;
+            if (parts.Length != 3 || !int.TryParse(parts[0], out main) || !int.TryParse(parts[1], out middle) || !int.TryParse(parts[2], out sub))
                 return strAddress;
-            int value = (Convert.ToInt32(parts[0]) << 11) | (Convert.ToInt32(parts[1]) << 8) | Convert.ToInt32(parts[2]);
+            int value = (main << 11) | (middle << 8) | sub;
             return value.ToString("X4");
         }
 

@@ -38,10 +38,11 @@ namespace LinkGateWay
                 }
                 lbZoneValue.Text = strZone;
 
-                // IndexOf returns -1 when FunctionType is not among the items, which clears the
+                // The type is FunctionType, or for a function read from the gateway (which has
+                // none) the one its sid names. IndexOf returns -1 when it is not among the items, which clears the
                 // combo selection; then none of the type branches below match and all address
                 // boxes stay empty.
-                cbType.SelectedIndex = cbType.Items.IndexOf(this.sidObjectTmp.FunctionType);
+                cbType.SelectedIndex = cbType.Items.IndexOf(this.sidObjectTmp.FunctionType ?? strType);
                 
                 // The selected index, not the stored type value, decides which group of boxes is
                 // filled, so the item order of cbType must stay lights, curtains, air

@@ -10,6 +10,8 @@ namespace LinkGateWay
         private System.Windows.Forms.DataGridViewTextBoxColumn clType;
         private System.Windows.Forms.DataGridViewTextBoxColumn clZone;
         private System.Windows.Forms.Panel pnlEdit;
+        private System.Windows.Forms.Panel pnlSidAttribut;
+        private System.Windows.Forms.Panel pnlAddNewSid;
         private System.Windows.Forms.Label lbSidAttribut;
         private System.Windows.Forms.Label lbAddNewSid;
 
@@ -23,6 +25,8 @@ namespace LinkGateWay
             this.clType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clZone = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlEdit = new System.Windows.Forms.Panel();
+            this.pnlSidAttribut = new System.Windows.Forms.Panel();
+            this.pnlAddNewSid = new System.Windows.Forms.Panel();
             this.lbSidAttribut = new System.Windows.Forms.Label();
             this.lbAddNewSid = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSid)).BeginInit();
@@ -78,10 +82,24 @@ namespace LinkGateWay
             // 
             // pnlEdit
             // 
-            this.pnlEdit.AutoScroll = true;
+            this.pnlEdit.Controls.Add(this.pnlAddNewSid);
+            this.pnlEdit.Controls.Add(this.pnlSidAttribut);
             this.pnlEdit.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlEdit.Name = "pnlEdit";
-            this.pnlEdit.Size = new System.Drawing.Size(320, 500);
+            this.pnlEdit.Size = new System.Drawing.Size(660, 500);
+            // 
+            // pnlSidAttribut
+            // 
+            this.pnlSidAttribut.AutoScroll = true;
+            this.pnlSidAttribut.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnlSidAttribut.Name = "pnlSidAttribut";
+            this.pnlSidAttribut.Size = new System.Drawing.Size(330, 500);
+            // 
+            // pnlAddNewSid
+            // 
+            this.pnlAddNewSid.AutoScroll = true;
+            this.pnlAddNewSid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlAddNewSid.Name = "pnlAddNewSid";
             // 
             // lbSidAttribut
             // 

@@ -25,12 +25,16 @@ namespace LinkGateWay
             InitializeComponent();
             ucSidAttribut = new UserGateWayAddDeviceControl(gateway, UserGateWayAddDeviceControl.DisPlayType.SidAttribut, dgvSid, clObject.Index, clName.Index, clZone.Index);
             ucAddNewSid = new UserGateWayAddDeviceControl(gateway, UserGateWayAddDeviceControl.DisPlayType.AddNewSid, dgvSid, clObject.Index, clName.Index, clZone.Index);
+            // From the least height; each grows to the rows its type shows.
+            ucSidAttribut.Height = ucAddNewSid.Height = 400;
             ucSidAttribut.Dock = ucAddNewSid.Dock = DockStyle.Top;
             ucAddNewSid.AddSidObjectEvent += ucAddNewSid_AddSidObjectEvent;
-            pnlEdit.Controls.Add(ucAddNewSid);
-            pnlEdit.Controls.Add(lbAddNewSid);
-            pnlEdit.Controls.Add(ucSidAttribut);
-            pnlEdit.Controls.Add(lbSidAttribut);
+            // Its types are listed on Load: the selected function is shown again then.
+            ucSidAttribut.Load += dgvSid_SelectionChanged;
+            pnlAddNewSid.Controls.Add(ucAddNewSid);
+            pnlAddNewSid.Controls.Add(lbAddNewSid);
+            pnlSidAttribut.Controls.Add(ucSidAttribut);
+            pnlSidAttribut.Controls.Add(lbSidAttribut);
             LoadDevices();
         }
 

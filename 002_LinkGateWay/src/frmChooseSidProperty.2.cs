@@ -441,9 +441,9 @@ namespace LinkGateWay
         private void btnSensorLevel_VisibleChanged(object sender, EventArgs e)
         {
             if (btnSensorLevel.Visible)
-                lb3.Width = this.Width - lb3.Left - btnSensorLevel.Left;
+                lb3.Width = btnSensorLevel.Left - lb3.Left;
             else
-                lb3.Width = this.Width - lb3.Left - btnClose.Left;
+                lb3.Width = btnClose.Left - lb3.Left;
         }
 
         private void lb2_LocationChanged(object sender, EventArgs e)

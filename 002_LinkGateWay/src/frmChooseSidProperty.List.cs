@@ -18,8 +18,13 @@ namespace LinkGateWay
         {
             if (!isCommitOnTick)
             {
-                // A tick counts at once, not only when the cell is left.
-                PageList.CurrentCellDirtyStateChanged += (s, e) => { if (PageList.IsCurrentCellDirty) PageList.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+                // A tick counts at once, not only when the cell is left: once the click is
+                // done, as the list is built anew on it.
+                PageList.CurrentCellDirtyStateChanged += (s, e) =>
+                {
+                    if (PageList.IsCurrentCellDirty && PageList.CurrentCell.ColumnIndex == clCheck.Index)
+                        BeginInvoke(new System.Action(() => PageList.CommitEdit(DataGridViewDataErrorContexts.Commit)));
+                };
                 isCommitOnTick = true;
             }
             isLoad = true;
