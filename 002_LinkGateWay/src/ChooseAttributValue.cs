@@ -35,7 +35,8 @@ namespace LinkGateWay
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             Columns.Add(new CustomCheckBoxColumn { FillWeight = 10 });
             Columns.Add(new DataGridViewTextBoxColumn { ReadOnly = true, FillWeight = 90 });
-            CurrentCellDirtyStateChanged += (s, e) => { if (IsCurrentCellDirty) CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            // A tick counts at once, once the click is done.
+            CurrentCellDirtyStateChanged += (s, e) => { if (IsCurrentCellDirty) BeginInvoke(new System.Action(() => CommitEdit(DataGridViewDataErrorContexts.Commit))); };
             CellValueChanged += ChooseAttributValue_CellValueChanged;
         }
 

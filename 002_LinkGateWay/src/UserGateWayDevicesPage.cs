@@ -51,12 +51,24 @@ namespace LinkGateWay
         /// </summary>
         public void LoadDevices()
         {
+            GateWayCommon.sidObject selected = SelectedSid;
             dgvSid.isLoading = true;
             dgvSid.Rows.Clear();
             foreach (GateWayCommon.sidObject sid in GateWayCommonTmp.SidLists.objects.Where(p => !p.isDeleteSidInfo))
             {
+                // A function read from the gateway has its type and subtype in its sid only.
+                if (sid.FunctionType == null && CommonFunction.GetFunctionType(sid.sid) != "")
+                {
+                    sid.FunctionType = CommonFunction.GetFunctionType(sid.sid);
+                    sid.FunctionSmallType = Convert.ToInt32(sid.sid.Substring(sid.sid.Length - 2), 16);
+                }
                 string strZone = sid.StrZone(GateWayCommonTmp, ProjectStructTmp);
                 dgvSid.Rows.Add(sid, sid.name, sid.FunctionType ?? CommonFunction.GetFunctionType(sid.sid), strZone == "" ? ControlCommonCscont.myLanguageList[155].CurrentDisplay : strZone);
+            }
+            foreach (DataGridViewRow row in dgvSid.Rows)
+            {
+                if (selected != null && row.Cells[clObject.Index].Value == selected)
+                    dgvSid.CurrentCell = row.Cells[clName.Index];
             }
             dgvSid.isLoading = false;
             dgvSid_SelectionChanged(dgvSid, EventArgs.Empty);

@@ -28,6 +28,9 @@ namespace LinkGateWay
                 isCommitOnTick = true;
             }
             isLoad = true;
+            // No tick goes into edit while the rows are added (it would keep the value it had
+            // before); the first current cell is a name.
+            PageList.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             for (int i = PageList.Controls.Count - 1; i >= 0; i--)
             {
                 Control c = PageList.Controls[i];
@@ -37,6 +40,8 @@ namespace LinkGateWay
                     c.Dispose();
                 }
             }
+            // No cell stays in edit over the rebuild.
+            PageList.CurrentCell = null;
             PageList.Rows.Clear();
             sidObjectTmp.SetattrKeyConfigsIniWhenEmpty();
             UploadProjectInfoToClound.sidObject standard = new UploadProjectInfoToClound.sidObject();
@@ -52,6 +57,9 @@ namespace LinkGateWay
                 AddRanges(sidObjectTmp.attrKeyConfigs.Where(p => p.key == function.key));
             }
             AddRanges(sidObjectTmp.attrKeyConfigs.Where(p => !functions.Any(f => f.key == p.key)));
+            if (PageList.RowCount > 0)
+                PageList.CurrentCell = PageList[clPrperty.Index, 0];
+            PageList.EditMode = DataGridViewEditMode.EditOnEnter;
             isLoad = false;
             SetControlTop();
         }

@@ -95,7 +95,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void AddedLightReachesTheGatewayOnWriteAndComesBackOnRead()
         {
-            GatewayDevice device = new GatewayDevice { Address = Address };
+            GatewayDevice device = new GatewayDevice("0011223344558080", "10080") { Address = Address };
             device.Start();
             try
             {
@@ -139,6 +139,7 @@ namespace LinkGateWay.Tests
                     Assert.Equal("1/1/1", Find<TextBox>(ucSid, "txtLightSwitch1").Text);
                     Assert.Equal("1/1/2", Find<TextBox>(ucSid, "txtLightSwitch2").Text);
                     Assert.Equal("1/1/3", Find<TextBox>(ucSid, "txtBrightness1").Text);
+                    Assert.Equal(1, Find<ComboBox>(ucSid, "cbSmall").SelectedIndex);
                 }
             }
             finally
