@@ -25,6 +25,11 @@ namespace LinkGateWay
                     if (PageList.IsCurrentCellDirty && PageList.CurrentCell.ColumnIndex == clCheck.Index)
                         BeginInvoke(new System.Action(() => PageList.CommitEdit(DataGridViewDataErrorContexts.Commit)));
                 };
+                PageList.CellContentClick += (s, e) =>
+                {
+                    if (e.ColumnIndex == clCheck.Index)
+                        BeginInvoke(new System.Action(() => PageList.CommitEdit(DataGridViewDataErrorContexts.Commit)));
+                };
                 isCommitOnTick = true;
             }
             isLoad = true;
