@@ -38,9 +38,9 @@ namespace LinkGateWay
                 }
                 lbZoneValue.Text = strZone;
 
-                // The type is FunctionType, or for a function read from the gateway (which has
-                // none) the one its sid names. IndexOf returns -1 when it is not among the items, which clears the
-                // combo selection; then none of the type branches below match and all address
+                // The type is FunctionType, or where that is not set, the one the sid names.
+                // IndexOf returns -1 when it is not among the items, which clears the combo
+                // selection; then none of the type branches below match and all address
                 // boxes stay empty.
                 cbType.SelectedIndex = cbType.Items.IndexOf(this.sidObjectTmp.FunctionType ?? strType);
                 
