@@ -28,6 +28,7 @@ namespace LinkGateWay
             this.tsmBasicSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmLogic = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGroupAddresses = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmDevices = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -99,7 +100,8 @@ namespace LinkGateWay
             this.tsmModbusClient,
             this.tsmBasicSettings,
             this.tsmLogic,
-            this.tsmGroupAddresses});
+            this.tsmGroupAddresses,
+            this.tsmDevices});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -138,6 +140,12 @@ namespace LinkGateWay
             this.tsmGroupAddresses.Name = "tsmGroupAddresses";
             this.tsmGroupAddresses.Text = "Group addresses";
             this.tsmGroupAddresses.Click += new System.EventHandler(this.tsmGroupAddresses_Click);
+            // 
+            // tsmDevices
+            // 
+            this.tsmDevices.Name = "tsmDevices";
+            this.tsmDevices.Text = "Devices";
+            this.tsmDevices.Click += new System.EventHandler(this.tsmDevices_Click);
             // 
             // tsmFindGateway
             // 
@@ -255,6 +263,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmBasicSettings;
         private System.Windows.Forms.ToolStripMenuItem tsmLogic;
         private System.Windows.Forms.ToolStripMenuItem tsmGroupAddresses;
+        private System.Windows.Forms.ToolStripMenuItem tsmDevices;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;
