@@ -191,8 +191,8 @@ namespace LinkGateWay
         public class Addr_list : Addr_listNew
         {
             public string unit;
-            public new string write_group_addr { get { return string.Join(",", base.write_group_addr); } set { base.write_group_addr.Clear(); foreach (string s in (value ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)) base.write_group_addr.Add(s); } }
-            public new string read_group_addr { get { return string.Join(",", base.read_group_addr); } set { base.read_group_addr.Clear(); foreach (string s in (value ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)) base.read_group_addr.Add(s); } }
+            public new string write_group_addr { get { return base.write_group_addr.Count == 0 ? null : string.Join(",", base.write_group_addr); } set { base.write_group_addr.Clear(); foreach (string s in (value ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)) base.write_group_addr.Add(s); } }
+            public new string read_group_addr { get { return base.read_group_addr.Count == 0 ? null : string.Join(",", base.read_group_addr); } set { base.read_group_addr.Clear(); foreach (string s in (value ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)) base.read_group_addr.Add(s); } }
             public string stop_write_group_addr;
             public string stop_read_group_addr;
             public string r_write_group_addr;

@@ -100,7 +100,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void LocationAndTimeZoneEditedOnThePageReachTheGatewayThroughWrite()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550070", "10070");
             lock (device.State)
             {
                 device.State.Data["time"]["timezone"] = "-3.50";
@@ -144,7 +144,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void ClearAndLocateSendTheirRequestsAndTheGatewayAnswers()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550070", "10070");
             List<string> log = new List<string>();
             device.Log = s => { lock (log) log.Add(s); };
             lock (device.State)
@@ -179,7 +179,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void ClearOfAGatewayThatDoesNotAnswerSaysItFailed()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550070", "10070");
             try
             {
                 using (FrmProjectManage frmMain = new FrmProjectManage())
@@ -203,7 +203,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void FactoryResetOfAGatewayAddedAsLinkHOSTOnlyShowsItsHint()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550070", "10070");
             lock (device.State)
             {
                 device.State.Data["functions"] = JArray.Parse("[{'sid':'S1','name':'Ceiling','spk':'light.switch'}]");

@@ -76,7 +76,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void FindListsTheStandInAndAddsTheChosenOneToTheProject()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550002", "10002");
             device.Start();
             try
             {
@@ -102,7 +102,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void ReadFillsTheGatewayWithAllItsPages()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550002", "10002");
             lock (device.State)
             {
                 JObject data = device.State.Data;
@@ -155,7 +155,7 @@ namespace LinkGateWay.Tests
         [Fact]
         public void WriteLeavesEveryChangeOnTheGatewayAndDeletesNothing()
         {
-            GatewayDevice device = new GatewayDevice();
+            GatewayDevice device = new GatewayDevice("0011223344550002", "10002");
             lock (device.State)
             {
                 device.State.Data["functions"] = JArray.Parse("[{'sid':'S0','name':'Old','spk':'light.switch'}]");
