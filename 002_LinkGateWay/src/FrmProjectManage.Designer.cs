@@ -24,6 +24,9 @@ namespace LinkGateWay
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmBackupGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmRestoreGateway = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmInstallDriver = new System.Windows.Forms.ToolStripMenuItem();
             this.pbProgress = new System.Windows.Forms.ToolStripProgressBar();
             this.lvGateways = new System.Windows.Forms.ListView();
             this.chMac = new System.Windows.Forms.ColumnHeader();
@@ -58,7 +61,10 @@ namespace LinkGateWay
             this.tsmGateway.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmFindGateway,
             this.tsmReadGateway,
-            this.tsmWriteGateway});
+            this.tsmWriteGateway,
+            this.tsmBackupGateway,
+            this.tsmRestoreGateway,
+            this.tsmInstallDriver});
             this.tsmGateway.Name = "tsmGateway";
             this.tsmGateway.Text = "Gateway";
             // 
@@ -99,6 +105,24 @@ namespace LinkGateWay
             this.tsmWriteGateway.Name = "tsmWriteGateway";
             this.tsmWriteGateway.Text = "Write to the gateway";
             this.tsmWriteGateway.Click += new System.EventHandler(this.tsmWriteGateway_Click);
+            // 
+            // tsmBackupGateway
+            // 
+            this.tsmBackupGateway.Name = "tsmBackupGateway";
+            this.tsmBackupGateway.Text = "Back up…";
+            this.tsmBackupGateway.Click += new System.EventHandler(this.tsmBackupGateway_Click);
+            // 
+            // tsmRestoreGateway
+            // 
+            this.tsmRestoreGateway.Name = "tsmRestoreGateway";
+            this.tsmRestoreGateway.Text = "Restore…";
+            this.tsmRestoreGateway.Click += new System.EventHandler(this.tsmRestoreGateway_Click);
+            // 
+            // tsmInstallDriver
+            // 
+            this.tsmInstallDriver.Name = "tsmInstallDriver";
+            this.tsmInstallDriver.Text = "Install driver…";
+            this.tsmInstallDriver.Click += new System.EventHandler(this.tsmInstallDriver_Click);
             // 
             // statusMain
             // 
@@ -197,6 +221,9 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmFindGateway;
         private System.Windows.Forms.ToolStripMenuItem tsmReadGateway;
         private System.Windows.Forms.ToolStripMenuItem tsmWriteGateway;
+        private System.Windows.Forms.ToolStripMenuItem tsmBackupGateway;
+        private System.Windows.Forms.ToolStripMenuItem tsmRestoreGateway;
+        private System.Windows.Forms.ToolStripMenuItem tsmInstallDriver;
         private System.Windows.Forms.ToolStripProgressBar pbProgress;
         private System.Windows.Forms.ListView lvGateways;
         private System.Windows.Forms.ColumnHeader chMac;

@@ -643,7 +643,7 @@ namespace LinkGateWay
                             return;//获取文件名错误，返回
                         }
 
-                        CommonHelper.sBackupUsedFilePath = CommonHelper.sBackupUsedFilePath + @"\" + CommonHelper.sBackupFileNameFromGateway;
+                        CommonHelper.sBackupUsedFilePath = Path.Combine(CommonHelper.sBackupUsedFilePath, CommonHelper.sBackupFileNameFromGateway);
 
                         byte[] TempRec = new byte[20480000];
                         int LengthTotal = 0;

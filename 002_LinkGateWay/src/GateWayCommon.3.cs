@@ -240,6 +240,12 @@ namespace LinkGateWay
                     AppSession client = (AppSession)ar.AsyncState;
                     client.ReceivedTime = System.DateTime.Now;
                     client.ReceiveLength = tcpClient.EndReceive(ar);
+                    // A hex frame is read on to the end its length declares, as Receive takes one
+                    // buffer as one frame and a 100 KB backup packet may come in several reads.
+                    int iFrameEnd = client.ReceiveLength > 10 && Encoding.ASCII.GetString(client.BytesData, 0, 3) == "hex"
+                        ? Math.Min(client.BytesData.Length, 11 + (client.BytesData[7] << 24 | client.BytesData[8] << 16 | client.BytesData[9] << 8 | client.BytesData[10])) : 0;
+                    for (int n = 1; n > 0 && client.ReceiveLength < iFrameEnd; client.ReceiveLength += n)
+                        n = tcpClient.Receive(client.BytesData, client.ReceiveLength, iFrameEnd - client.ReceiveLength, SocketFlags.None);
                     this.Run();
                     Receive(client);   //接收数据显示
                 }
