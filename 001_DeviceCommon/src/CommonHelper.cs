@@ -8,7 +8,7 @@ namespace DeviceCommon
     /// <summary>
     /// Program-wide settings and the state of a running packet transfer.
     /// </summary>
-    public static class CommonHelper
+    public static partial class CommonHelper
     {
         /// <summary>
         /// The PC's address that the UDP and TCP sockets bind: LINKGATEWAY_LOCAL_IP, else the

@@ -17,6 +17,7 @@ namespace LinkGateWay
         {
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.tsmProject = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmDownloadFromCloud = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmPages = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
@@ -51,8 +52,16 @@ namespace LinkGateWay
             // 
             // tsmProject
             // 
+            this.tsmProject.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmDownloadFromCloud});
             this.tsmProject.Name = "tsmProject";
             this.tsmProject.Text = "Project";
+            // 
+            // tsmDownloadFromCloud
+            // 
+            this.tsmDownloadFromCloud.Name = "tsmDownloadFromCloud";
+            this.tsmDownloadFromCloud.Text = "Download from cloud…";
+            this.tsmDownloadFromCloud.Click += new System.EventHandler(this.tsmDownloadFromCloud_Click);
             // 
             // tsmGateway
             // 
@@ -195,6 +204,7 @@ namespace LinkGateWay
 
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem tsmProject;
+        private System.Windows.Forms.ToolStripMenuItem tsmDownloadFromCloud;
         private System.Windows.Forms.ToolStripMenuItem tsmGateway;
         private System.Windows.Forms.ToolStripMenuItem tsmPages;
         private System.Windows.Forms.ToolStripMenuItem tsmGateways;
