@@ -20,6 +20,7 @@ namespace LinkGateWay
             this.tsmNewProject = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmAddFloor = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmAddGatewayFloor = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmDownloadFromCloud = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmPages = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
@@ -64,7 +65,8 @@ namespace LinkGateWay
             this.tsmProject.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmNewProject,
             this.tsmAddFloor,
-            this.tsmAddGatewayFloor});
+            this.tsmAddGatewayFloor,
+            this.tsmDownloadFromCloud});
             this.tsmProject.Name = "tsmProject";
             this.tsmProject.Text = "Project";
             // 
@@ -85,6 +87,12 @@ namespace LinkGateWay
             this.tsmAddGatewayFloor.Name = "tsmAddGatewayFloor";
             this.tsmAddGatewayFloor.Text = "Add floors to the gateway…";
             this.tsmAddGatewayFloor.Click += new System.EventHandler(this.tsmAddGatewayFloor_Click);
+            // 
+            // tsmDownloadFromCloud
+            // 
+            this.tsmDownloadFromCloud.Name = "tsmDownloadFromCloud";
+            this.tsmDownloadFromCloud.Text = "Download from cloud…";
+            this.tsmDownloadFromCloud.Click += new System.EventHandler(this.tsmDownloadFromCloud_Click);
             // 
             // tsmGateway
             // 
@@ -279,6 +287,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmNewProject;
         private System.Windows.Forms.ToolStripMenuItem tsmAddFloor;
         private System.Windows.Forms.ToolStripMenuItem tsmAddGatewayFloor;
+        private System.Windows.Forms.ToolStripMenuItem tsmDownloadFromCloud;
         private System.Windows.Forms.ToolStripMenuItem tsmGateway;
         private System.Windows.Forms.ToolStripMenuItem tsmPages;
         private System.Windows.Forms.ToolStripMenuItem tsmGateways;
