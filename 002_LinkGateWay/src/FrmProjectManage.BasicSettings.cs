@@ -40,6 +40,9 @@ namespace LinkGateWay
             }
             // The window holds no company project.
             BasicSettingsPage = new UserBasicSettingControl(CurrentGateWay, null, CurrentProject, true);
+            // The page's Backup and Recover buttons run the Gateway menu's backup and restore.
+            BasicSettingsPage.BackGateWay += tsmBackupGateway_Click;
+            BasicSettingsPage.RestoreGateWay += strPath => RestoreCurrentGateway(strPath);
             ShowPage(BasicSettingsPage);
             return BasicSettingsPage;
         }

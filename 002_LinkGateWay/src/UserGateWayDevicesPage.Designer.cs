@@ -4,6 +4,7 @@ namespace LinkGateWay
     {
         private System.Windows.Forms.ToolStrip tsDevices;
         private System.Windows.Forms.ToolStripButton tsbProperties;
+        private System.Windows.Forms.ToolStripButton tsbAddFloor;
         private CommonUserControl.BaseDataGirdViewControl dgvSid;
         private System.Windows.Forms.DataGridViewTextBoxColumn clObject;
         private System.Windows.Forms.DataGridViewTextBoxColumn clName;
@@ -19,6 +20,7 @@ namespace LinkGateWay
         {
             this.tsDevices = new System.Windows.Forms.ToolStrip();
             this.tsbProperties = new System.Windows.Forms.ToolStripButton();
+            this.tsbAddFloor = new System.Windows.Forms.ToolStripButton();
             this.dgvSid = new CommonUserControl.BaseDataGirdViewControl();
             this.clObject = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -34,7 +36,7 @@ namespace LinkGateWay
             // 
             // tsDevices
             // 
-            this.tsDevices.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsbProperties });
+            this.tsDevices.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsbProperties, this.tsbAddFloor });
             this.tsDevices.Name = "tsDevices";
             // 
             // tsbProperties
@@ -43,6 +45,13 @@ namespace LinkGateWay
             this.tsbProperties.Name = "tsbProperties";
             this.tsbProperties.Text = "Properties…";
             this.tsbProperties.Click += new System.EventHandler(this.tsbProperties_Click);
+            // 
+            // tsbAddFloor
+            // 
+            this.tsbAddFloor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbAddFloor.Name = "tsbAddFloor";
+            this.tsbAddFloor.Text = "Add floor…";
+            this.tsbAddFloor.Click += new System.EventHandler(this.tsbAddFloor_Click);
             // 
             // dgvSid
             // 

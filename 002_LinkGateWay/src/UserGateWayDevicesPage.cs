@@ -101,6 +101,13 @@ namespace LinkGateWay
             LoadDevices();
         }
 
+        private void tsbAddFloor_Click(object sender, EventArgs e)
+        {
+            using (FrmAddFloor frmAddFloor = new FrmAddFloor(GateWayCommonTmp))
+                frmAddFloor.ShowDialog(this);
+            LoadDevices();
+        }
+
         private void dgvSid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
