@@ -6,7 +6,7 @@ namespace DeviceCommon
     /// <summary>
     /// Conversions and time helpers shared by the device classes.
     /// </summary>
-    public static class CommonFunction
+    public static partial class CommonFunction
     {
         private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 

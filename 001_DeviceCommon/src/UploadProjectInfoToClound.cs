@@ -31,7 +31,7 @@ namespace DeviceCommon
         /// One attribute (key) of a function: its data type, range and, for string keys, the
         /// values whose indexes min and max bound.
         /// </summary>
-        public class Function
+        public partial class Function
         {
             public string key;
             public string data_type;

@@ -20,6 +20,7 @@ namespace LinkGateWay
             this.tsmGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmPages = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGateways = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmScenes = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -64,7 +65,8 @@ namespace LinkGateWay
             // tsmPages
             // 
             this.tsmPages.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmGateways});
+            this.tsmGateways,
+            this.tsmScenes});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -73,6 +75,12 @@ namespace LinkGateWay
             this.tsmGateways.Name = "tsmGateways";
             this.tsmGateways.Text = "Gateways";
             this.tsmGateways.Click += new System.EventHandler(this.tsmGateways_Click);
+            // 
+            // tsmScenes
+            // 
+            this.tsmScenes.Name = "tsmScenes";
+            this.tsmScenes.Text = "Scenes";
+            this.tsmScenes.Click += new System.EventHandler(this.tsmScenes_Click);
             // 
             // tsmFindGateway
             // 
@@ -182,6 +190,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmGateway;
         private System.Windows.Forms.ToolStripMenuItem tsmPages;
         private System.Windows.Forms.ToolStripMenuItem tsmGateways;
+        private System.Windows.Forms.ToolStripMenuItem tsmScenes;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;

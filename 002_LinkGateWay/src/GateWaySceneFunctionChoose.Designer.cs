@@ -45,37 +45,9 @@ namespace LinkGateWay
             this.pic3 = new System.Windows.Forms.PictureBox();
             this.pic4 = new System.Windows.Forms.PictureBox();
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
-            this.panelControl.SuspendLayout();
-            this.panelTool.SuspendLayout();
-            this.panelMessage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic4)).BeginInit();
             this.SuspendLayout();
-            // 
-            // smlPanelEx1
-            // 
-            this.smlPanelEx1.Location = new System.Drawing.Point(69, 23);
-            this.smlPanelEx1.Size = new System.Drawing.Size(0, 0);
-            // 
-            // smlPanelEx2
-            // 
-            this.smlPanelEx2.Location = new System.Drawing.Point(69, 23);
-            this.smlPanelEx2.Size = new System.Drawing.Size(0, 0);
-            // 
-            // smlPanelEx3
-            // 
-            this.smlPanelEx3.Location = new System.Drawing.Point(69, 23);
-            this.smlPanelEx3.Size = new System.Drawing.Size(0, 0);
-            // 
-            // panelControl
-            // 
-            this.panelControl.Size = new System.Drawing.Size(341, 261);
-            // 
-            // panelTool
-            // 
-            this.panelTool.Controls.Add(this.pic3);
-            this.panelTool.Controls.Add(this.pic4);
-            this.panelTool.Size = new System.Drawing.Size(341, 36);
             // 
             // clChoose
             // 
@@ -201,14 +173,10 @@ namespace LinkGateWay
             // 
             // GateWaySceneFunctionChoose
             // 
-            this.ContentPanelMargin = new System.Windows.Forms.Padding(1);
             this.Name = "GateWaySceneFunctionChoose";
             this.Size = new System.Drawing.Size(341, 297);
             this.LoadControlsText += new System.ComponentModel.PropertyChangedEventHandler(this.GateWaySceneFunctionChoose_LoadControlsText);
             this.Leave += new System.EventHandler(this.GateWaySceneFunctionChoose_Leave);
-            this.panelControl.ResumeLayout(false);
-            this.panelTool.ResumeLayout(false);
-            this.panelMessage.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic4)).EndInit();
             this.ResumeLayout(false);

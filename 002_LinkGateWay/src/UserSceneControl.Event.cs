@@ -378,6 +378,14 @@ namespace LinkGateWay
                         }
                     }
                 }
+                // The driver table's entry (Addr_list) sends and shows its own address fields,
+                // so they take the lists' addresses too, and the table is sent on the next write.
+                if (temp is Addr_list)
+                {
+                    ((Addr_list)temp).write_group_addr = string.Join(",", temp.write_group_addr);
+                    ((Addr_list)temp).read_group_addr = string.Join(",", temp.read_group_addr);
+                }
+                GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.isSaveAddDeviceDBKNXInfo = true;
             }
         }
 
