@@ -98,7 +98,7 @@ namespace LinkGateWay
             this.clOtherMassage.Name = "clOtherMassage";
             this.clOtherMassage.ReadOnly = true;
             this.clOtherMassage.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.clOtherMassage.Width = 200;
+            this.clOtherMassage.Width = 140;
             // 
             // clType
             // 
@@ -107,7 +107,7 @@ namespace LinkGateWay
             this.clType.Name = "clType";
             this.clType.ReadOnly = true;
             this.clType.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.clType.Width = 150;
+            this.clType.Width = 110;
             // 
             // clDelay
             // 

@@ -349,13 +349,13 @@ namespace LinkGateWay
             // tsmMoveTop
             // 
             this.tsmMoveTop.Name = "tsmMoveTop";
-            this.tsmMoveTop.Text = "__tsmMoveTop";
+            this.tsmMoveTop.Text = "Move to top";
             this.tsmMoveTop.Click += new System.EventHandler(this.tsmMoveTop_Click);
             // 
             // tsmMoveButtom
             // 
             this.tsmMoveButtom.Name = "tsmMoveButtom";
-            this.tsmMoveButtom.Text = "__tsmMoveButtom";
+            this.tsmMoveButtom.Text = "Move to bottom";
             this.tsmMoveButtom.Click += new System.EventHandler(this.tsmMoveButtom_Click);
             // 
             // cmsAddFunction

@@ -46,9 +46,9 @@ namespace LinkGateWay
             P1.Controls.Add(GateWaySceneFunctionChooseTmp);
             dgvLocal.Rows.Add();
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
-            tsmMoveTop.Text = "Move to top";
-            tsmMoveButtom.Text = "Move to bottom";
             SetKnxAddressVisible(false);
+            lbStatusAddress_SizeChanged(lbStatusAddress, EventArgs.Empty);
+            lbAddress_SizeChanged(lbAddress, EventArgs.Empty);
             ShowInfo(GateWayCommonTmp.SceneLists.objects.OrderBy(p => p.SceneNo).ToList(), null);
         }
 
