@@ -382,8 +382,8 @@ namespace LinkGateWay
                 // so they take the lists' addresses too, and the table is sent on the next write.
                 if (temp is Addr_list)
                 {
-                    ((Addr_list)temp).write_group_addr = string.Join(",", temp.write_group_addr);
-                    ((Addr_list)temp).read_group_addr = string.Join(",", temp.read_group_addr);
+                    if (sender.Equals(txtAddress)) ((Addr_list)temp).write_group_addr = string.Join(",", temp.write_group_addr);
+                    else if (sender.Equals(txtStatusAddress)) ((Addr_list)temp).read_group_addr = string.Join(",", temp.read_group_addr);
                 }
                 GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.isSaveAddDeviceDBKNXInfo = true;
             }

@@ -150,6 +150,7 @@ namespace LinkGateWay.Tests
         {
             UserSceneControl page = OpenPage(frmMain, device, out gateway);
             Click(page, "btnAddKnxLocal", new List<string>());
+            page.Controls.Find("txtAddress", true)[0].Text = "1/2/3";
             AddFunction(page, "S1");
             AddFunction(page, "S2");
             GateWaySceneFunctionChoose grid = Field<GateWaySceneFunctionChoose>(page, "GateWaySceneFunctionChooseTmp");
@@ -179,6 +180,9 @@ namespace LinkGateWay.Tests
                         JObject onGateway = (JObject)Assert.Single(device.State.Data["scenes"]);
                         Assert.Equal(scene.sid, (string)onGateway["sid"]);
                         Assert.Equal(new[] { "S1", "S2" }, onGateway["functions"].Select(f => (string)f["sid"]));
+                        // The scene's KNX entry, with the group address typed on the page.
+                        JToken knx = device.State.Data["driverconfig"]["knx"].Single(d => (string)d["sid"] == scene.sid);
+                        Assert.Equal("0A03", (string)knx["attrs"][0]["write_group_addr"]);
                     }
                     Assert.False(scene.isAndNewScene);
 
