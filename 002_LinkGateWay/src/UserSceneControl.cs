@@ -260,7 +260,7 @@ namespace LinkGateWay
             if (scenes.Count == 0) return;
             if (scenes.Any(p => p.can_delete == "false"))
             {
-                new FrmHint(ControlCommonCscont.myLanguageList[2255].CurrentDisplay + ": " + string.Join(", ", scenes.Where(p => p.can_delete == "false").Select(p => p.name)), DialogResult.OK).ShowDialog(base.ParentForm);
+                new FrmHint("Deletion is prevented for: " + string.Join(", ", scenes.Where(p => p.can_delete == "false").Select(p => p.name)), DialogResult.OK).ShowDialog(base.ParentForm);
             }
             foreach (sceneObj scene in scenes.Where(p => p.can_delete != "false"))
             {
