@@ -30,6 +30,7 @@ namespace LinkGateWay
             this.tsmLogic = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGroupAddresses = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmDevices = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmScenes = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmFindGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReadGateway = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmWriteGateway = new System.Windows.Forms.ToolStripMenuItem();
@@ -115,7 +116,8 @@ namespace LinkGateWay
             this.tsmBasicSettings,
             this.tsmLogic,
             this.tsmGroupAddresses,
-            this.tsmDevices});
+            this.tsmDevices,
+            this.tsmScenes});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
@@ -160,6 +162,12 @@ namespace LinkGateWay
             this.tsmDevices.Name = "tsmDevices";
             this.tsmDevices.Text = "Devices";
             this.tsmDevices.Click += new System.EventHandler(this.tsmDevices_Click);
+            // 
+            // tsmScenes
+            // 
+            this.tsmScenes.Name = "tsmScenes";
+            this.tsmScenes.Text = "Scenes";
+            this.tsmScenes.Click += new System.EventHandler(this.tsmScenes_Click);
             // 
             // tsmFindGateway
             // 
@@ -297,6 +305,7 @@ namespace LinkGateWay
         private System.Windows.Forms.ToolStripMenuItem tsmLogic;
         private System.Windows.Forms.ToolStripMenuItem tsmGroupAddresses;
         private System.Windows.Forms.ToolStripMenuItem tsmDevices;
+        private System.Windows.Forms.ToolStripMenuItem tsmScenes;
         private System.Windows.Forms.StatusStrip statusMain;
         private System.Windows.Forms.ToolStripStatusLabel lbStatus;
         private System.Windows.Forms.Panel pnlPage;

@@ -119,6 +119,8 @@ namespace LinkGateWay.Tests
         private static List<string> Import(UserGateWayAddGroupAddressControl page, string path)
         {
             Button btnBatch = (Button)page.Controls.Find("btnBatch", true)[0];
+            // The dialog opens on the file's folder, not on a desktop folder a new machine lacks.
+            Field<OpenFileDialog>(page, "openFileDialog1").InitialDirectory = System.IO.Path.GetDirectoryName(path);
             return WithDialogs(path, () =>
             {
                 btnBatch.PerformClick();
