@@ -111,13 +111,13 @@ namespace LinkGateWay
             // 
             this.tsmPages.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmGateways,
-            this.tsmKnxFilter,
-            this.tsmModbusClient,
             this.tsmBasicSettings,
-            this.tsmLogic,
-            this.tsmGroupAddresses,
             this.tsmDevices,
-            this.tsmScenes});
+            this.tsmGroupAddresses,
+            this.tsmScenes,
+            this.tsmLogic,
+            this.tsmModbusClient,
+            this.tsmKnxFilter});
             this.tsmPages.Name = "tsmPages";
             this.tsmPages.Text = "Pages";
             // 
