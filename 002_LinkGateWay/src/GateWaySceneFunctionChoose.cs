@@ -108,7 +108,7 @@ namespace LinkGateWay
             this.clFunctionAtrribu.Visible = false;
             this.clParam1.Width = 120;
             this.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.TargetDataGridView_CellPainting);
-            this.CellValueChanged += OnceACell(this.TargetDataGridView_CellValueChanged);
+            this.CellValueChanged += this.TargetDataGridView_CellValueChanged;
             this.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.TargetDataGridView_RowsAdded);
             // A tick is a value at once, not when the cell is left.
             this.CurrentCellDirtyStateChanged += (s, e) =>
@@ -119,31 +119,6 @@ namespace LinkGateWay
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
             LoadControlsText?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(LoadControlsText)));
-        }
-
-        /// <summary>
-        /// A CellValueChanged handler that is not run again for the cell it is handling. The
-        /// handlers write the checked value back into their cell (IsNumStringMode); .NET raises no
-        /// change for an equal value, Mono raises one each time, which would never end.
-        /// </summary>
-        internal static DataGridViewCellEventHandler OnceACell(DataGridViewCellEventHandler handler)
-        {
-            System.Drawing.Point? changing = null;
-            return (s, e) =>
-            {
-                System.Drawing.Point cell = new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
-                if (changing == cell) return;
-                System.Drawing.Point? outer = changing;
-                changing = cell;
-                try
-                {
-                    handler(s, e);
-                }
-                finally
-                {
-                    changing = outer;
-                }
-            };
         }
 
         /// <summary>

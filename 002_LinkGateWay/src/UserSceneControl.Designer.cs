@@ -258,7 +258,7 @@ namespace LinkGateWay
             this.dgvLocal.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dgvLocal.Size = new System.Drawing.Size(740, 56);
             this.dgvLocal.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvLocal_CellPainting);
-            this.dgvLocal.CellValueChanged += GateWaySceneFunctionChoose.OnceACell(this.dgvLocal_CellValueChanged);
+            this.dgvLocal.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLocal_CellValueChanged);
             this.dgvLocal.LocationChanged += new System.EventHandler(this.dgvLocal_LocationChanged);
             // 
             // clSubNetId

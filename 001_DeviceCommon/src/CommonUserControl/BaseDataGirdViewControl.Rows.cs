@@ -1,17 +1,12 @@
 using System.Windows.Forms;
-using CommonUserControl;
 
-namespace LinkGateWay
+namespace CommonUserControl
 {
-    public partial class UserLogicParamControl : BaseDataGirdViewControl
+    public partial class BaseDataGirdViewControl
     {
-        /// <summary>
-        /// Rows.Add(values) fills the row's cells before RowsAdded is raised, as dgvParam_RowsAdded
-        /// reads them (Mono's WinForms raises it first and sets the values after).
-        /// </summary>
         protected override DataGridViewRowCollection CreateRowsInstance()
         {
-            return new ValuesFirstRowCollection(this);
+            return new RowCollection(this);
         }
 
         int iChangingColumn = -1;
@@ -45,15 +40,20 @@ namespace LinkGateWay
             }
         }
 
-        private class ValuesFirstRowCollection : DataGridViewRowCollection
+        /// <summary>
+        /// Rows.Add(values) that fills the new row's cells before the grid takes it in, so the
+        /// grid's RowsAdded handlers read the row's values (Mono adds the row first, then its values), each row with a style of its own.
+        /// </summary>
+        private class RowCollection : DataGridViewRowCollection
         {
-            public ValuesFirstRowCollection(DataGridView owner) : base(owner)
+            public RowCollection(DataGridView dataGridView) : base(dataGridView)
             {
             }
 
             public override int Add(params object[] values)
             {
                 DataGridViewRow row = (DataGridViewRow)DataGridView.RowTemplate.Clone();
+                row.DefaultCellStyle = new DataGridViewCellStyle(DataGridView.RowTemplate.DefaultCellStyle);
                 row.CreateCells(DataGridView, values);
                 return Add(row);
             }
