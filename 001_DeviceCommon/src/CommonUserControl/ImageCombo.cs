@@ -13,7 +13,6 @@ namespace CommonUserControl
         public ImageCombo()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            DropDownStyle = ComboBoxStyle.DropDownList;
             DrawMode = DrawMode.OwnerDrawFixed;
         }
 
