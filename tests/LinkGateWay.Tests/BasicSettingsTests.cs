@@ -27,53 +27,6 @@ namespace LinkGateWay.Tests
             KNXUDP.strSearchAddress = Address;
         }
 
-        /// <summary>
-        /// Runs action while the window's messages are pumped, closing the hints that open
-        /// (their texts are returned), until done returns true or 30 s pass.
-        /// </summary>
-        private static List<string> Pump(Action action, Func<bool> done)
-        {
-            List<string> hints = new List<string>();
-            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
-            {
-                closer.Interval = 100;
-                closer.Tick += (s, e) =>
-                {
-                    foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().ToList())
-                    {
-                        hints.Add(hint.Controls.Find("lbHint", false)[0].Text);
-                        hint.Close();
-                    }
-                };
-                closer.Start();
-                action();
-                DateTime end = DateTime.Now.AddSeconds(30);
-                while (!done() && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                for (int i = 0; i < 20; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }
-            return hints;
-        }
-
-        private static void RunJob(FrmProjectManage frmMain, int iOperation)
-        {
-            bool? result = null;
-            Pump(() =>
-            {
-                GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(iOperation);
-                job.Finished += () => result = true;
-                job.Failed += s => result = false;
-            }, () => result != null);
-            Assert.True(result);
-        }
-
         private static T Find<T>(Control page, string name) where T : Control
         {
             return (T)page.Controls.Find(name, true).Single();
@@ -91,7 +44,7 @@ namespace LinkGateWay.Tests
             gateway.objects.device_mac = device.Mac;
             gateway.objects.ip_address = device.Address;
             frmMain.AddGateway(gateway);
-            RunJob(frmMain, 0);
+            Assert.True(TestWindow.RunJob(frmMain, 0));
             UserBasicSettingControl page = frmMain.ShowBasicSettings();
             Application.DoEvents();
             return page;
@@ -124,7 +77,7 @@ namespace LinkGateWay.Tests
                     Assert.Equal("180", txtLongitude.Text);
                     cbZone.SelectedIndex = cbZone.Items.IndexOf("UTC+08:00");
 
-                    RunJob(frmMain, 1);
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
@@ -157,12 +110,12 @@ namespace LinkGateWay.Tests
                 {
                     UserBasicSettingControl page = OpenPage(device, frmMain);
 
-                    List<string> hints = Pump(() => Find<Button>(page, "btnClear").PerformClick(), () => true);
+                    List<string> hints = TestWindow.Pump(() => Find<Button>(page, "btnClear").PerformClick(), () => true);
                     lock (device.State)
                     {
                         Assert.Empty(device.State.Data["functions"]);
                     }
-                    hints.AddRange(Pump(() => Find<Button>(page, "btnPointing").PerformClick(), () => true));
+                    hints.AddRange(TestWindow.Pump(() => Find<Button>(page, "btnPointing").PerformClick(), () => true));
                     lock (log)
                     {
                         Assert.Contains(log, s => s.Contains("find device: the gateway signals for 10"));
@@ -189,7 +142,7 @@ namespace LinkGateWay.Tests
                     device.Stop();
                     frmMain.CurrentGateWay.tcpClient.Close();
 
-                    List<string> hints = Pump(() => Find<Button>(page, "btnClear").PerformClick(), () => true);
+                    List<string> hints = TestWindow.Pump(() => Find<Button>(page, "btnClear").PerformClick(), () => true);
 
                     Assert.Equal(new[] { "The gateway did not answer in time.", "Operation failed" }, hints);
                 }
@@ -215,7 +168,7 @@ namespace LinkGateWay.Tests
                     UserBasicSettingControl page = OpenPage(device, frmMain);
                     Assert.Equal(CommonEnum.DeviceAddType.LinkHOST, frmMain.CurrentGateWay.DeviceAddType);
 
-                    List<string> hints = Pump(() => Find<Button>(page, "btnFactory").PerformClick(), () => true);
+                    List<string> hints = TestWindow.Pump(() => Find<Button>(page, "btnFactory").PerformClick(), () => true);
 
                     Assert.Equal(new[] { "Factory reset is not available for a gateway added by LinkHOST." }, hints);
                     Assert.Empty(Application.OpenForms.OfType<FrmIniCurrent>());

@@ -46,44 +46,6 @@ namespace LinkGateWay.Tests
             return device;
         }
 
-        /// <summary>
-        /// Pumps the window's messages until the job reports (hints that open meanwhile are closed
-        /// and their texts kept); true when it finished, false when it failed.
-        /// </summary>
-        private static bool Run(CustomTask job, List<string> hints)
-        {
-            Assert.NotNull(job);
-            bool? result = null;
-            job.Finished += () => result = true;
-            job.Failed += s => result = false;
-            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
-            {
-                closer.Interval = 100;
-                closer.Tick += (s, e) =>
-                {
-                    foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().ToList())
-                    {
-                        hints.Add(hint.Controls.Find("lbHint", false)[0].Text);
-                        hint.Close();
-                    }
-                };
-                closer.Start();
-                DateTime end = DateTime.Now.AddSeconds(60);
-                while (result == null && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                for (int i = 0; i < 20; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }
-            Assert.NotNull(result);
-            return result.Value;
-        }
-
         private static GateWayCommon GatewayOf(GatewayDevice device)
         {
             GateWayCommon gateway = new GateWayCommon();
@@ -104,7 +66,7 @@ namespace LinkGateWay.Tests
                     frmMain.Show();
                     GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
 
-                    Assert.True(Run(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac)));
 
                     Assert.Same(gateway, frmMain.CurrentGateWay);
                     Assert.Equal(new[] { "F1", "R1", "R2" }, gateway.spacesInfo.objects.Select(p => p.uid));
@@ -129,7 +91,7 @@ namespace LinkGateWay.Tests
                     Assert.Equal("S2", Assert.Single(logic.output).sid);
                     Assert.Equal("once", logic.cycle.type);
 
-                    Assert.True(Run(frmMain.StartGatewayJob(1), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain.StartGatewayJob(1)));
 
                     lock (device.State)
                     {
@@ -160,22 +122,22 @@ namespace LinkGateWay.Tests
                 {
                     frmMain.Show();
                     GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
-                    Assert.True(Run(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac), new List<string>()));
-                    Assert.True(Run(frmMain.StartGatewayJob(1), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac)));
+                    Assert.True(TestWindow.RunJob(frmMain.StartGatewayJob(1)));
                     GateWayCommon.sidObject lamp = GateWayCommon.AddNewSidObject("Desk lamp", 2, 2);
                     lamp.isNewAddSid = true;
                     gateway.SidLists.objects.Add(lamp);
 
                     lock (cloud.Home)
                         ((JArray)cloud.Home["gateways"][0]["functions"]).RemoveAt(1);
-                    Assert.True(Run(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac)));
 
                     Assert.DoesNotContain(lamp, gateway.SidLists.objects);
                     Assert.True(gateway.SidLists.objects.Single(p => p.sid == "S2").isDeleteSidInfo);
                     Assert.False(gateway.SidLists.objects.Single(p => p.sid == "S1").isNewAddSid);
                     Assert.Equal(new[] { "S1" }, gateway.myAddDeviceDBToGWDriverKnx.objects.Select(p => p.sid));
 
-                    Assert.True(Run(frmMain.StartGatewayJob(1), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain.StartGatewayJob(1)));
 
                     Assert.Equal(new[] { "S1" }, gateway.SidLists.objects.Select(p => p.sid));
                     lock (device.State)
@@ -203,7 +165,7 @@ namespace LinkGateWay.Tests
                 frmMain.AddGateway(gateway);
 
                 List<string> hints = new List<string>();
-                Assert.False(Run(frmMain.StartCloudDownload(HomeId, GatewayId, gateway.objects.device_mac), hints));
+                Assert.False(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, gateway.objects.device_mac), hints));
 
                 Assert.Contains("Download of home 2001 from the cloud failed. " + ControlCommonCscont.myLanguageList[143].CurrentDisplay, hints);
                 Assert.Equal("r9", Assert.Single(gateway.spacesInfo.objects).uid);

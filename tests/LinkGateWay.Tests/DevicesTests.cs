@@ -42,27 +42,6 @@ namespace LinkGateWay.Tests
         }
 
         /// <summary>
-        /// Runs the main window's read (0) or write (1) and waits for it to report.
-        /// </summary>
-        private static bool RunJob(FrmProjectManage frmMain, int iOperation)
-        {
-            bool? result = null;
-            GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(iOperation);
-            Assert.NotNull(job);
-            job.Finished += () => result = true;
-            job.Failed += s => result = false;
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (result == null && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Pump();
-            Assert.NotNull(result);
-            return result.Value;
-        }
-
-        /// <summary>
         /// Shows the devices page of the main window's current gateway through its menu.
         /// </summary>
         private static UserGateWayDevicesPage ShowDevicesPage(FrmProjectManage frmMain)
@@ -108,7 +87,7 @@ namespace LinkGateWay.Tests
                     frmMain.AddGateway(gateway);
                     AddLight(AddControlOf(ShowDevicesPage(frmMain)), "Hall", "1/1/1", "1/1/2", "1/1/3");
 
-                    Assert.True(RunJob(frmMain, 1));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
@@ -130,7 +109,7 @@ namespace LinkGateWay.Tests
                     gateway.objects.device_mac = device.Mac;
                     gateway.objects.ip_address = Address;
                     frmMain.AddGateway(gateway);
-                    Assert.True(RunJob(frmMain, 0));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
 
                     UserGateWayDevicesPage page = ShowDevicesPage(frmMain);
                     DataGridView dgvSid = Find<DataGridView>(page, "dgvSid");

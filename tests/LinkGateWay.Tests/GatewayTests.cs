@@ -25,46 +25,6 @@ namespace LinkGateWay.Tests
             KNXUDP.strSearchAddress = "127.0.0.2";
         }
 
-        /// <summary>
-        /// Runs the main window's job for the gateway, pumping the window's messages until the
-        /// job reports; hints that open meanwhile are closed and their texts returned.
-        /// </summary>
-        private static bool RunJob(FrmProjectManage frmMain, int iOperation, List<string> hints)
-        {
-            bool? result = null;
-            GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(iOperation);
-            Assert.NotNull(job);
-            job.Finished += () => result = true;
-            job.Failed += s => result = false;
-            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
-            {
-                closer.Interval = 100;
-                closer.Tick += (s, e) =>
-                {
-                    foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().ToList())
-                    {
-                        hints.Add(hint.Controls.Find("lbHint", false)[0].Text);
-                        hint.Close();
-                    }
-                };
-                closer.Start();
-                DateTime end = DateTime.Now.AddSeconds(60);
-                while (result == null && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                // Let the messages the job posted before it reported run too.
-                for (int i = 0; i < 20; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }
-            Assert.NotNull(result);
-            return result.Value;
-        }
-
         private static GateWayCommon GatewayOf(GatewayDevice device)
         {
             GateWayCommon gateway = new GateWayCommon();
@@ -128,7 +88,7 @@ namespace LinkGateWay.Tests
                     frmMain.Show();
                     GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
 
-                    Assert.True(RunJob(frmMain, 0, new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
 
                     Assert.Equal("Hall gateway", gateway.objects.device_name);
                     GateWayCommon.Spaces kitchen = gateway.spacesInfo.objects.Single(p => p.uid == "r1");
@@ -167,7 +127,7 @@ namespace LinkGateWay.Tests
                 {
                     frmMain.Show();
                     GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
-                    Assert.True(RunJob(frmMain, 0, new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
 
                     gateway.objects.device_name = "Living room gateway";
                     gateway.objects.isSavedevice_name = true;
@@ -178,7 +138,7 @@ namespace LinkGateWay.Tests
                     GateWayCommon.HomeBind bind = new GateWayCommon.HomeBind { uid = "r9" };
                     bind.functions.Add(new GateWayCommon.SidS { sid = light.sid });
                     gateway.myHomeBindList.objects.Add(bind);
-                    Assert.True(RunJob(frmMain, 1, new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
@@ -191,7 +151,7 @@ namespace LinkGateWay.Tests
 
                     GateWayCommon readBack = GatewayOf(device);
                     frmMain.CurrentGateWay = readBack;
-                    Assert.True(RunJob(frmMain, 0, new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.sidObject lamp = readBack.SidLists.objects.Single(p => p.sid == light.sid);
                     Assert.Equal("Reading lamp", lamp.name);
                     Assert.Equal(new[] { "on_off", "brightness" }, lamp.attributes.Select(a => a.key));
@@ -219,7 +179,7 @@ namespace LinkGateWay.Tests
                 frmMain.AddGateway(gateway);
 
                 List<string> hints = new List<string>();
-                Assert.False(RunJob(frmMain, 0, hints));
+                Assert.False(TestWindow.RunJob(frmMain, 0, hints));
 
                 Assert.Contains("The gateway did not answer in time.", hints);
                 Assert.False(gateway.Downloading);

@@ -129,21 +129,6 @@ namespace LinkGateWay.Tests
             });
         }
 
-        private static bool RunJob(FrmProjectManage frmMain, int iOperation)
-        {
-            bool? result = null;
-            GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(iOperation);
-            job.Finished += () => result = true;
-            job.Failed += s => result = false;
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (result == null && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return result == true;
-        }
-
         [Fact]
         public void ImportOfASpreadsheetMakesItsDevicesFloorsAndRooms()
         {
@@ -263,13 +248,13 @@ namespace LinkGateWay.Tests
                     gateway.objects.device_mac = device.Mac;
                     gateway.objects.ip_address = device.Address;
                     frmMain.AddGateway(gateway);
-                    Assert.True(RunJob(frmMain, 0));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
                     UserGateWayAddGroupAddressControl page = frmMain.ShowGroupAddressPage();
                     Assert.Empty(Import(page, path));
 
                     DataGridView grid = (DataGridView)page.Controls.Find("dgvProjectList", true)[0];
                     grid[3, 0].Value = "2/3/4,2/3/5";
-                    Assert.True(RunJob(frmMain, 1));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {

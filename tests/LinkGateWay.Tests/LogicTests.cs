@@ -47,34 +47,6 @@ namespace LinkGateWay.Tests
         }
 
         /// <summary>
-        /// Runs the main window's read (0) or write (1) of the current gateway, pumping messages
-        /// until it reports.
-        /// </summary>
-        private static bool RunJob(FrmProjectManage frmMain, int iOperation)
-        {
-            bool? result = null;
-            GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(iOperation);
-            Assert.NotNull(job);
-            job.Finished += () => result = true;
-            job.Failed += s => result = false;
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (result == null && DateTime.Now < end)
-            {
-                foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().ToList())
-                    hint.Close();
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            for (int i = 0; i < 20; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.NotNull(result);
-            return result.Value;
-        }
-
-        /// <summary>
         /// Adds the stand-in to a shown main window, reads it and opens Pages → Logic.
         /// </summary>
         private static UserGateWayLogicPage OpenLogicPage(FrmProjectManage frmMain, GatewayDevice device)
@@ -84,7 +56,7 @@ namespace LinkGateWay.Tests
             gateway.objects.device_mac = device.Mac;
             gateway.objects.ip_address = device.Address;
             frmMain.AddGateway(gateway);
-            Assert.True(RunJob(frmMain, 0));
+            Assert.True(TestWindow.RunJob(frmMain, 0));
             MenuStrip menu = (MenuStrip)frmMain.Controls.Find("menuMain", true)[0];
             ToolStripMenuItem pages = (ToolStripMenuItem)menu.Items["tsmPages"];
             pages.DropDownItems["tsmLogic"].PerformClick();
@@ -143,7 +115,7 @@ namespace LinkGateWay.Tests
                     SetParam(dgvOutput, "on_off", ControlCommonCscont.strOFF);
                     dgvOutput[dgvOutput.clDelay.Index, 0].Value = "3";
 
-                    Assert.True(RunJob(frmMain, 1));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     string sid;
                     lock (device.State)
@@ -157,7 +129,7 @@ namespace LinkGateWay.Tests
                     readBack.objects.device_mac = device.Mac;
                     readBack.objects.ip_address = device.Address;
                     frmMain.CurrentGateWay = readBack;
-                    Assert.True(RunJob(frmMain, 0));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.LogicObject rule = Assert.Single(readBack.LogicResponse.objects);
                     Assert.Equal(sid, rule.sid);
                     Assert.Equal("or", rule.relation);
@@ -194,7 +166,7 @@ namespace LinkGateWay.Tests
                     dgvLogic.Rows[0].Cells["clLogicEnable"].Value = false;
                     Assert.True(frmMain.CurrentGateWay.LogicResponse.objects[0].isSaveLogicEnable);
 
-                    Assert.True(RunJob(frmMain, 1));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
@@ -222,7 +194,7 @@ namespace LinkGateWay.Tests
                     Click(page, "btnDelete");
                     Assert.Empty(Find<DataGridView>(page, "dgvLogic").Rows);
 
-                    Assert.True(RunJob(frmMain, 1));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {

@@ -186,13 +186,7 @@ namespace LinkGateWay.Tests
                     Assert.Equal(new[] { "", "", spaces[1].uid, "", spaces[3].uid }, spaces.Select(p => p.parentId));
                     Assert.Same(spaces[2], spaces.Single(p => p.isSelected));
 
-                    bool? result = null;
-                    GatewayUploadOrDownloadThRead job = frmMain.StartGatewayJob(1);
-                    job.Finished += () => result = true;
-                    job.Failed += s => result = false;
-                    for (DateTime end = DateTime.Now.AddSeconds(60); result == null && DateTime.Now < end; Thread.Sleep(10))
-                        Application.DoEvents();
-                    Assert.True(result);
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {

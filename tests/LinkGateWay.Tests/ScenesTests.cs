@@ -42,50 +42,6 @@ namespace LinkGateWay.Tests
             return device;
         }
 
-        /// <summary>
-        /// Pumps the window's messages until the job reports; hints shown meanwhile are closed and
-        /// their texts collected.
-        /// </summary>
-        private static bool Run(GatewayUploadOrDownloadThRead job, List<string> hints, bool isToStart = false)
-        {
-            bool? result = null;
-            Assert.NotNull(job);
-            job.Finished += () => result = true;
-            job.Failed += s => result = false;
-            if (isToStart) job.Start();
-            DateTime end = DateTime.Now.AddSeconds(60);
-            using (CloseHints(hints))
-            {
-                while (result == null && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                for (int i = 0; i < 20; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }
-            Assert.NotNull(result);
-            return result.Value;
-        }
-
-        private static System.Windows.Forms.Timer CloseHints(List<string> hints)
-        {
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (FrmHint hint in Application.OpenForms.OfType<FrmHint>().ToList())
-                {
-                    hints.Add(hint.Controls.Find("lbHint", false)[0].Text);
-                    hint.Close();
-                }
-            };
-            closer.Start();
-            return closer;
-        }
-
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
@@ -93,11 +49,7 @@ namespace LinkGateWay.Tests
 
         private static void Click(Control page, string button, List<string> hints)
         {
-            using (CloseHints(hints))
-            {
-                ((Button)page.Controls.Find(button, true)[0]).PerformClick();
-                Application.DoEvents();
-            }
+            TestWindow.Pump(() => ((Button)page.Controls.Find(button, true)[0]).PerformClick(), () => true, hints);
         }
 
         /// <summary>
@@ -110,7 +62,7 @@ namespace LinkGateWay.Tests
             gateway.objects.device_mac = device.Mac;
             gateway.objects.ip_address = device.Address;
             frmMain.AddGateway(gateway);
-            Assert.True(Run(frmMain.StartGatewayJob(0), new List<string>()));
+            Assert.True(TestWindow.RunJob(frmMain, 0));
             ToolStripMenuItem pages = (ToolStripMenuItem)frmMain.MainMenuStrip.Items["tsmPages"];
             pages.DropDownItems["tsmScenes"].PerformClick();
             return (UserSceneControl)frmMain.Controls.Find("UserSceneControl", true).Single(c => c.Visible);
@@ -173,7 +125,7 @@ namespace LinkGateWay.Tests
                     GateWayCommon.sceneObj scene = Assert.Single(gateway.SceneLists.objects);
                     Assert.Equal("Scene 1", scene.name);
 
-                    Assert.True(Run(frmMain.StartGatewayJob(1), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
@@ -190,7 +142,7 @@ namespace LinkGateWay.Tests
                     readBack.objects.device_mac = device.Mac;
                     readBack.objects.ip_address = device.Address;
                     frmMain.CurrentGateWay = readBack;
-                    Assert.True(Run(frmMain.StartGatewayJob(0), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.sceneObj back = Assert.Single(readBack.SceneLists.objects);
                     Assert.Equal("Scene 1", back.name);
                     Assert.Equal("on_off=on", string.Join(";", back.functions[0].status.Select(s => s.key + "=" + s.value)));
@@ -214,7 +166,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     UserSceneControl page = CreateSceneWithTwoLights(frmMain, device, out GateWayCommon gateway);
-                    Assert.True(Run(frmMain.StartGatewayJob(1), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
                     GateWaySceneFunctionChoose grid = Field<GateWaySceneFunctionChoose>(page, "GateWaySceneFunctionChooseTmp");
                     Assert.False(gateway.SceneLists.objects[0].isSaveInfo);
                     lock (log) log.Clear();
@@ -222,7 +174,7 @@ namespace LinkGateWay.Tests
                     Set(grid, grid.Columns["clParam1"].Index, Row(grid, "S2", "brightness"), "60");
                     Assert.True(gateway.SceneLists.objects[0].isSaveInfo);
                     // The scenes page of the gateway (4) sends the flagged scenes only.
-                    Assert.True(Run(new GatewayUploadOrDownloadThRead(gateway, (DeviceBasic.DeviceReadPageDefine)4, 1, ""), new List<string>(), true));
+                    Assert.True(TestWindow.RunJob(new GatewayUploadOrDownloadThRead(gateway, (DeviceBasic.DeviceReadPageDefine)4, 1, ""), null, true));
 
                     lock (log)
                     {
@@ -268,7 +220,7 @@ namespace LinkGateWay.Tests
 
                     Assert.Single(hints);
                     Assert.Equal(1, scenes.RowCount);
-                    Assert.True(Run(frmMain.StartGatewayJob(1), new List<string>()));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
                     lock (device.State)
                     {
                         Assert.Equal("SC2", (string)Assert.Single(device.State.Data["scenes"])["sid"]);
