@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using CloudStandIn;
 using CommonUserControl;
@@ -91,7 +90,7 @@ namespace LinkGateWay.Tests
                     Assert.Equal("S2", Assert.Single(logic.output).sid);
                     Assert.Equal("once", logic.cycle.type);
 
-                    Assert.True(TestWindow.RunJob(frmMain.StartGatewayJob(1)));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     lock (device.State)
                     {
@@ -123,7 +122,7 @@ namespace LinkGateWay.Tests
                     frmMain.Show();
                     GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
                     Assert.True(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac)));
-                    Assert.True(TestWindow.RunJob(frmMain.StartGatewayJob(1)));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
                     GateWayCommon.sidObject lamp = GateWayCommon.AddNewSidObject("Desk lamp", 2, 2);
                     lamp.isNewAddSid = true;
                     gateway.SidLists.objects.Add(lamp);
@@ -137,7 +136,7 @@ namespace LinkGateWay.Tests
                     Assert.False(gateway.SidLists.objects.Single(p => p.sid == "S1").isNewAddSid);
                     Assert.Equal(new[] { "S1" }, gateway.myAddDeviceDBToGWDriverKnx.objects.Select(p => p.sid));
 
-                    Assert.True(TestWindow.RunJob(frmMain.StartGatewayJob(1)));
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
 
                     Assert.Equal(new[] { "S1" }, gateway.SidLists.objects.Select(p => p.sid));
                     lock (device.State)

@@ -2,7 +2,6 @@ extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
