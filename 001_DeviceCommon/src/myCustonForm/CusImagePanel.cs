@@ -47,6 +47,18 @@ namespace myCustonForm
                 BackColor = backColor;
         }
 
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            // A close button whose picture the resources leave out shows a cross, else it can't be seen.
+            if (isCloseButton && Image == null)
+            {
+                int d = Math.Min(Width, Height) / 4;
+                e.Graphics.DrawLine(Pens.DimGray, Width / 2 - d, Height / 2 - d, Width / 2 + d, Height / 2 + d);
+                e.Graphics.DrawLine(Pens.DimGray, Width / 2 - d, Height / 2 + d, Width / 2 + d, Height / 2 - d);
+            }
+        }
+
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
