@@ -35,7 +35,18 @@ namespace LinkGateWay
             pnlAddNewSid.Controls.Add(lbAddNewSid);
             pnlSidAttribut.Controls.Add(ucSidAttribut);
             pnlSidAttribut.Controls.Add(lbSidAttribut);
+            GateWayCommonTmp.DownloadOrUploadProcessEvent += GateWayCommonTmp_DownloadOrUploadProcessEvent;
             LoadDevices();
+        }
+
+        /// <summary>
+        /// A read or write of the gateway that ends (100 %) lists its functions anew, as a read
+        /// replaces them.
+        /// </summary>
+        private void GateWayCommonTmp_DownloadOrUploadProcessEvent(int process)
+        {
+            if (process == 100 && IsHandleCreated && !IsDisposed)
+                BeginInvoke(new Action(LoadDevices));
         }
 
         /// <summary>
