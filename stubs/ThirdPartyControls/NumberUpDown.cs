@@ -11,7 +11,7 @@ namespace IPAddressControlLib
 
         public event ValueChangedHandler ValueChangedEvent;
 
-        private readonly NumericUpDown num = new NumericUpDown { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle, Maximum = decimal.MaxValue, Minimum = decimal.MinValue };
+        private readonly NumericUpDown num = new NumberBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle, Maximum = decimal.MaxValue, Minimum = decimal.MinValue };
         private bool isSetting;
 
         public NumberUpDown()
@@ -24,6 +24,20 @@ namespace IPAddressControlLib
                 OnTextChanged(EventArgs.Empty);
                 ValueChangedEvent?.Invoke(this, Value);
             };
+        }
+
+        /// <summary>
+        /// Mono's NumericUpDown leaves ChangingText set when the text it shows was already the
+        /// number's (as after a typed value or a clamp), so the next typed text was not taken as
+        /// the user's and raised no value change; it is cleared here as .NET's Text setter does.
+        /// </summary>
+        private class NumberBox : NumericUpDown
+        {
+            protected override void UpdateEditText()
+            {
+                base.UpdateEditText();
+                ChangingText = false;
+            }
         }
 
         public bool AllowInternalTab { get; set; }

@@ -187,6 +187,32 @@ namespace LinkGateWay.Tests
         }
 
         [Fact]
+        public void AnIntervalTypedAfterAClampIsKept()
+        {
+            GateWayCommon gateway = GatewayWithLight(0);
+            using (FrmProjectManage frmMain = new FrmProjectManage())
+            {
+                UserModbusClientControl page = OpenPage(frmMain, gateway);
+                TextBox typed = Find<Control>(page, "numInterval").Controls[0].Controls.OfType<TextBox>().Single();
+                // The user types in the box and leaves it.
+                Action<string> type = text =>
+                {
+                    typed.Focus();
+                    typed.Text = text;
+                    Find<Control>(page, "cbMode").Focus();
+                    Application.DoEvents();
+                };
+                type("99");
+                Assert.Equal(60, gateway.myModbusStandarClient.baseConfig.pollInterval);
+                type("7");
+                Assert.Equal(7, gateway.myModbusStandarClient.baseConfig.pollInterval);
+
+                page = OpenPage(frmMain, gateway);
+                Assert.Equal("7", Find<Control>(page, "numInterval").Text);
+            }
+        }
+
+        [Fact]
         public void DeletingAFunctionFlagsItsSidForTheWrite()
         {
             GateWayCommon gateway = GatewayWithLight(0);
