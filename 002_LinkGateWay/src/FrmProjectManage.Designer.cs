@@ -59,7 +59,7 @@ namespace LinkGateWay
             this.tsmPages});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
-            this.menuMain.Size = new System.Drawing.Size(1024, 24);
+            this.menuMain.Size = new System.Drawing.Size(1280, 24);
             // 
             // tsmProject
             // 
@@ -212,7 +212,7 @@ namespace LinkGateWay
             this.pbProgress});
             this.statusMain.Location = new System.Drawing.Point(0, 698);
             this.statusMain.Name = "statusMain";
-            this.statusMain.Size = new System.Drawing.Size(1024, 22);
+            this.statusMain.Size = new System.Drawing.Size(1280, 22);
             // 
             // lbStatus
             // 
@@ -274,7 +274,7 @@ namespace LinkGateWay
             // 
             // FrmProjectManage
             // 
-            this.ClientSize = new System.Drawing.Size(1024, 720);
+            this.ClientSize = new System.Drawing.Size(1280, 850);
             this.Controls.Add(this.pnlPage);
             this.Controls.Add(this.statusMain);
             this.Controls.Add(this.menuMain);
