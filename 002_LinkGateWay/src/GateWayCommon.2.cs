@@ -38,6 +38,9 @@ namespace LinkGateWay
                                 sceneObjTmp.group = temp.group;
                                 sceneObjTmp.name = temp.name;
                                 sceneObjTmp.sid = temp.sid;
+                                // The scene's number stands in the last four hex digits of its sid (CreatSceneObje).
+                                if (temp.sid != null && temp.sid.Length >= 4)
+                                    int.TryParse(temp.sid.Substring(temp.sid.Length - 4), System.Globalization.NumberStyles.HexNumber, null, out sceneObjTmp.SceneNo);
                                 sceneObjTmp.isDelete = false;//初始化值
                                 sceneObjTmp.isAndNewScene = false;//初始化值
                                 sceneObjTmp.isSaveInfo = false;//初始化值

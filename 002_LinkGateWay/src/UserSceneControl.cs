@@ -252,7 +252,8 @@ namespace LinkGateWay
 
         /// <summary>
         /// Deletes the chosen scenes that may be deleted: one not yet on the gateway is dropped,
-        /// the others are marked, and the next write deletes them there.
+        /// the others are marked, and the next write deletes them there. Either way its KNX entry
+        /// leaves the driver config that the next write sends.
         /// </summary>
         private void btnDeleteScene_Click(object sender, EventArgs e)
         {
@@ -267,12 +268,16 @@ namespace LinkGateWay
                 if (scene.isAndNewScene)
                 {
                     GateWayCommonTmp.SceneLists.objects.Remove(scene);
-                    AddDeviceDBKNXObjects knxObj = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.FirstOrDefault(p => p.sid == scene.sid);
-                    if (knxObj != null) GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Remove(knxObj);
                 }
                 else
                 {
                     scene.isDelete = true;
+                }
+                AddDeviceDBKNXObjects knxObj = GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.FirstOrDefault(p => p.sid == scene.sid);
+                if (knxObj != null)
+                {
+                    GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.objects.Remove(knxObj);
+                    GateWayCommonTmp.myAddDeviceDBToGWDriverKnx.isSaveAddDeviceDBKNXInfo = true;
                 }
             }
             ShowInfo(GateWayCommonTmp.SceneLists.objects.OrderBy(p => p.SceneNo).ToList(), null);

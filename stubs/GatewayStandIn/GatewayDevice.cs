@@ -163,8 +163,9 @@ namespace GatewayStandIn
                 if (request == null)
                     return null;
                 JObject reply;
+                // The program reads a whole gateway from the reply: the fields gateway/get gives.
                 lock (State)
-                    reply = new JObject { ["id"] = request["id"], ["time_stamp"] = Now(), ["objects"] = new JObject { ["device_mac"] = Mac, ["ip_address"] = Address, ["gatewayId"] = GatewayId } };
+                    reply = new JObject { ["id"] = request["id"], ["time_stamp"] = Now(), ["objects"] = State.Answer(GateWayCommon.getGatewayTopic, request, Say)["objects"] };
                 Say("UDP search: answered " + Mac + " at " + Address);
                 return Frame(GateWayCommon.searchGatewayResponseTopic, reply);
             }

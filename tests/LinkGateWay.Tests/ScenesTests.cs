@@ -144,6 +144,7 @@ namespace LinkGateWay.Tests
                     Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.sceneObj back = Assert.Single(readBack.SceneLists.objects);
                     Assert.Equal("Scene 1", back.name);
+                    Assert.Equal(1, back.SceneNo);
                     Assert.Equal("on_off=on", string.Join(";", back.functions[0].status.Select(s => s.key + "=" + s.value)));
                     Assert.Equal("brightness=0", string.Join(";", back.functions[1].status.Select(s => s.key + "=" + s.value)));
                     Assert.Equal("3", back.functions[1].delay);
@@ -201,6 +202,7 @@ namespace LinkGateWay.Tests
             lock (device.State)
             {
                 device.State.Data["scenes"] = JArray.Parse("[{'sid':'SC1','name':'Evening','functions':[]},{'sid':'SC2','name':'Night','functions':[]}]");
+                device.State.Data["driverconfig"]["knx"] = JArray.Parse("[{'sid':'SC1','name':'Evening','attrs':[]},{'sid':'SC2','name':'Night','attrs':[]}]");
             }
             try
             {
@@ -223,6 +225,8 @@ namespace LinkGateWay.Tests
                     lock (device.State)
                     {
                         Assert.Equal("SC2", (string)Assert.Single(device.State.Data["scenes"])["sid"]);
+                        // The deleted scene's KNX entry is no longer sent in the driver config.
+                        Assert.Equal("SC2", (string)Assert.Single(device.State.Data["driverconfig"]["knx"])["sid"]);
                     }
                     Assert.Equal("SC2", Assert.Single(gateway.SceneLists.objects).sid);
                 }
