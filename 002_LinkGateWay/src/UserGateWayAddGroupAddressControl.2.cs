@@ -58,39 +58,39 @@ namespace LinkGateWay
                             // key ("off"/"on") so that its status row pairs with it.
                             if (strType == "1")
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                             }
                             else if (strType == "2")
                             {
                                 // Each colour channel gets one command row and one status row. The
                                 // value keys r, g and b are shared between the two rows.
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_R, tmp, "r", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_G, tmp, "g", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_B, tmp, "b", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_R, tmp, "r", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_G, tmp, "g", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_B, tmp, "b", false);
 
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_RStatus, tmp, "r", true);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_GStatus, tmp, "g", true);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_BStatus, tmp, "b", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_RStatus, tmp, "r", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_GStatus, tmp, "g", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_BStatus, tmp, "b", true);
                             }
                         }
                         else
                         {
                             if (strType == "1")
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                             }
                             else if (strType == "2")
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                             }
                         }
 
@@ -116,17 +116,17 @@ namespace LinkGateWay
                     {
                         if (strType == "1")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                         }
                         else if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                         }
                     }
                     #endregion
@@ -152,34 +152,34 @@ namespace LinkGateWay
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                         }
                     }
                     else if (strName == "mode")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeCool, tmp, "cool", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeHeat, tmp, "heat", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeFan, tmp, "fan", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeCool, tmp, "cool", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeHeat, tmp, "heat", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeFan, tmp, "fan", false);
                             // For spk "hvac.cac" the auto and dry modes are dropped from both the
                             // command and the status lists, which leaves three modes instead of
                             // five. The same check guards both lists, so they stay symmetric.
                             if (AddDeviceDBKNXObjectsTmp.spk != "hvac.cac")
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeAuto, tmp, "auto", false);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeDry, tmp, "dry", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeAuto, tmp, "auto", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACModeDry, tmp, "dry", false);
                             }
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strCoolStatus, tmp, "cool", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strHeatStatus, tmp, "heat", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strFanStatus, tmp, "fan", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strCoolStatus, tmp, "cool", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strHeatStatus, tmp, "heat", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strFanStatus, tmp, "fan", true);
                             if (AddDeviceDBKNXObjectsTmp.spk != "hvac.cac")
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strAutoStatus, tmp, "auto", true);
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strDryStatus, tmp, "dry", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strAutoStatus, tmp, "auto", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strDryStatus, tmp, "dry", true);
                             }
                         }
                     }
@@ -187,13 +187,13 @@ namespace LinkGateWay
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strScene, ControlCommonCscont.strAtHome, tmp, "at_home", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strScene, ControlCommonCscont.strLeaveHome, tmp, "leave_home", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strScene, ControlCommonCscont.strSleep, tmp, "sleep", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strScene, ControlCommonCscont.strAtHome, tmp, "at_home", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strScene, ControlCommonCscont.strLeaveHome, tmp, "leave_home", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strScene, ControlCommonCscont.strSleep, tmp, "sleep", false);
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSceneStatus, ControlCommonCscont.strAtHome, tmp, "at_home", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSceneStatus, ControlCommonCscont.strLeaveHome, tmp, "leave_home", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSceneStatus, ControlCommonCscont.strSleep, tmp, "sleep", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSceneStatus, ControlCommonCscont.strAtHome, tmp, "at_home", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSceneStatus, ControlCommonCscont.strLeaveHome, tmp, "leave_home", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSceneStatus, ControlCommonCscont.strSleep, tmp, "sleep", true);
                         }
                     }
                     else if (strName == "fan")
@@ -236,37 +236,37 @@ namespace LinkGateWay
 
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanAuto, tmp, "auto", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanHigh, tmp, "high", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanMedium, tmp, "medium", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanLow, tmp, "low", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanAuto, tmp, "auto", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanHigh, tmp, "high", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanMedium, tmp, "medium", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanLow, tmp, "low", false);
 
                             // The extras always come after the four fixed speeds, in both the
                             // command list and the status list. This keeps the order of the status
                             // rows the same as the order of the command rows.
                             if (hasLower)
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strFanLower, tmp, "lower", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strFanLower, tmp, "lower", false);
                             }
 
                             if (hasHigher)
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strFanHigher, tmp, "higher", false);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strFanHigher, tmp, "higher", false);
                             }
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanAutoStatus, tmp, "auto", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanHighStatus, tmp, "high", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanMediumStatus, tmp, "medium", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanLowStatus, tmp, "low", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanAutoStatus, tmp, "auto", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanHighStatus, tmp, "high", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanMediumStatus, tmp, "medium", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanLowStatus, tmp, "low", true);
 
                             if (hasLower)
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanLowerStatus, tmp, "lower", true);                             
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanLowerStatus, tmp, "lower", true);                             
                             }
 
                             if (hasHigher)
                             {
-                                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanHigherStatus, tmp, "higher", true);
+                                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanHigherStatus, tmp, "higher", true);
                             }
                         }
                     }
@@ -274,12 +274,12 @@ namespace LinkGateWay
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwing, ControlCommonCscont.strUpDownSwing, tmp, "up_down", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwing, ControlCommonCscont.strLeftRightSwing, tmp, "left_right", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwing, ControlCommonCscont.strStopSwing, tmp, "stop", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwingStatus, ControlCommonCscont.strUpDownSwingStatus, tmp, "up_down", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwingStatus, ControlCommonCscont.strLeftRightSwingStatus, tmp, "left_right", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwingStatus, ControlCommonCscont.strStopStatus, tmp, "stop", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwing, ControlCommonCscont.strUpDownSwing, tmp, "up_down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwing, ControlCommonCscont.strLeftRightSwing, tmp, "left_right", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwing, ControlCommonCscont.strStopSwing, tmp, "stop", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwingStatus, ControlCommonCscont.strUpDownSwingStatus, tmp, "up_down", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwingStatus, ControlCommonCscont.strLeftRightSwingStatus, tmp, "left_right", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSwingStatus, ControlCommonCscont.strStopStatus, tmp, "stop", true);
                         }
                     }
                     else if (strName == "set_temp_step")
@@ -288,22 +288,22 @@ namespace LinkGateWay
                         // added for it.
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strUp, tmp, "up", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strDown, tmp, "down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strUp, tmp, "up", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strDown, tmp, "down", false);
                         }
                     }
                     else if (strName == "lock")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockUnlock, tmp, "unlock", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockAll, tmp, "lock_all", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockExceptSwitch, tmp, "lock_except_switch", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockUnlockStatus, tmp, "unlock", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockUnlock, tmp, "unlock", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockAll, tmp, "lock_all", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockExceptSwitch, tmp, "lock_except_switch", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockUnlockStatus, tmp, "unlock", true);
                             // The status rows reuse strLockLockAllStatus both as the group label
                             // and as the label of the lock_all row.
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockAllStatus, tmp, "lock_all", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockExceptSwitchStatus, tmp, "lock_except_switch", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockAllStatus, tmp, "lock_all", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockExceptSwitchStatus, tmp, "lock_except_switch", true);
                         }
                     }
 
@@ -318,35 +318,35 @@ namespace LinkGateWay
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                         }
                     }
                     else if (strName == "mode")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeDay, tmp, "day", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeNight, tmp, "night", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeAway, tmp, "away", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeNormal, tmp, "normal", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strTimer, tmp, "timer", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeDay, tmp, "day", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeNight, tmp, "night", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeAway, tmp, "away", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFHModeNormal, tmp, "normal", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strTimer, tmp, "timer", false);
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strDayStatus, tmp, "day", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strNightStatus, tmp, "night", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strAwayStatus, tmp, "away", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strNormalStatus, tmp, "normal", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strTimerStatus, tmp, "timer", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strDayStatus, tmp, "day", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strNightStatus, tmp, "night", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strAwayStatus, tmp, "away", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strNormalStatus, tmp, "normal", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strTimerStatus, tmp, "timer", true);
                         }
                     }
                     else if (strName == "set_temp_step")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strUp, tmp, "up", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strDown, tmp, "down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strUp, tmp, "up", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTempUpDown, ControlCommonCscont.strDown, tmp, "down", false);
                         }
                     }
                     else if (strName == "set_temp")
@@ -361,13 +361,13 @@ namespace LinkGateWay
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockUnlock, tmp, "unlock", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockAll, tmp, "lock_all", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockExceptSwitch, tmp, "lock_except_switch", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockUnlock, tmp, "unlock", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockAll, tmp, "lock_all", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLock, ControlCommonCscont.strLockLockExceptSwitch, tmp, "lock_except_switch", false);
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockUnlockStatus, tmp, "unlock", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockAllStatus, tmp, "lock_all", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockExceptSwitchStatus, tmp, "lock_except_switch", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockUnlockStatus, tmp, "unlock", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockAllStatus, tmp, "lock_all", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strLockLockAllStatus, ControlCommonCscont.strLockLockExceptSwitchStatus, tmp, "lock_except_switch", true);
                         }
                     }
                     #endregion
@@ -379,10 +379,10 @@ namespace LinkGateWay
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                         }
                     }
                     else if (strName == "mode")
@@ -391,38 +391,38 @@ namespace LinkGateWay
                         {
                             // The air-fresh auto mode reuses the AC fan-auto label for its command
                             // row. Its status row uses strAutoStatus.
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACFanAuto, tmp, "auto", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strManual, tmp, "manual", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strTimer, tmp, "timer", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strSmart, tmp, "smart", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strPurify, tmp, "purify", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFreshAir, tmp, "fresh", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strACFanAuto, tmp, "auto", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strManual, tmp, "manual", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strTimer, tmp, "timer", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strSmart, tmp, "smart", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strPurify, tmp, "purify", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strFreshAir, tmp, "fresh", false);
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strAutoStatus, tmp, "auto", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strManualStatus, tmp, "manual", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strTimerStatus, tmp, "timer", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strSmartStatus, tmp, "smart", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strPurifyStatus, tmp, "purify", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strFreshAirStatus, tmp, "fresh", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strAutoStatus, tmp, "auto", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strManualStatus, tmp, "manual", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strTimerStatus, tmp, "timer", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strSmartStatus, tmp, "smart", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strPurifyStatus, tmp, "purify", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strFreshAirStatus, tmp, "fresh", true);
                         }
                     }
                     else if (strName == "fan")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanAuto, tmp, "auto", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanHigh, tmp, "high", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanMedium, tmp, "medium", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanLow, tmp, "low", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanAuto, tmp, "auto", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanHigh, tmp, "high", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanMedium, tmp, "medium", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strACFanLow, tmp, "low", false);
                             // Air-fresh fan adds a "stop" speed that the AC fan list does not
                             // have.
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strStop, tmp, "stop", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeed, ControlCommonCscont.strStop, tmp, "stop", false);
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanAutoStatus, tmp, "auto", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanHighStatus, tmp, "high", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanMediumStatus, tmp, "medium", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanLowStatus, tmp, "low", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strStopStatus, tmp, "stop", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanAutoStatus, tmp, "auto", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanHighStatus, tmp, "high", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanMediumStatus, tmp, "medium", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strFanLowStatus, tmp, "low", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strFanSpeedStatus, ControlCommonCscont.strStopStatus, tmp, "stop", true);
                         }
                     }
                     #endregion
@@ -436,66 +436,66 @@ namespace LinkGateWay
                         {
                             // For music, the on_off function maps "on" to play and "off" to stop.
                             // The value keys stay on/off while the labels differ.
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPause, ControlCommonCscont.strPlay, tmp, "on", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPause, ControlCommonCscont.strStop, tmp, "off", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPauseStaus, ControlCommonCscont.strPlayStatus, tmp, "on", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPauseStaus, ControlCommonCscont.strStopStaus, tmp, "off", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPause, ControlCommonCscont.strPlay, tmp, "on", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPause, ControlCommonCscont.strStop, tmp, "off", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPauseStaus, ControlCommonCscont.strPlayStatus, tmp, "on", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPlayPauseStaus, ControlCommonCscont.strStopStaus, tmp, "off", true);
                         }
                     }
                     else if (strName == "mode")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeSingle, tmp, "single", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeSingleCyle, tmp, "single_cycle", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeOrder, tmp, "order", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeListCycle, tmp, "list_cycle", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeRandom, tmp, "random", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeSingleStatus, tmp, "single", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeSingleCyleStatus, tmp, "single_cycle", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeOrderStatus, tmp, "order", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeListCycleStatus, tmp, "list_cycle", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeRandomStatus, tmp, "random", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeSingle, tmp, "single", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeSingleCyle, tmp, "single_cycle", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeOrder, tmp, "order", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeListCycle, tmp, "list_cycle", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMode, ControlCommonCscont.strMusicModeRandom, tmp, "random", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeSingleStatus, tmp, "single", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeSingleCyleStatus, tmp, "single_cycle", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeOrderStatus, tmp, "order", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeListCycleStatus, tmp, "list_cycle", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strModeStatus, ControlCommonCscont.strMusicModeRandomStatus, tmp, "random", true);
                         }
                     }
                     else if (strName == "volume_step")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolUpDown, ControlCommonCscont.strUp, tmp, "up", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolUpDown, ControlCommonCscont.strDown, tmp, "down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolUpDown, ControlCommonCscont.strUp, tmp, "up", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolUpDown, ControlCommonCscont.strDown, tmp, "down", false);
                         }
                     }
                     else if (strName == "volume_level_step")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolLevelUpDown, ControlCommonCscont.strUp, tmp, "up", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolLevelUpDown, ControlCommonCscont.strDown, tmp, "down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolLevelUpDown, ControlCommonCscont.strUp, tmp, "up", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolLevelUpDown, ControlCommonCscont.strDown, tmp, "down", false);
                         }
                     }
                     else if (strName == "source")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceSD, tmp, "sdcard", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceAudiIn, tmp, "audio_in", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceFTP, tmp, "ftp", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceRadio, tmp, "radio", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceBlueTooth, tmp, "bluetooth", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceSDStatus, tmp, "sdcard", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceAudiInStatus, tmp, "audio_in", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceFTPStatus, tmp, "ftp", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceRadioStatus, tmp, "radio", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceBlueToothStatus, tmp, "bluetooth", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceSD, tmp, "sdcard", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceAudiIn, tmp, "audio_in", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceFTP, tmp, "ftp", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceRadio, tmp, "radio", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSource, ControlCommonCscont.strMusicSourceBlueTooth, tmp, "bluetooth", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceSDStatus, tmp, "sdcard", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceAudiInStatus, tmp, "audio_in", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceFTPStatus, tmp, "ftp", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceRadioStatus, tmp, "radio", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMusicSourceStatus, ControlCommonCscont.strMusicSourceBlueToothStatus, tmp, "bluetooth", true);
                         }
                     }
                     else if (strName == "song_step")
                     {
                         if (strType == "1" || strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongUpDown, ControlCommonCscont.strUp, tmp, "up", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongUpDown, ControlCommonCscont.strDown, tmp, "down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongUpDown, ControlCommonCscont.strUp, tmp, "up", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongUpDown, ControlCommonCscont.strDown, tmp, "down", false);
                         }
                     }
                     else if (strName == "song_name")
@@ -504,9 +504,9 @@ namespace LinkGateWay
                         // numbered text is used as both the group label and the row label.
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongName + "1", ControlCommonCscont.strSongName + "1", tmp, "song_name_1", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongName + "2", ControlCommonCscont.strSongName + "2", tmp, "song_name_2", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongName + "3", ControlCommonCscont.strSongName + "3", tmp, "song_name_3", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongName + "1", ControlCommonCscont.strSongName + "1", tmp, "song_name_1", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongName + "2", ControlCommonCscont.strSongName + "2", tmp, "song_name_2", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSongName + "3", ControlCommonCscont.strSongName + "3", tmp, "song_name_3", true);
                         }
                     }
                   
@@ -521,42 +521,42 @@ namespace LinkGateWay
                     {
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPower, ControlCommonCscont.strPower, tmp, "power", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strPower, ControlCommonCscont.strPower, tmp, "power", false);
                         }
                     }
                     else if (strName == "active_power")
                     {
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strActivePower, ControlCommonCscont.strActivePower, tmp, "active_power", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strActivePower, ControlCommonCscont.strActivePower, tmp, "active_power", false);
                         }
                     }
                     else if (strName == "voltage")
                     {
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVoltage, ControlCommonCscont.strVoltage, tmp, "voltage", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVoltage, ControlCommonCscont.strVoltage, tmp, "voltage", false);
                         }
                     }
                     else if (strName == "current")
                     {
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strElectric, ControlCommonCscont.strElectric, tmp, "current", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strElectric, ControlCommonCscont.strElectric, tmp, "current", false);
                         }
                     }
                     else if (strName == "temp")
                     {
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTemperatue, ControlCommonCscont.strTemperatue, tmp, "temp", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTemperatue, ControlCommonCscont.strTemperatue, tmp, "temp", false);
                         }
                     }
                     else if (strName == "total_electricity")
                     {
                         if (strType == "2")
                         {
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTotalElectricity, ControlCommonCscont.strTotalElectricity, tmp, "total_electricity", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strTotalElectricity, ControlCommonCscont.strTotalElectricity, tmp, "total_electricity", false);
                         }
                     }
 
@@ -568,9 +568,9 @@ namespace LinkGateWay
                     // Key events are status-only rows and do not depend on strType.
                     if (strName == "key_event")
                     {
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strKeyEventStatus, ControlCommonCscont.strClick, tmp, "click", true);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strKeyEventStatus, ControlCommonCscont.strDoubleClic, tmp, "double_click", true);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strKeyEventStatus, ControlCommonCscont.strLongPress, tmp, "long_click", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strKeyEventStatus, ControlCommonCscont.strClick, tmp, "click", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strKeyEventStatus, ControlCommonCscont.strDoubleClic, tmp, "double_click", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strKeyEventStatus, ControlCommonCscont.strLongPress, tmp, "long_click", true);
                     }
                     #endregion
                 }
@@ -583,10 +583,10 @@ namespace LinkGateWay
                         {
                             // The value keys are the strings "false" and "true", not booleans.
                             // Each one is paired with its disable or enable label.
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnable, ControlCommonCscont.strBQY, tmp, "false", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnable, ControlCommonCscont.strQY, tmp, "true", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnableStatus, ControlCommonCscont.strBQY, tmp, "false", true);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnableStatus, ControlCommonCscont.strQY, tmp, "true", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnable, ControlCommonCscont.strBQY, tmp, "false", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnable, ControlCommonCscont.strQY, tmp, "true", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnableStatus, ControlCommonCscont.strBQY, tmp, "false", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strEnableStatus, ControlCommonCscont.strQY, tmp, "true", true);
                         }
                     }
                     #endregion
@@ -601,30 +601,30 @@ namespace LinkGateWay
                     {
                         // The TV functions ignore strType. Every TV function adds one control row
                         // and one feedback row with the same value key.
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOFF, tmp, "off", false);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strON, tmp, "on", false);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOffStatus, tmp, "off", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnStatus, tmp, "on", true);
                     }
                     else if (strName == "mute")
                     {
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMute, ControlCommonCscont.strControl, tmp, "mute", false);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMute, ControlCommonCscont.strFeedback, tmp, "mute", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMute, ControlCommonCscont.strControl, tmp, "mute", false);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strMute, ControlCommonCscont.strFeedback, tmp, "mute", true);
                     }
                     else if (strName == "volume+")
                     {
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " +", ControlCommonCscont.strControl, tmp, "volume+", false);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " +", ControlCommonCscont.strFeedback, tmp, "volume+", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " +", ControlCommonCscont.strControl, tmp, "volume+", false);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " +", ControlCommonCscont.strFeedback, tmp, "volume+", true);
                     }
                     else if (strName == "volume-")
                     {
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " -", ControlCommonCscont.strControl, tmp, "volume-", false);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " -", ControlCommonCscont.strFeedback, tmp, "volume-", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " -", ControlCommonCscont.strControl, tmp, "volume-", false);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strVolume + " -", ControlCommonCscont.strFeedback, tmp, "volume-", true);
                     }
                     else if (strName == "ok")
                     {
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, "OK", ControlCommonCscont.strControl, tmp, "ok", false);
-                        ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, "OK", ControlCommonCscont.strFeedback, tmp, "ok", true);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, "OK", ControlCommonCscont.strControl, tmp, "ok", false);
+                        AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, "OK", ControlCommonCscont.strFeedback, tmp, "ok", true);
                     }
 
                     // The IR key-definition list is loaded from the database only when it is
@@ -646,16 +646,16 @@ namespace LinkGateWay
                             // exists, and reading CurrentName from it then throws.
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 23).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "left", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "left", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "left", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "left", true);
                         }
                         //按右
                         else if (strName == "right")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 24).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "right", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "right", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "right", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "right", true);
                         }
                         //按上
                         else if (strName == "up")
@@ -663,144 +663,144 @@ namespace LinkGateWay
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 22).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "up", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "up", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "up", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "up", true);
                         }
                         //按下
                         else if (strName == "down")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 25).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "down", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "down", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "down", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "down", true);
                         }
                         //按菜单
                         else if (strName == "menu")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 3).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "menu", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "menu", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "menu", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "menu", true);
                         }
                         //TV/AV
                         else if (strName == "av_tv")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 19).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "av_tv", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "av_tv", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "av_tv", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "av_tv", true);
                         }
                         //返回
                         else if (strName == "return")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 20).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "return", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "return", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "return", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "return", true);
                         }
                         // CH+
                         else if (strName == "ch+")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 2).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "ch+", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "ch+", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "ch+", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "ch+", true);
                         }
                         // CH-
                         else if (strName == "ch-")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 4).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "ch-", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "ch-", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "ch-", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "ch-", true);
                         }
                         //-/--
                         else if (strName == "-/--")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 17).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "-/--", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "-/--", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "-/--", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "-/--", true);
                         }
                         //0
                         else if (strName == "number_0")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 18).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_0", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_0", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_0", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_0", true);
                         }
                         //1
                         else if (strName == "number_1")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 8).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_1", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_1", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_1", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_1", true);
                         }
                         //2
                         else if (strName == "number_2")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 9).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_2", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_2", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_2", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_2", true);
                         }
                         //3
                         else if (strName == "number_3")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 10).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_3", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_3", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_3", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_3", true);
                         }
                         //4
                         else if (strName == "number_4")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 11).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_4", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_4", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_4", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_4", true);
                         }
                         //5
                         else if (strName == "number_5")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 12).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_5", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_5", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_5", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_5", true);
                         }
                         //6
                         else if (strName == "number_6")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 13).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_6", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_6", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_6", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_6", true);
                         }
                         //7
                         else if (strName == "number_7")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 14).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_7", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_7", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_7", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_7", true);
                         }
                         //8
                         else if (strName == "number_8")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 15).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_8", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_8", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_8", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_8", true);
                         }
                         //9
                         else if (strName == "number_9")
                         {
                             string name = CsConst.myIRDeviceLirbraryKeyDefine.Where(p => p.DeviceID == 5 && p.KeyID == 16).FirstOrDefault().CurrentName;
 
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_9", false);
-                            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_9", true);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strControl, tmp, "number_9", false);
+                            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, name, ControlCommonCscont.strFeedback, tmp, "number_9", true);
                         }
                     }
 

@@ -18,7 +18,7 @@ namespace LinkGateWay
         /// or write_para is searched by paramName depending on isRead. If no branch matches, or no
         /// parameter of that name exists, type stays null and no row is added.
         /// </summary>
-        public static void ShowAddedParamInfo(AddDeviceDBKNXObjects AddDeviceDBKNXObjectsTmp,GroupAddressParam dgv, string strName, string strParamName, Addr_listNew temp, string paramName, bool isRead)
+        public static void AddNewParamInfo(AddDeviceDBKNXObjects AddDeviceDBKNXObjectsTmp,GroupAddressParam dgv, string strName, string strParamName, Addr_listNew temp, string paramName, bool isRead)
         {
             // isLoad stays true while the grid is being filled and is reset at the end, so
             // handlers that check it can skip work during the load. An exception before the end

@@ -156,12 +156,12 @@ namespace LinkGateWay
             dgv.Rows.Clear();
             if (tmp.type == "2")
             {
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_R, tmp, "r", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_G, tmp, "g", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_B, tmp, "b", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_RStatus, tmp, "r", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_GStatus, tmp, "g", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_BStatus, tmp, "b", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_R, tmp, "r", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_G, tmp, "g", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_B, tmp, "b", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_RStatus, tmp, "r", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_GStatus, tmp, "g", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_BStatus, tmp, "b", true);
             }
             DgvParam_SizeChanged(dgv);
         }
@@ -173,9 +173,9 @@ namespace LinkGateWay
         private void AddCurtainParamRows(AddDeviceDBKNXObjects AddDeviceDBKNXObjectsTmp, GroupAddressParam dgv, Addr_listNew tmp)
         {
             dgv.Rows.Clear();
-            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOnOff, tmp, "on_off", false);
-            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strStop, ControlCommonCscont.strStop, tmp, "stop", false);
-            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnOffStatus, tmp, "on_off", true);
+            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOnOff, tmp, "on_off", false);
+            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strStop, ControlCommonCscont.strStop, tmp, "stop", false);
+            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnOffStatus, tmp, "on_off", true);
             DgvParam_SizeChanged(dgv);
         }
 

@@ -77,16 +77,16 @@ namespace LinkGateWay
             {
                 // Type "2" gives ten rows: five set-value rows, then five status rows (last
                 // argument true) in the same mode order: day, night, away, normal, timer.
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeDay, tmp, "day", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNight, tmp, "night", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeAway, tmp, "away", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNormal, tmp, "normal", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strTimer, tmp, "timer", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeDay, tmp, "day", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNight, tmp, "night", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeAway, tmp, "away", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNormal, tmp, "normal", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strTimer, tmp, "timer", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeDay, tmp, "day", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNight, tmp, "night", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeAway, tmp, "away", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNormal, tmp, "normal", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTemp, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strTimer, tmp, "timer", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeDay, tmp, "day", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNight, tmp, "night", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeAway, tmp, "away", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strFHModeNormal, tmp, "normal", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strSetTempStatus, ControlCommonCscont.strMode + "-" + ControlCommonCscont.strTimer, tmp, "timer", true);
             }
         }
 
