@@ -108,6 +108,8 @@ namespace LinkGateWay
             if (!tsmGateway.Enabled)
                 return null;
             GateWayCommon gateway = CurrentGateWay;
+            if (iOperation == 1)
+                gateway.AddProjectRooms(CurrentProject);
             GatewayUploadOrDownloadThRead job = new GatewayUploadOrDownloadThRead(gateway, DeviceBasic.DeviceReadPageDefine.AllInfo, iOperation, "");
             job.ProgressChanged += p => pbProgress.Value = Math.Max(0, Math.Min(100, p));
             job.Finished += () =>

@@ -1,12 +1,34 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using DeviceCommon;
 
 namespace LinkGateWay
 {
     public partial class GateWayCommon
     {
+        /// <summary>
+        /// Makes the project's floors and rooms that the bindings point at, with the floors above
+        /// them, rooms of the gateway (uid the building's guid, parents first), so that Write sends
+        /// them with the bindings.
+        /// </summary>
+        public void AddProjectRooms(ProjectCommon project)
+        {
+            foreach (HomeBind bind in myHomeBindList.objects)
+            {
+                int index = spacesInfo.objects.Count;
+                BuildingStruct building = project.myBuildingList.FirstOrDefault(p => p.BuildingGuid.ToString() == bind.uid);
+                while (building != null && !spacesInfo.objects.Any(p => p.uid == building.BuildingGuid.ToString()))
+                {
+                    spacesInfo.objects.Insert(index, new Spaces { uid = building.BuildingGuid.ToString(), name = building.Room, Level = building.Level, parentId = building.ParentGuid == Guid.Empty ? "" : building.ParentGuid.ToString() });
+                    spacesInfo.isSaveSpacesInfo = true;
+                    building = project.myBuildingList.FirstOrDefault(p => p.BuildingGuid == building.ParentGuid);
+                }
+            }
+        }
+
         /// <summary>
         /// One room or area of the gateway; parentId is "" at the top of the tree.
         /// </summary>

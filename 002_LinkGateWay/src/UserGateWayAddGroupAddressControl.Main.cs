@@ -325,8 +325,9 @@ namespace LinkGateWay
                             BuildFloorAndRoom(cells[0], cells[1], sid);
                     }
                     Addr_list attr = new Addr_list { name = cells[4], type = "1" };
-                    if (cells[5] != "") attr.write_group_addr = CommonFunction.GetKNXGroupAddressAsHex(cells[5]);
-                    if (cells[6] != "") attr.read_group_addr = CommonFunction.GetKNXGroupAddressAsHex(cells[6]);
+                    // A cell may list several addresses, comma-separated: each is converted.
+                    if (cells[5] != "") attr.write_group_addr = string.Join(",", cells[5].Split(',').Select(CommonFunction.GetKNXGroupAddressAsHex));
+                    if (cells[6] != "") attr.read_group_addr = string.Join(",", cells[6].Split(',').Select(CommonFunction.GetKNXGroupAddressAsHex));
                     knxObj.attrs.Add(attr);
                 }
             }

@@ -35,7 +35,7 @@ namespace LinkGateWay.Tests
             new[] { "Floor 1", "Kitchen", "Ceiling", "light.switch", "on_off", "1/1/1", "1/1/2" },
             new[] { "Floor 1", "Kitchen", "Spots", "light.dimming", "on_off", "1/1/3", "1/1/4" },
             new[] { "Floor 1", "Kitchen", "Spots", "light.dimming", "brightness", "1/1/5", "1/1/6" },
-            new[] { "Floor 2", "Bedroom", "Blind", "curtain.switch", "on_off", "2/1/1", "2/1/2" },
+            new[] { "Floor 2", "Bedroom", "Blind", "curtain.switch", "on_off", "2/1/1", "2/1/2,2/1/3" },
         };
 
         /// <summary>
@@ -150,6 +150,8 @@ namespace LinkGateWay.Tests
                 Assert.Equal(new[] { "on_off", "brightness" }, spots.attrs.Select(a => a.name));
                 Assert.Equal("0903", spots.attrs[0].write_group_addr);
                 Assert.Equal("0904", spots.attrs[0].read_group_addr);
+                // A cell with several addresses gives each in hex.
+                Assert.Equal("1102,1103", gateway.myAddDeviceDBToGWDriverKnx.objects.Single(p => p.name == "Blind").attrs[0].read_group_addr);
 
                 KNXProjectStruct project = frmMain.CurrentProject;
                 Assert.Equal(new[] { "Floor 1", "Kitchen", "Floor 2", "Bedroom" }, project.myBuildingList.Select(p => p.Room));
@@ -233,21 +235,27 @@ namespace LinkGateWay.Tests
         [Fact]
         public void AnEditedGroupAddressReachesTheGatewayOnWrite()
         {
-            string path = WriteSpreadsheet(Sheet.Take(2).ToArray());
+            string path = WriteSpreadsheet(Sheet);
             // A MAC of its own: search answers of other stand-ins on this machine with the same MAC
             // would move the gateway's address.
             GatewayDevice device = new GatewayDevice("00112233445590AA", "10090") { Address = Address };
             device.Start();
+            // A main window (as after a start) with the stand-in as its gateway, read.
+            FrmProjectManage ReadInNewWindow()
+            {
+                FrmProjectManage frmNew = new FrmProjectManage();
+                frmNew.Show();
+                GateWayCommon gateway = new GateWayCommon();
+                gateway.objects.device_mac = device.Mac;
+                gateway.objects.ip_address = device.Address;
+                frmNew.AddGateway(gateway);
+                Assert.True(TestWindow.RunJob(frmNew, 0));
+                return frmNew;
+            }
             try
             {
-                using (FrmProjectManage frmMain = new FrmProjectManage())
+                using (FrmProjectManage frmMain = ReadInNewWindow())
                 {
-                    frmMain.Show();
-                    GateWayCommon gateway = new GateWayCommon();
-                    gateway.objects.device_mac = device.Mac;
-                    gateway.objects.ip_address = device.Address;
-                    frmMain.AddGateway(gateway);
-                    Assert.True(TestWindow.RunJob(frmMain, 0));
                     UserGateWayAddGroupAddressControl page = frmMain.ShowGroupAddressPage();
                     Assert.Empty(Import(page, path));
 
@@ -257,11 +265,24 @@ namespace LinkGateWay.Tests
 
                     lock (device.State)
                     {
-                        JObject attr = (JObject)device.State.Data["driverconfig"]["knx"].Single()["attrs"].Single();
+                        JToken knx = device.State.Data["driverconfig"]["knx"];
+                        JObject attr = (JObject)knx.Single(p => (string)p["name"] == "Ceiling")["attrs"].Single();
                         Assert.Equal("1304,1305", (string)attr["write_group_addr"]);
                         Assert.Equal("0902", (string)attr["read_group_addr"]);
-                        Assert.Equal("Ceiling", (string)device.State.Data["functions"].Single()["name"]);
+                        Assert.Equal("1102,1103", (string)knx.Single(p => (string)p["name"] == "Blind")["attrs"].Single()["read_group_addr"]);
+                        Assert.Equal(new[] { "Ceiling", "Spots", "Blind" }, device.State.Data["functions"].Select(p => (string)p["name"]));
+                        // The file's floors and rooms are the gateway's rooms; its bindings point at them.
+                        JToken rooms = device.State.Data["rooms"];
+                        Assert.Equal(new[] { "Floor 1", "Kitchen", "Floor 2", "Bedroom" }, rooms.Select(p => (string)p["name"]));
+                        Assert.Equal(new[] { "", (string)rooms[0]["uid"], "", (string)rooms[2]["uid"] }, rooms.Select(p => (string)p["parentId"]));
+                        Assert.Equal(new[] { (string)rooms[1]["uid"], (string)rooms[3]["uid"] }, device.State.Data["binds"].Select(p => (string)p["uid"]));
                     }
+                }
+                // After a restart, a read shows each row's room from the gateway's rooms.
+                using (FrmProjectManage frmMain = ReadInNewWindow())
+                {
+                    DataGridView grid = (DataGridView)frmMain.ShowGroupAddressPage().Controls.Find("dgvProjectList", true)[0];
+                    Assert.Equal(new[] { "Floor 1/Kitchen", "Floor 1/Kitchen", "Floor 1/Kitchen", "Floor 2/Bedroom" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 }
             }
             finally
