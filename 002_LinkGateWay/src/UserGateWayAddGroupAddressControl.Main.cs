@@ -156,12 +156,12 @@ namespace LinkGateWay
             dgv.Rows.Clear();
             if (tmp.type == "2")
             {
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_R, tmp, "r", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_G, tmp, "g", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_B, tmp, "b", false);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_RStatus, tmp, "r", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_GStatus, tmp, "g", true);
-                ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_BStatus, tmp, "b", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_R, tmp, "r", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_G, tmp, "g", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGB, ControlCommonCscont.strRGB_B, tmp, "b", false);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_RStatus, tmp, "r", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_GStatus, tmp, "g", true);
+                AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strRGBStatus, ControlCommonCscont.strRGB_BStatus, tmp, "b", true);
             }
             DgvParam_SizeChanged(dgv);
         }
@@ -173,9 +173,9 @@ namespace LinkGateWay
         private void AddCurtainParamRows(AddDeviceDBKNXObjects AddDeviceDBKNXObjectsTmp, GroupAddressParam dgv, Addr_listNew tmp)
         {
             dgv.Rows.Clear();
-            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOnOff, tmp, "on_off", false);
-            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strStop, ControlCommonCscont.strStop, tmp, "stop", false);
-            ShowAddedParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnOffStatus, tmp, "on_off", true);
+            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOff, ControlCommonCscont.strOnOff, tmp, "on_off", false);
+            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strStop, ControlCommonCscont.strStop, tmp, "stop", false);
+            AddNewParamInfo(AddDeviceDBKNXObjectsTmp, dgv, ControlCommonCscont.strOnOffStatus, ControlCommonCscont.strOnOffStatus, tmp, "on_off", true);
             DgvParam_SizeChanged(dgv);
         }
 
@@ -325,8 +325,9 @@ namespace LinkGateWay
                             BuildFloorAndRoom(cells[0], cells[1], sid);
                     }
                     Addr_list attr = new Addr_list { name = cells[4], type = "1" };
-                    if (cells[5] != "") attr.write_group_addr = CommonFunction.GetKNXGroupAddressAsHex(cells[5]);
-                    if (cells[6] != "") attr.read_group_addr = CommonFunction.GetKNXGroupAddressAsHex(cells[6]);
+                    // A cell may list several addresses, comma-separated: each is converted.
+                    if (cells[5] != "") attr.write_group_addr = string.Join(",", cells[5].Split(',').Select(CommonFunction.GetKNXGroupAddressAsHex));
+                    if (cells[6] != "") attr.read_group_addr = string.Join(",", cells[6].Split(',').Select(CommonFunction.GetKNXGroupAddressAsHex));
                     knxObj.attrs.Add(attr);
                 }
             }
