@@ -7,8 +7,8 @@ namespace DeviceCommon
 {
     /// <summary>
     /// The cloud requests that download a home into a gateway: its rooms, and the gateway's
-    /// functions, scenes and logic. A request the service refuses gives null; a service that
-    /// does not answer throws, so the download fails.
+    /// functions, scenes and logic. A request the service refuses, or a service that does not
+    /// answer, throws, so the download fails.
     /// </summary>
     public static partial class UploadProjectInfoToClound
     {
@@ -131,13 +131,14 @@ namespace DeviceCommon
         }
 
         /// <summary>
-        /// The answer's data when its code is 200 or 0, else null.
+        /// The answer's data when its code is 200 or 0 (null when it carries none); any other
+        /// code is a refusal and throws.
         /// </summary>
         private static T DataFromClound<T>(string strPath, object body) where T : class
         {
             JObject o = JObject.Parse(PostToClound(strPath, body));
             if (Convert.ToInt32(o["code"]) != 200 && Convert.ToInt32(o["code"]) != 0)
-                return null;
+                throw new InvalidOperationException(strPath + " refused: " + o.ToString(Newtonsoft.Json.Formatting.None));
             return o["data"] == null ? null : o["data"].ToObject<T>();
         }
         #endregion

@@ -160,7 +160,6 @@ namespace LinkGateWay
 
         private void tsmFindGateway_Click(object sender, EventArgs e)
         {
-            OpenSearchSocket();
             SetBusy(true, "Searching for gateways…");
             Task.Run(() => FindGateways()).ContinueWith(t =>
             {

@@ -13,6 +13,9 @@ namespace LinkGateWay
         public FrmProjectManage()
         {
             InitializeComponent();
+            // Every job that sends on the UDP socket (a Write's search for a downloaded gateway
+            // among them) needs it open, not only Find gateways.
+            OpenSearchSocket();
         }
 
         /// <summary>

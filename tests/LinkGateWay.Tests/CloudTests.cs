@@ -53,20 +53,25 @@ namespace LinkGateWay.Tests
             return gateway;
         }
 
+        /// <summary>
+        /// From a fresh start, with no Find first: Write finds the gateway the download created
+        /// by its MAC on the socket the main window opened.
+        /// </summary>
         [Fact]
         public void DownloadFillsTheGatewayFromTheCloudAndWriteSendsItToTheGateway()
         {
             CloudService cloud = StartCloud();
             GatewayDevice device = StartGateway();
+            KNXUDP.strSearchAddress = device.Address;
             try
             {
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
 
                     Assert.True(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac)));
 
+                    GateWayCommon gateway = Assert.Single(frmMain.CurrentProject.myGateWayList);
                     Assert.Same(gateway, frmMain.CurrentGateWay);
                     Assert.Equal(new[] { "F1", "R1", "R2" }, gateway.spacesInfo.objects.Select(p => p.uid));
                     GateWayCommon.Spaces kitchen = gateway.spacesInfo.objects.Single(p => p.uid == "R2");
@@ -141,6 +146,38 @@ namespace LinkGateWay.Tests
                     Assert.Equal(new[] { "S1" }, gateway.SidLists.objects.Select(p => p.sid));
                     lock (device.State)
                         Assert.Equal(new[] { "S1" }, device.State.Data["functions"].Select(f => (string)f["sid"]));
+                }
+            }
+            finally
+            {
+                device.Stop();
+                cloud.Stop();
+            }
+        }
+
+        [Fact]
+        public void DownloadOfAHomeTheCloudRefusesFailsAndWriteKeepsTheGatewaysRooms()
+        {
+            CloudService cloud = StartCloud();
+            GatewayDevice device = StartGateway();
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    frmMain.Show();
+                    GateWayCommon gateway = GatewayOf(device);
+                    gateway.spacesInfo.objects.Add(new GateWayCommon.Spaces { uid = "r9", name = "Hall" });
+                    frmMain.AddGateway(gateway);
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
+
+                    List<string> hints = new List<string>();
+                    Assert.False(TestWindow.RunJob(frmMain.StartCloudDownload(9999, GatewayId, device.Mac), hints));
+
+                    Assert.Contains("Download of home 9999 from the cloud failed. " + ControlCommonCscont.myLanguageList[143].CurrentDisplay, hints);
+                    Assert.Equal("r9", Assert.Single(gateway.spacesInfo.objects).uid);
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
+                    lock (device.State)
+                        Assert.Equal(new[] { "r9" }, device.State.Data["rooms"].Select(r => (string)r["uid"]));
                 }
             }
             finally
