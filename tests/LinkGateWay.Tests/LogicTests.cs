@@ -1,7 +1,9 @@
 extern alias standin;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
@@ -20,7 +22,8 @@ namespace LinkGateWay.Tests
     {
         const string Address = "127.0.0.110";
         const string Functions = "[{'sid':'S1','name':'Ceiling','spk':'light.switch','attributes':[{'key':'on_off','data_type':'string','value':['on','off'],'max':1,'min':0}]},"
-            + "{'sid':'S2','name':'Bedroom AC','spk':'ac.standard','attributes':[]}]";
+            + "{'sid':'S2','name':'Bedroom AC','spk':'ac.standard','attributes':[]},"
+            + "{'sid':'S3','name':'Dimmer','spk':'light.dimming','attributes':[{'key':'brightness','data_type':'integer','max':100,'min':0}]}]";
         const string OneRule = "[{'sid':'L1','name':'Night','relation':'and','output_delay':'0','enable':'true',"
             + "'input':[{'sid':'','condition_type':'1','condition':[{'key':'timepoint','data_type':'string','comparator':'=','value':'22:0'}]}],"
             + "'output':[{'sid':'S1','target_type':'1','status':[{'key':'on_off','data_type':'string','comparator':'=','value':'off'}]}],"
@@ -80,15 +83,34 @@ namespace LinkGateWay.Tests
             cb.SelectedItem = cb.Items.Cast<object>().First(p => p.ToString().StartsWith(text));
         }
 
+        private static DataGridViewRow RowOf(UserLogicParamControl grid, string key)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().First(p => (string)p.Cells["clKey"].Value == key);
+        }
+
         /// <summary>
         /// Ticks the row of a key in an inputs or outputs grid, then sets its value when given.
         /// </summary>
         private static void SetParam(UserLogicParamControl grid, string key, string value = null)
         {
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(p => (string)p.Cells["clKey"].Value == key);
+            DataGridViewRow row = RowOf(grid, key);
             row.Cells[grid.clStatusEnable.Index].Value = true;
             if (value != null)
                 row.Cells[grid.clParamValue.Index].Value = value;
+        }
+
+        /// <summary>
+        /// Clicks a cell x pixels from its left as the mouse does, types into the editor that opens
+        /// and ends the edit.
+        /// </summary>
+        private static void TypeIntoCell(UserLogicParamControl grid, int column, int row, string typed, int x = 10)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MethodInfo onMouseDown = typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            onMouseDown.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + x, cell.Y + cell.Height / 2, 0) });
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(false));
+            grid.EditingControl.Text = typed;
+            Assert.True(grid.EndEdit());
         }
 
         [Fact]
@@ -105,9 +127,19 @@ namespace LinkGateWay.Tests
                     Choose(page, "cbRelation", "or");
                     Find<TextBox>(page, "txtDelay").Text = "5";
                     Choose(page, "cbCycle", "day");
-                    Choose(page, "cbInput", "Ceiling");
+                    Choose(page, "cbInput", "Dimmer");
                     Click(page, "btnAddInput");
-                    SetParam(Find<UserLogicParamControl>(page, "dgvInput"), "on_off");
+                    UserLogicParamControl dgvInput = Find<UserLogicParamControl>(page, "dgvInput");
+                    SetParam(dgvInput, "brightness", "40");
+                    // The comparator and the time range's end stand in read-only columns, made
+                    // editable for these rows.
+                    TypeIntoCell(dgvInput, dgvInput.clParamComparator.Index, RowOf(dgvInput, "brightness").Index, ">");
+                    Choose(page, "cbInput", "Time range");
+                    Click(page, "btnAddInput");
+                    int iRange = RowOf(dgvInput, "timesection").Index;
+                    TypeIntoCell(dgvInput, dgvInput.clParamValue.Index, iRange, "22");
+                    TypeIntoCell(dgvInput, dgvInput.clParamValueForTimeRange.Index, iRange, "6");
+                    TypeIntoCell(dgvInput, dgvInput.clParamValueForTimeRange.Index, iRange, "30", 60);
                     Choose(page, "cbOutput", "Ceiling");
                     Click(page, "btnAddOutput");
                     UserLogicParamControl dgvOutput = Find<UserLogicParamControl>(page, "dgvOutput");
@@ -134,11 +166,13 @@ namespace LinkGateWay.Tests
                     Assert.Equal("or", rule.relation);
                     Assert.Equal("5", rule.output_delay);
                     Assert.Equal("day", rule.cycle.type);
-                    GateWayCommon.LogicInput input = Assert.Single(rule.input);
-                    Assert.Equal("S1", input.sid);
-                    GateWayCommon.InputFunction condition = Assert.Single(input.condition);
-                    Assert.Equal("on_off", condition.key);
-                    Assert.Equal("on", condition.value);
+                    Assert.Equal(2, rule.input.Count);
+                    Assert.Equal("S3", rule.input[0].sid);
+                    GateWayCommon.InputFunction condition = rule.input[0].condition.Single(p => p.key == "brightness");
+                    Assert.Equal(">", condition.comparator);
+                    Assert.Equal("40", condition.value);
+                    Assert.Equal("2", rule.input[1].condition_type);
+                    Assert.Equal("22:0-6:30", Assert.Single(rule.input[1].condition).value);
                     GateWayCommon.LogicOutput output = Assert.Single(rule.output);
                     Assert.Equal("S1", output.sid);
                     Assert.Equal("off", Assert.Single(output.status).value);

@@ -41,6 +41,27 @@ namespace CommonUserControl
         }
 
         /// <summary>
+        /// A cell made editable (ReadOnly = false) in a read-only column opens its editor, as
+        /// WinForms does on Windows; Mono's BeginEdit takes the column's ReadOnly for the cell's
+        /// and refuses it, so the column is editable for the moment the edit begins.
+        /// </summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (cell == null || cell.ReadOnly || !cell.OwningColumn.ReadOnly || (cell.InheritedState & DataGridViewElementStates.ReadOnly) == 0)
+                return base.BeginEdit(selectAll);
+            cell.OwningColumn.ReadOnly = false;
+            try
+            {
+                return base.BeginEdit(selectAll);
+            }
+            finally
+            {
+                cell.OwningColumn.ReadOnly = true;
+            }
+        }
+
+        /// <summary>
         /// Rows.Add(values) that fills the new row's cells before the grid takes it in, so the
         /// grid's RowsAdded handlers read the row's values (Mono adds the row first, then its values), each row with a style of its own.
         /// </summary>
