@@ -674,10 +674,12 @@ namespace LinkGateWay
                 if (temp != null)
                 {
                     GateWayCommon.KNXLineFilterGroup myTem = (GateWayCommon.KNXLineFilterGroup)dgvGroup[clObject.Index, e.RowIndex].Value;
-                    // The entry is removed from the model and from the grid. Row numbers shown in
-                    // the group column are renumbered only on the next rebuild.
+                    // The entry is removed from the model and, once the click is done, from the
+                    // grid: Mono's grid reads the clicked row after this handler. Row numbers shown
+                    // in the group column are renumbered only on the next rebuild.
                     temp.detail.Remove(myTem);
-                    dgvGroup.Rows.RemoveAt(e.RowIndex);
+                    DataGridViewRow row = dgvGroup.Rows[e.RowIndex];
+                    BeginInvoke(new Action(() => dgvGroup.Rows.Remove(row)));
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -43,10 +44,15 @@ namespace LinkGateWay.Tests
             return gateway.myKNXFilterSetting.telegram_routing.Single(p => p.direction == direction);
         }
 
+        /// <summary>
+        /// Clicks the middle of a cell as the mouse does, then lets the messages it posted run.
+        /// </summary>
         private static void ClickCell(DataGridView grid, int column, int row)
         {
-            MethodInfo onClick = typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            onClick.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MethodInfo onClick = typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            onClick.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+            Application.DoEvents();
         }
 
         private static void TypeIntoCell(DataGridView grid, string column, int row, string typed)
@@ -130,14 +136,15 @@ namespace LinkGateWay.Tests
                 CustomButton btnAddNew = Find<CustomButton>(page, "btnAddNew");
                 btnAddNew.PerformClick();
                 btnAddNew.PerformClick();
-                GateWayCommon.KNXLineFilterGroup second = Line(gateway, "custom_subline").detail[1];
+                GateWayCommon.KNXLineFilterGroup first = Line(gateway, "custom_subline").detail[0];
                 DataGridView grid = Find<DataGridView>(page, "dgvGroup");
                 Assert.Equal(2, grid.RowCount);
 
-                ClickCell(grid, grid.Columns["clDelete"].Index, 0);
+                // The last row: the grid reads the clicked row after the click's handler.
+                ClickCell(grid, grid.Columns["clDelete"].Index, 1);
 
-                Assert.Same(second, Assert.Single(Line(gateway, "custom_subline").detail));
-                Assert.Same(second, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["clObject"].Value);
+                Assert.Same(first, Assert.Single(Line(gateway, "custom_subline").detail));
+                Assert.Same(first, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["clObject"].Value);
                 Assert.Empty(Line(gateway, "custom_main").detail);
             }
         }
