@@ -1,6 +1,7 @@
 extern alias standin;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -251,6 +252,44 @@ namespace LinkGateWay.Tests
 
                     Assert.Equal(ControlCommonCscont.myLanguageList[483].CurrentDisplay, Assert.Single(hints));
                     Assert.Single(gateway.SceneLists.objects);
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ABusTargetTypedOnThePageIsTheScenesAndStaysInView()
+        {
+            GatewayDevice device = StartDevice(new List<string>());
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    UserSceneControl page = OpenPage(frmMain, device, out GateWayCommon gateway);
+                    Click(page, "btnAddKnxLocal", new List<string>());
+                    DataGridView dgvLocal = (DataGridView)page.Controls.Find("dgvLocal", true)[0];
+                    string[] typed = { "12", "20", null, null, "3", "7" };
+                    foreach (int column in new[] { 0, 1, 4, 5 })
+                    {
+                        dgvLocal.CurrentCell = dgvLocal[column, 0];
+                        Assert.True(dgvLocal.BeginEdit(true));
+                        dgvLocal.EditingControl.Text = typed[column];
+                        Assert.True(dgvLocal.EndEdit());
+                    }
+
+                    GateWayCommon.AddDeviceDBBUSObjects target = Assert.Single(gateway.myAddDeviceDBToGWDriverBus.objects);
+                    Assert.Equal(Assert.Single(gateway.SceneLists.objects).sid, target.sid);
+                    Assert.Equal("0C140307", target.net_id + target.dev_id + target.channel);
+                    // The chosen cell stands on its selection background, so its value shows.
+                    Rectangle cell = dgvLocal.GetCellDisplayRectangle(5, 0, false);
+                    using (Bitmap shot = new Bitmap(dgvLocal.Width, dgvLocal.Height))
+                    {
+                        dgvLocal.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                        Assert.Equal(dgvLocal[5, 0].InheritedStyle.SelectionBackColor.ToArgb(), shot.GetPixel(cell.Right - 5, cell.Y + cell.Height / 2).ToArgb());
+                    }
                 }
             }
             finally

@@ -62,6 +62,20 @@ namespace CommonUserControl
         }
 
         /// <summary>
+        /// The grids' CellPainting handlers paint with e.PaintBackground(bounds, true), which on
+        /// Windows gives a selected cell its selection background; Mono's leaves it out, so the
+        /// selected cell's text, in its selection colour, stood white on white (a value typed into
+        /// the scene page's bus target seemed gone). A selected cell's background is its
+        /// selection background.
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex >= 0 && (e.State & DataGridViewElementStates.Selected) != 0)
+                e.CellStyle.BackColor = e.CellStyle.SelectionBackColor;
+            base.OnCellPainting(e);
+        }
+
+        /// <summary>
         /// Rows.Add(values) that fills the new row's cells before the grid takes it in, so the
         /// grid's RowsAdded handlers read the row's values (Mono adds the row first, then its values), each row with a style of its own.
         /// </summary>
