@@ -536,7 +536,9 @@ namespace LinkGateWay
                 {
                     // A TCP connection is opened when there is no client or the client is
                     // disconnected. If the connect fails the send is skipped silently, and the
-                    // caller's wait then times out and retries.
+                    // caller's wait then times out and retries. A send on a connection that has
+                    // gone (Mono may still call it Connected) closes it and is skipped the same
+                    // way, so the next send connects anew.
                     if (!GateWayCommonTmp.TcpConnect(GateWayCommonTmp.IPAddressForConnectTmp, 8586))
                         return;
                 }
@@ -546,7 +548,14 @@ namespace LinkGateWay
                         return;
                 }
 
-                GateWayCommonTmp.tcpClient.Send(ArayTmp, ArayTmp.Length, SocketFlags.None);
+                try
+                {
+                    GateWayCommonTmp.tcpClient.Send(ArayTmp, ArayTmp.Length, SocketFlags.None);
+                }
+                catch (SocketException)
+                {
+                    GateWayCommonTmp.closeClient();
+                }
 
             }
         }

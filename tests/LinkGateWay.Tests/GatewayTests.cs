@@ -167,22 +167,45 @@ namespace LinkGateWay.Tests
         [Fact]
         public void ReadOfAGatewayThatDoesNotAnswerFailsWithTheTimeOutMessage()
         {
-            using (FrmProjectManage frmMain = new FrmProjectManage())
+            GatewayDevice device = new GatewayDevice("0011223344550002", "10002");
+            device.Start();
+            try
             {
-                frmMain.Show();
-                KNXConst.FrmProjectManageTmp = frmMain;
-                GateWayCommon gateway = new GateWayCommon();
-                gateway.objects.device_mac = "00AA00AA00AA00AA";
-                // Nothing listens there.
-                gateway.objects.ip_address = "127.0.0.251";
-                frmMain.AddGateway(gateway);
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    frmMain.Show();
+                    KNXConst.FrmProjectManageTmp = frmMain;
+                    GateWayCommon gateway = new GateWayCommon();
+                    gateway.objects.device_mac = "00AA00AA00AA00AA";
+                    // Nothing listens there.
+                    gateway.objects.ip_address = "127.0.0.251";
+                    frmMain.AddGateway(gateway);
 
-                List<string> hints = new List<string>();
-                Assert.False(TestWindow.RunJob(frmMain, 0, hints));
+                    List<string> hints = new List<string>();
+                    Assert.False(TestWindow.RunJob(frmMain, 0, hints));
 
-                Assert.Contains("The gateway did not answer in time.", hints);
-                Assert.False(gateway.Downloading);
-                Assert.Empty(gateway.spacesInfo.objects);
+                    Assert.Contains("The gateway did not answer in time.", hints);
+                    Assert.False(gateway.Downloading);
+                    Assert.Empty(gateway.spacesInfo.objects);
+
+                    // A gateway that goes away after a Read: a factory reset and a Read on its
+                    // dead connection time out, and once it is back the next Read connects anew.
+                    GateWayCommon gone = frmMain.AddGateway(GatewayOf(device));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
+                    device.Stop();
+                    bool isReset = true;
+                    Assert.Contains("The gateway did not answer in time.", TestWindow.Pump(() => isReset = gone.RestoryFactoryG(), () => true));
+                    Assert.False(isReset);
+                    hints.Clear();
+                    Assert.False(TestWindow.RunJob(frmMain, 0, hints));
+                    Assert.Contains("The gateway did not answer in time.", hints);
+                    device.Start();
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
+                }
+            }
+            finally
+            {
+                device.Stop();
             }
         }
     }
