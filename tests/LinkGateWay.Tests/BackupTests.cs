@@ -46,9 +46,7 @@ namespace LinkGateWay.Tests
         {
             FrmProjectManage frmMain = new FrmProjectManage();
             frmMain.Show();
-            GateWayCommon gateway = new GateWayCommon();
-            gateway.objects.device_mac = device.Mac;
-            gateway.objects.ip_address = device.Address;
+            GateWayCommon gateway = TestWindow.GatewayOf(device);
             frmMain.AddGateway(gateway);
             return frmMain;
         }

@@ -39,9 +39,7 @@ namespace LinkGateWay.Tests
             device.Address = Address;
             device.Start();
             frmMain.Show();
-            GateWayCommon gateway = new GateWayCommon();
-            gateway.objects.device_mac = device.Mac;
-            gateway.objects.ip_address = device.Address;
+            GateWayCommon gateway = TestWindow.GatewayOf(device);
             frmMain.AddGateway(gateway);
             Assert.True(TestWindow.RunJob(frmMain, 0));
             UserBasicSettingControl page = frmMain.ShowBasicSettings();

@@ -45,14 +45,6 @@ namespace LinkGateWay.Tests
             return device;
         }
 
-        private static GateWayCommon GatewayOf(GatewayDevice device)
-        {
-            GateWayCommon gateway = new GateWayCommon();
-            gateway.objects.device_mac = device.Mac;
-            gateway.objects.ip_address = device.Address;
-            return gateway;
-        }
-
         /// <summary>
         /// From a fresh start, with no Find first: Write finds the gateway the download created
         /// by its MAC on the socket the main window opened.
@@ -125,7 +117,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
+                    GateWayCommon gateway = frmMain.AddGateway(TestWindow.GatewayOf(device));
                     Assert.True(TestWindow.RunJob(frmMain.StartCloudDownload(HomeId, GatewayId, device.Mac)));
                     Assert.True(TestWindow.RunJob(frmMain, 1));
                     GateWayCommon.sidObject lamp = GateWayCommon.AddNewSidObject("Desk lamp", 2, 2);
@@ -165,7 +157,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = GatewayOf(device);
+                    GateWayCommon gateway = TestWindow.GatewayOf(device);
                     gateway.spacesInfo.objects.Add(new GateWayCommon.Spaces { uid = "r9", name = "Hall" });
                     frmMain.AddGateway(gateway);
                     Assert.True(TestWindow.RunJob(frmMain, 1));

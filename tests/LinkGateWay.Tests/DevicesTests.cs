@@ -81,9 +81,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = new GateWayCommon();
-                    gateway.objects.device_mac = device.Mac;
-                    gateway.objects.ip_address = Address;
+                    GateWayCommon gateway = TestWindow.GatewayOf(device);
                     frmMain.AddGateway(gateway);
                     AddLight(AddControlOf(ShowDevicesPage(frmMain)), "Hall", "1/1/1", "1/1/2", "1/1/3");
 
@@ -105,9 +103,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = new GateWayCommon();
-                    gateway.objects.device_mac = device.Mac;
-                    gateway.objects.ip_address = Address;
+                    GateWayCommon gateway = TestWindow.GatewayOf(device);
                     frmMain.AddGateway(gateway);
                     Assert.True(TestWindow.RunJob(frmMain, 0));
 

@@ -24,14 +24,6 @@ namespace LinkGateWay.Tests
             KNXUDP.strSearchAddress = "127.0.0.2";
         }
 
-        private static GateWayCommon GatewayOf(GatewayDevice device)
-        {
-            GateWayCommon gateway = new GateWayCommon();
-            gateway.objects.device_mac = device.Mac;
-            gateway.objects.ip_address = device.Address;
-            return gateway;
-        }
-
         [Fact]
         public void FindListsTheStandInAndAddsTheChosenOneToTheProject()
         {
@@ -85,7 +77,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
+                    GateWayCommon gateway = frmMain.AddGateway(TestWindow.GatewayOf(device));
 
                     Assert.True(TestWindow.RunJob(frmMain, 0));
 
@@ -125,7 +117,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = frmMain.AddGateway(GatewayOf(device));
+                    GateWayCommon gateway = frmMain.AddGateway(TestWindow.GatewayOf(device));
                     Assert.True(TestWindow.RunJob(frmMain, 0));
 
                     gateway.objects.device_name = "Living room gateway";
@@ -148,7 +140,7 @@ namespace LinkGateWay.Tests
                     }
                     Assert.False(light.isNewAddSid);
 
-                    GateWayCommon readBack = GatewayOf(device);
+                    GateWayCommon readBack = TestWindow.GatewayOf(device);
                     frmMain.CurrentGateWay = readBack;
                     Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.sidObject lamp = readBack.SidLists.objects.Single(p => p.sid == light.sid);
@@ -190,7 +182,7 @@ namespace LinkGateWay.Tests
 
                     // A gateway that goes away after a Read: a factory reset and a Read on its
                     // dead connection time out, and once it is back the next Read connects anew.
-                    GateWayCommon gone = frmMain.AddGateway(GatewayOf(device));
+                    GateWayCommon gone = frmMain.AddGateway(TestWindow.GatewayOf(device));
                     Assert.True(TestWindow.RunJob(frmMain, 0));
                     device.Stop();
                     bool isReset = true;

@@ -245,9 +245,7 @@ namespace LinkGateWay.Tests
             {
                 FrmProjectManage frmNew = new FrmProjectManage();
                 frmNew.Show();
-                GateWayCommon gateway = new GateWayCommon();
-                gateway.objects.device_mac = device.Mac;
-                gateway.objects.ip_address = device.Address;
+                GateWayCommon gateway = TestWindow.GatewayOf(device);
                 frmNew.AddGateway(gateway);
                 Assert.True(TestWindow.RunJob(frmNew, 0));
                 return frmNew;

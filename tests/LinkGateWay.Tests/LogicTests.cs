@@ -54,9 +54,7 @@ namespace LinkGateWay.Tests
         private static UserGateWayLogicPage OpenLogicPage(FrmProjectManage frmMain, GatewayDevice device)
         {
             frmMain.Show();
-            GateWayCommon gateway = new GateWayCommon();
-            gateway.objects.device_mac = device.Mac;
-            gateway.objects.ip_address = device.Address;
+            GateWayCommon gateway = TestWindow.GatewayOf(device);
             frmMain.AddGateway(gateway);
             Assert.True(TestWindow.RunJob(frmMain, 0));
             MenuStrip menu = (MenuStrip)frmMain.Controls.Find("menuMain", true)[0];
@@ -156,9 +154,7 @@ namespace LinkGateWay.Tests
                         Assert.Equal("Lights off", (string)logic["name"]);
                         Assert.Equal("true", (string)logic["enable"]);
                     }
-                    GateWayCommon readBack = new GateWayCommon();
-                    readBack.objects.device_mac = device.Mac;
-                    readBack.objects.ip_address = device.Address;
+                    GateWayCommon readBack = TestWindow.GatewayOf(device);
                     frmMain.CurrentGateWay = readBack;
                     Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.LogicObject rule = Assert.Single(readBack.LogicResponse.objects);

@@ -164,9 +164,7 @@ namespace LinkGateWay.Tests
                 using (FrmProjectManage frmMain = new FrmProjectManage())
                 {
                     frmMain.Show();
-                    GateWayCommon gateway = new GateWayCommon();
-                    gateway.objects.device_mac = device.Mac;
-                    gateway.objects.ip_address = device.Address;
+                    GateWayCommon gateway = TestWindow.GatewayOf(device);
                     frmMain.AddGateway(gateway);
                     gateway.spacesInfo.objects.Add(new GateWayCommon.Spaces { uid = "old", name = "Hall", parentId = "", isSelected = true });
                     // The depth last chosen for a project (5) is clamped to the gateway's deepest.

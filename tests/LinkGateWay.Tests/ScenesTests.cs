@@ -58,9 +58,7 @@ namespace LinkGateWay.Tests
         private static UserSceneControl OpenPage(FrmProjectManage frmMain, GatewayDevice device, out GateWayCommon gateway)
         {
             frmMain.Show();
-            gateway = new GateWayCommon();
-            gateway.objects.device_mac = device.Mac;
-            gateway.objects.ip_address = device.Address;
+            gateway = TestWindow.GatewayOf(device);
             frmMain.AddGateway(gateway);
             Assert.True(TestWindow.RunJob(frmMain, 0));
             ToolStripMenuItem pages = (ToolStripMenuItem)frmMain.MainMenuStrip.Items["tsmPages"];
@@ -138,9 +136,7 @@ namespace LinkGateWay.Tests
                     }
                     Assert.False(scene.isAndNewScene);
 
-                    GateWayCommon readBack = new GateWayCommon();
-                    readBack.objects.device_mac = device.Mac;
-                    readBack.objects.ip_address = device.Address;
+                    GateWayCommon readBack = TestWindow.GatewayOf(device);
                     frmMain.CurrentGateWay = readBack;
                     Assert.True(TestWindow.RunJob(frmMain, 0));
                     GateWayCommon.sceneObj back = Assert.Single(readBack.SceneLists.objects);

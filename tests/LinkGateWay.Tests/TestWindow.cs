@@ -1,3 +1,4 @@
+extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using CommonUserControl;
 using DeviceCommon;
 using Xunit;
+using GatewayDevice = standin::GatewayStandIn.GatewayDevice;
 
 namespace LinkGateWay.Tests
 {
@@ -15,6 +17,17 @@ namespace LinkGateWay.Tests
     /// </summary>
     internal static class TestWindow
     {
+        /// <summary>
+        /// A gateway for the stand-in device: its MAC and address, as a search would give them.
+        /// </summary>
+        public static GateWayCommon GatewayOf(GatewayDevice device)
+        {
+            GateWayCommon gateway = new GateWayCommon();
+            gateway.objects.device_mac = device.Mac;
+            gateway.objects.ip_address = device.Address;
+            return gateway;
+        }
+
         /// <summary>
         /// Runs action while the window's messages are pumped, closing the hints that open (their
         /// texts are added to hints and returned), until until returns true or 60 s pass; then lets
