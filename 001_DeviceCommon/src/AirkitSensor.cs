@@ -1534,28 +1534,27 @@ namespace DeviceCommon
                         else
                             return false;
 
-                        // Push info is only sent inside the range branch, so a level with unsaved
-                        // push info but no unsaved range is skipped unless the whole device is
-                        // being saved.
-                        if (tmpSensor.myLevelInfo[jj].isSavePushInfo || PageIndex == DeviceReadPageDefine.AllInfo)
-                        {
-                            TempDataByte = new byte[6];
-                            TempDataByte[0] = ii;
-                            TempDataByte[1] = 0x01;
-                            TempDataByte[2] = tmpSensor.myLevelInfo[jj].SensorLevelID;
-                            TempDataByte[3] = tmpSensor.myLevelInfo[jj].bytPushEnable;
-                            TempDataByte[4] = tmpSensor.myLevelInfo[jj].bytPushSubnetID;
-                            TempDataByte[5] = tmpSensor.myLevelInfo[jj].bytPushDeviceID;
-                            if (HDLUDP.AddBufToSndList(ref TempDataByte, 0x3565, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, TempDataByte[0], TempDataByte[1], TempDataByte[2]))
-                            {
-                                CommonFunction.TimeBetwnNext(20, this);
-                                tmpSensor.myLevelInfo[jj].isSavePushInfo = false;
-                            }
-                            else
-                                return false;
-                        }
-
                     }
+                    // Push info is sent for each level with unsaved push info, or for every
+                    // level when the whole device is being saved.
+                    if (tmpSensor.myLevelInfo[jj].isSavePushInfo || PageIndex == DeviceReadPageDefine.AllInfo)
+                    {
+                        TempDataByte = new byte[6];
+                        TempDataByte[0] = ii;
+                        TempDataByte[1] = 0x01;
+                        TempDataByte[2] = tmpSensor.myLevelInfo[jj].SensorLevelID;
+                        TempDataByte[3] = tmpSensor.myLevelInfo[jj].bytPushEnable;
+                        TempDataByte[4] = tmpSensor.myLevelInfo[jj].bytPushSubnetID;
+                        TempDataByte[5] = tmpSensor.myLevelInfo[jj].bytPushDeviceID;
+                        if (HDLUDP.AddBufToSndList(ref TempDataByte, 0x3565, SubnetID, DeviceID, false, true, false, DeviceIP, this, true, TempDataByte[0], TempDataByte[1], TempDataByte[2]))
+                        {
+                            CommonFunction.TimeBetwnNext(20, this);
+                            tmpSensor.myLevelInfo[jj].isSavePushInfo = false;
+                        }
+                        else
+                            return false;
+                    }
+
                 }
                 OnProcess(32 + ii);
             }
@@ -1900,12 +1899,12 @@ namespace DeviceCommon
         public bool SaveSensorEnable(DeviceReadPageDefine PageIndex)
         {
             byte[] TempDataByte = new byte[3];
-            // TVOC's enable and compensation bits are never set, so bit 4 of both bytes always
-            // goes out as 0.
+            // Bit 4 of both bytes carries TVOC's enable and compensation.
             SetByteValue(TemperatureSensorEnable, ref TempDataByte[0], 0);
             SetByteValue(HumiditySensorEnable, ref TempDataByte[0], 1);
             SetByteValue(PM25SensorEnable, ref TempDataByte[0], 2);
             SetByteValue(CO2SensorEnable, ref TempDataByte[0], 3);
+            SetByteValue(TVOCSensorEnable, ref TempDataByte[0], 4);
 
             foreach (var Sensor in this.myAirkitSensorList)
             {
@@ -1924,6 +1923,10 @@ namespace DeviceCommon
                 else if (Sensor.SensorEnum == AdvanceGatewaySensorEnum.Sensor_CO2)
                 {
                     SetByteValue(Sensor.CompensationEnable, ref TempDataByte[1], 3);
+                }
+                else if (Sensor.SensorEnum == AdvanceGatewaySensorEnum.Sensor_TVOC)
+                {
+                    SetByteValue(Sensor.CompensationEnable, ref TempDataByte[1], 4);
                 }
             }
             SetByteValue(WorkingIndicatorEnable, ref TempDataByte[2], 0);
