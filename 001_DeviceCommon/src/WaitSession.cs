@@ -35,7 +35,7 @@ namespace DeviceCommon
         protected virtual void Dispose(bool disposing)
         {
             // This is null when no session was attached, and then disposal does nothing.
-            if (myAppSession != null)
+            if (disposing && myAppSession != null)
                 myAppSession.Dispose();
         }
 
