@@ -292,6 +292,7 @@ namespace LinkGateWay
                                         }
                                     }
                                 }
+                                tmp.output.Clear();
                                 if (temp.output != null)
                                 {
                                     if (temp.output.Count > 0)
@@ -324,6 +325,7 @@ namespace LinkGateWay
                                 if (temp.cycle!=null)
                                 {
                                     tmp.cycle.type = temp.cycle.type;
+                                    tmp.cycle.value.Clear();
                                     if (temp.cycle.value != null)
                                     {
                                         if (temp.cycle.value.Count > 0)
