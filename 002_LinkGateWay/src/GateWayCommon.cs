@@ -208,16 +208,15 @@ namespace LinkGateWay
                 String strTmp = DeviceCommon.UploadProjectInfoToClound.GetMQTTAccount();
                 
                 Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(strTmp);
-                // The server name is taken from data.url before the response code is examined.
-                String[] strServerName = CommonFunction.GetDomainFromUrl(o["data"]["url"]
-                   .ToString());
-
                 if (Convert.ToInt16(o["code"]) == 200 || Convert.ToInt16(o["code"]) == 0)
                 {
                     if (o["data"] != null)
                     {
-                        if (o["data"].Count() > 0)
+                        if (o["data"].Count() > 0 && o["data"]["url"] != null)
                         {
+                            // The server name is taken from data.url after the response code is examined.
+                            String[] strServerName = CommonFunction.GetDomainFromUrl(o["data"]["url"]
+                               .ToString());
                         }
                     }
                 }
