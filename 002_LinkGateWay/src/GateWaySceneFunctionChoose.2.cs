@@ -59,7 +59,7 @@ namespace LinkGateWay
 
                             // All entries with this sid are collected, not just the current one.
                             // Their "enable" rows all appear under a single sequence number.
-                            List<SceneFuncObj> liSceneFunc = list.Where(p => p.sid == temp.sid).ToList();
+                            List<SceneFuncObj> liSceneFunc = list.Where(p => p != null && p.sid == temp.sid).ToList();
                             // isF is true until the header values (index, name, description, room)
                             // are written into the first row of the group. Later rows of the group
                             // get empty header cells.
@@ -564,11 +564,11 @@ namespace LinkGateWay
                                                 // fewer than four parts.
                                                 SelectValue = "0";
                                                 var tempStatus = temp.status.Where(p => p.key == status.key).FirstOrDefault();
-                                                // Expects a non-null comma list. The fourth part is
+                                                // A null value keeps "0". The fourth part is
                                                 // taken as the white channel and passed through the
                                                 // 0–255 range check. Example: "255,128,0,64" shows
                                                 // "64".
-                                                if (tempStatus.value.Contains(","))
+                                                if (tempStatus.value != null && tempStatus.value.Contains(","))
                                                 {
                                                     string[] split = tempStatus.value.Split(new Char[] { ',' });
                                                     if (split != null && split.Length >= 4)
@@ -1888,8 +1888,9 @@ namespace LinkGateWay
                         // list is normalised as a side effect.
                         if (temp.type == null || temp.type != "7") temp.type = "7";
                         string SelectValue = "";
-                        // Assumes the status list is not null. A missing "enable" status is added
+                        // A null status list is replaced with an empty one. A missing "enable" status is added
                         // as "true", so the row always has a value to show.
+                        if (temp.status == null) temp.status = new ObservableCollection<GateWayCommon.statusObj>();
                         if (temp.status.Where(p => p.key == "enable").Count() <= 0)
                         {
                             temp.status.Add(new GateWayCommon.statusObj() { key = "enable", value = "true" });
