@@ -256,7 +256,8 @@ namespace LinkGateWay
             if (!row.CreateAndBindSocket(CommonHelper.myLocalIP))
             {
                 EndPoint localEP = new IPEndPoint(IPAddress.Any, 0);
-                StarAsyncDataReceive();
+                if (hjSocket != null)
+                    StarAsyncDataReceive();
             }
 
             row.OnPacketArrival += new RowSocket.PacketArrivedEventHandler(row_OnPacketArrival);
