@@ -411,7 +411,7 @@ namespace LinkGateWay
                                 }
                                 // With isAddZone false, the row's cells keep their default
                                 // editability and get no items.
-                                if (isAddZone)
+                                if (isAddZone && (isReLoadSubZone == true || isReLoadEvent == false))
                                 {
                                     this.Rows[ChoseIdx].Cells[clDelay.Index].ReadOnly = true;
                                     this.Rows[ChoseIdx].Cells[clParamComparator.Index].ReadOnly = true;
