@@ -46,7 +46,7 @@ namespace LinkGateWay
                 if (Rows[e.RowIndex].Cells[clParamObj.Index].Value != null && Rows[e.RowIndex].Cells[clParamObj.Index].Value is GateWayCommon.InputFunction)
                 {
                     GateWayCommon.InputFunction tempfunction = (GateWayCommon.InputFunction)Rows[e.RowIndex].Cells[clParamObj.Index].Value;
-                    string StrTmp = this[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    string StrTmp = Convert.ToString(this[e.ColumnIndex, e.RowIndex].Value);
                     // Only timesection rebuilds the hint after editing; the other time keys keep
                     // their existing hint.
                     if (tempfunction.key == "timesection")
