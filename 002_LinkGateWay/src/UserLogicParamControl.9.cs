@@ -308,10 +308,13 @@ namespace LinkGateWay
                                         }
                                     }
                                 }
-                                // The row now points at the new condition object, so later edits
+                                else
+                                {
+                                    ifctmp = LogicInputTmp.condition.Where(P => P.key == sKey).FirstOrDefault();
+                                }
+                                // The row now points at the condition object, so later edits
                                 // change the instance that is in the list. When the key already
-                                // existed, the row is still repointed to a new object that is not
-                                // in the list.
+                                // existed, the row is pointed at the existing object in the list.
                                 Rows[e.RowIndex].Cells[clParamObj.Index].Value = ifctmp;
                             }
                             else//delete
