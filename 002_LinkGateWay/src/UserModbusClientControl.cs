@@ -99,14 +99,14 @@ namespace LinkGateWay
             if (GateWayCommonTmp.myModbusStandarClient.mode < (cbConfigMode.Items.Count)) cbConfigMode.SelectedIndex = GateWayCommonTmp.myModbusStandarClient.mode;
             if (GateWayCommonTmp.myModbusStandarClient.baseConfig != null)
             {
-                // The host address is read from config before config is null-checked further down,
-                // so a baseConfig with no config throws here.
-                if (GateWayCommonTmp.myModbusStandarClient.baseConfig.config.tcpIpAddr != null)
+                // The host address and port are read only when config is present.
+                if (GateWayCommonTmp.myModbusStandarClient.baseConfig.config != null && GateWayCommonTmp.myModbusStandarClient.baseConfig.config.tcpIpAddr != null)
                 {
                     txtHostIP.Text = GateWayCommonTmp.myModbusStandarClient.baseConfig.config.tcpIpAddr;
                 }
                 // The TCP port is written as plain text. For example, a stored 502 becomes "502".
-                txtPort.Text = GateWayCommonTmp.myModbusStandarClient.baseConfig.config.tcpPort.ToString();
+                if (GateWayCommonTmp.myModbusStandarClient.baseConfig.config != null)
+                    txtPort.Text = GateWayCommonTmp.myModbusStandarClient.baseConfig.config.tcpPort.ToString();
                 if (GateWayCommonTmp.myModbusStandarClient.baseConfig.mode != null)
                 {
                     if (GateWayCommonTmp.myModbusStandarClient.baseConfig.mode == "rtu")
@@ -309,9 +309,8 @@ namespace LinkGateWay
             // finished and a valid mode is selected.
             if (isLoad) return;
             if (cbMode.SelectedIndex < 0) return;
-            // This checks myModbusStandarClient but not baseConfig, so a null baseConfig throws
-            // here.
-            if (GateWayCommonTmp.myModbusStandarClient != null) {
+            // The mode is written only when both the client and its baseConfig are present.
+            if (GateWayCommonTmp.myModbusStandarClient != null && GateWayCommonTmp.myModbusStandarClient.baseConfig != null) {
                 if (cbMode.SelectedIndex == 0)
                     GateWayCommonTmp.myModbusStandarClient.baseConfig.mode = "rtu";
                 else if (cbMode.SelectedIndex == 1)
