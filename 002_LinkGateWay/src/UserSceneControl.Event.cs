@@ -76,9 +76,9 @@ namespace LinkGateWay
                 sceneObj scene = (sceneObj)dgvChoose[this.clSceneObj.Index, dgvChoose.CurrentRow.Index].Value;
 
                 List<SceneFuncObj> newTempObjs = new List<SceneFuncObj>();
-                // Rows are collected from the bottom up. Each item is then moved to the last index
+                // Rows are collected from the top down. Each item is then moved to the last index
                 // in the order it was collected, so the item moved last ends up at the very end.
-                for (int i = GateWaySceneFunctionChooseTmp.RowCount - 1; i >= 0; i--)
+                for (int i = 0; i < GateWaySceneFunctionChooseTmp.RowCount; i++)
                 {
                     if (GateWaySceneFunctionChooseTmp.Rows[i].Selected)
                     {
