@@ -555,9 +555,7 @@ namespace LinkGateWay
             else if (key == "lock")
             {
                 sKey = ControlCommonCscont.myLanguageList[1496].CurrentDisplay;
-                // The value is compared against the literal "unlcok", so a device sending "unlock"
-                // keeps its raw value.
-                if (value == "unlcok")
+                if (value == "unlock")
                 {
                     sValue = ControlCommonCscont.strLockUnlock;
                 }

@@ -1214,7 +1214,7 @@ namespace LinkGateWay
             {
                 if (sValue == ControlCommonCscont.strLockUnlock)
                 {
-                    temp.value = "unlcok";
+                    temp.value = "unlock";
                 }
                 else if (sValue == ControlCommonCscont.strLockLockAll)
                 {
