@@ -235,6 +235,38 @@ namespace LinkGateWay.Tests
         }
 
         [Fact]
+        public void FunctionsMovedToTheBottomKeepTheirOrder()
+        {
+            GatewayDevice device = StartDevice(new List<string>());
+            lock (device.State)
+            {
+                ((JArray)device.State.Data["functions"]).Add(JObject.Parse("{'sid':'S3','name':'Hall','spk':'light.switch'}"));
+            }
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    UserSceneControl page = OpenPage(frmMain, device, out GateWayCommon gateway);
+                    Click(page, "btnAddKnxLocal", new List<string>());
+                    AddFunction(page, "S1");
+                    AddFunction(page, "S2");
+                    AddFunction(page, "S3");
+                    GateWaySceneFunctionChoose grid = Field<GateWaySceneFunctionChoose>(page, "GateWaySceneFunctionChooseTmp");
+                    grid.CurrentCell = grid[1, Row(grid, "S1", "on_off")];
+                    grid.Rows[Row(grid, "S2", "on_off")].Selected = true;
+
+                    Field<ToolStripMenuItem>(page, "tsmMoveButtom").PerformClick();
+
+                    Assert.Equal(new[] { "S3", "S1", "S2" }, gateway.SceneLists.objects[0].functions.Select(f => f.sid));
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void AddingPastTheMaximumSceneCountShowsTheHintAndAddsNothing()
         {
             GatewayDevice device = StartDevice(new List<string>());
