@@ -21,7 +21,6 @@ namespace LinkGateWay
             if (strTopic == getScenesListTopic)
             {
                 SceneLists.objects.Clear();
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 sceneLists jsonsceneLists = Newtonsoft.Json.JsonConvert.DeserializeObject<sceneLists>(strContext);
                 if (jsonsceneLists != null)
                 {
@@ -57,9 +56,7 @@ namespace LinkGateWay
             }
             else if (strTopic == getSceneTopic)
             {
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                sceneLists SceneResponseTmp = new sceneLists();
-                SceneResponseTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<sceneLists>(strContext);
+                sceneLists SceneResponseTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<sceneLists>(strContext);
                 if((SceneResponseTmp != null) && (SceneResponseTmp.objects != null))
                 {
                     if (SceneResponseTmp.objects.Count > 0)
@@ -94,7 +91,6 @@ namespace LinkGateWay
            
             else if (strTopic == getDeviceListTopic)
             {
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 oidLists oidlist = Newtonsoft.Json.JsonConvert.DeserializeObject<oidLists>(strContext);
                 OidLists.objects.Clear();
                 if (oidlist != null && oidlist.objects!=null)
@@ -123,7 +119,6 @@ namespace LinkGateWay
             else if (strTopic == getFunctionListTopic)
             {
                 SidLists.objects.Clear();
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 sidLists sidlist = Newtonsoft.Json.JsonConvert.DeserializeObject<sidLists>(strContext);
                 if (sidlist != null && sidlist.objects != null)
                 {
@@ -152,7 +147,6 @@ namespace LinkGateWay
             }
             else if (strTopic == getFunctionAttributeTopic)
             {
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 sidLists SidListsTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<sidLists>(strContext);
                 if (SidLists.objects.Count > 0 && (SidListsTmp != null) && (SidListsTmp.objects!=null))
                 {
@@ -219,7 +213,6 @@ namespace LinkGateWay
             }
             else if (strTopic == getLogicListTopic)
             {
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 logicResponse LogicListResponsetmp = Newtonsoft.Json.JsonConvert.DeserializeObject<logicResponse>(strContext);
                 LogicResponse.objects.Clear();
                 if ((LogicListResponsetmp != null) && (LogicListResponsetmp.objects!=null) && (LogicListResponsetmp.objects.Count > 0))
@@ -243,9 +236,7 @@ namespace LinkGateWay
             }
             else if (strTopic == getLogicTopic)
             {
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                logicResponse LogicResponseTmp = new logicResponse();
-                LogicResponseTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<logicResponse>(strContext);
+                logicResponse LogicResponseTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<logicResponse>(strContext);
                 if ((LogicResponse.objects.Count > 0) && (LogicResponseTmp != null) && (LogicResponseTmp.objects!=null))
                 {
                     for (int i = 0; i < LogicResponseTmp.objects.Count; i++)
@@ -366,7 +357,6 @@ namespace LinkGateWay
             else if (strTopic == getRoomListTopic)
             {
                 spacesInfo.objects.Clear();
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 SpacesInfo SpacesInfoTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<SpacesInfo>(strContext);
                 if (SpacesInfoTmp != null)
                 {
@@ -396,7 +386,6 @@ namespace LinkGateWay
 
             else if (strTopic == getRoomBindListTopic)
             {
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 HomeBindList homebindtmp = Newtonsoft.Json.JsonConvert.DeserializeObject<HomeBindList>(strContext);
                 myHomeBindList.objects.Clear();
                 if (homebindtmp != null && homebindtmp.objects != null)
@@ -475,7 +464,6 @@ namespace LinkGateWay
             else if (strTopic == readDriverconfigTopic)
             {
                 strContext = strContext.Trim();
-                System.Web.Script.Serialization.JavaScriptSerializer jsonSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 AddDeviceDBKNX AddDeviceDBKNXTmp = Newtonsoft.Json.JsonConvert.DeserializeObject<AddDeviceDBKNX>(strContext);
                 myAddDeviceDBToGWDriverKnx.objects.Clear();
 

@@ -201,8 +201,7 @@ namespace LinkGateWay
         /// </summary>
         public bool ConnectWithMQTT(long HomeID, AccountInfo AccountInfoTmp)
         {
-            List<DeviceCommon.UploadProjectInfoToClound.GetGatewayListRespone> m = new List<DeviceCommon.UploadProjectInfoToClound.GetGatewayListRespone>();
-            m = DeviceCommon.UploadProjectInfoToClound.GetGateWayList(HomeID, AccountInfoTmp);
+            List<DeviceCommon.UploadProjectInfoToClound.GetGatewayListRespone> m = DeviceCommon.UploadProjectInfoToClound.GetGateWayList(HomeID, AccountInfoTmp);
             if (m != null && m.Count > 0)
             {
                 String strTmp = DeviceCommon.UploadProjectInfoToClound.GetMQTTAccount();

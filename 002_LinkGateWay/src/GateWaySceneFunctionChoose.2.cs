@@ -395,7 +395,7 @@ namespace LinkGateWay
                                                 // drawn hidden, so the group is chosen as one unit.
                                                 if (!isF && recountTmp != this.RowCount - 1)
                                                 {
-                                                    ((DataGridViewCell)this.Rows[this.RowCount - 1].Cells[clChoose.Index] as CustomCheckBoxCell).ReadOnly = true;
+                                                    (this.Rows[this.RowCount - 1].Cells[clChoose.Index] as CustomCheckBoxCell).ReadOnly = true;
                                                     (this.Rows[this.RowCount - 1].Cells[clChoose.Index] as CustomCheckBoxCell).isUnShowCell = true;
                                                 }
 
@@ -1591,7 +1591,7 @@ namespace LinkGateWay
                                     if (!isF && recountTmp != this.RowCount - 1)
                                     {
                                         this.Rows[this.RowCount - 1].Cells[clDelay.Index].ReadOnly = true;
-                                        ((DataGridViewCell)this.Rows[this.RowCount - 1].Cells[clChoose.Index] as CustomCheckBoxCell).ReadOnly = true;
+                                        (this.Rows[this.RowCount - 1].Cells[clChoose.Index] as CustomCheckBoxCell).ReadOnly = true;
                                         (this.Rows[this.RowCount - 1].Cells[clChoose.Index] as CustomCheckBoxCell).isUnShowCell = true;
                                     }
 
@@ -1877,7 +1877,7 @@ namespace LinkGateWay
                                                      , SelectValue, temp, tempStatus };
                         this.Rows.Add(temps);
                         if (bytcolorType == 1) this.Rows[this.RowCount - 1].DefaultCellStyle.BackColor = Color.FromArgb(241, 241, 241);
-                        ((DataGridViewCell)this.Rows[this.RowCount - 1].Cells[clCheck.Index] as CustomCheckBoxCell).isShowDisable = true;
+                        (this.Rows[this.RowCount - 1].Cells[clCheck.Index] as CustomCheckBoxCell).isShowDisable = true;
                         // Scene rows cannot be checked in this column. The cell is drawn as
                         // disabled.
                         this.Rows[this.RowCount - 1].Cells[clCheck.Index].ReadOnly = true;
@@ -1912,7 +1912,7 @@ namespace LinkGateWay
                                                      , SelectValue, temp, statusTmp /*描述*/};
                         this.Rows.Add(temps);
                         if (bytcolorType == 1) this.Rows[this.RowCount - 1].DefaultCellStyle.BackColor = Color.FromArgb(241, 241, 241);
-                        ((DataGridViewCell)this.Rows[this.RowCount - 1].Cells[clCheck.Index] as CustomCheckBoxCell).isShowDisable = true;
+                        (this.Rows[this.RowCount - 1].Cells[clCheck.Index] as CustomCheckBoxCell).isShowDisable = true;
                         this.Rows[this.RowCount - 1].Cells[clCheck.Index].ReadOnly = true;
                     }
                     else
@@ -1924,7 +1924,7 @@ namespace LinkGateWay
                                                         true, "","", temp, null /*描述*/};
                         this.Rows.Add(temps);
                         if (bytcolorType == 1) this.Rows[this.RowCount - 1].DefaultCellStyle.BackColor = Color.FromArgb(241, 241, 241);
-                        ((DataGridViewCell)this.Rows[this.RowCount - 1].Cells[clCheck.Index] as CustomCheckBoxCell).isShowDisable = true;
+                        (this.Rows[this.RowCount - 1].Cells[clCheck.Index] as CustomCheckBoxCell).isShowDisable = true;
                         this.Rows[this.RowCount - 1].Cells[clCheck.Index].ReadOnly = true;
                         // With no status to edit, the parameter cell is locked as well as the
                         // check cell.
