@@ -207,7 +207,7 @@ namespace LinkGateWay
             this.ShowInTaskbar = false;
             this.Text = "FrmHint";
             this.TransparencyKey = System.Drawing.Color.FromArgb(220, 220, 224);
-            this.Load += new System.EventHandler(this.FrmHint_Load);
+            this.Load += new System.EventHandler(this.FrmAddFloor_Load);
             this.P1.ResumeLayout(false);
             this.P1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picBack)).EndInit();

@@ -236,7 +236,7 @@ namespace LinkGateWay
             this.Close();
         }
 
-        private void FrmHint_Load(object sender, EventArgs e)
+        private void FrmAddFloor_Load(object sender, EventArgs e)
         {
             cb1.Items.Clear();
             for (int count = 1; count <= AddFloorCount; count++)

@@ -140,7 +140,7 @@ namespace LinkGateWay
         }
 
 
-        private void FrmProjectLead_Load(object sender, EventArgs e)
+        private void FrmAddNewProject_Load(object sender, EventArgs e)
         {
             // isLoad makes txtProjectName_TextChanged return early while the combo boxes are
             // filled and preselected below.

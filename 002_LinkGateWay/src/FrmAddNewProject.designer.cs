@@ -456,7 +456,7 @@ namespace LinkGateWay
             this.Name = "FrmAddNewProject";
             this.ShowInTaskbar = false;
             this.TransparencyKey = System.Drawing.Color.FromArgb(220, 220, 224);
-            this.Load += new System.EventHandler(this.FrmProjectLead_Load);
+            this.Load += new System.EventHandler(this.FrmAddNewProject_Load);
             this.txtSavePath.ResumeLayout(false);
             this.P3.ResumeLayout(false);
             this.pnlEditor.ResumeLayout(false);

@@ -39,7 +39,7 @@ namespace LinkGateWay
             this.clKnxObj = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.cmsList = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.tsmBigAnSmall = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmCopyToAllAirConditioners = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lbFileName)).BeginInit();
             this.pnlAdd.SuspendLayout();
@@ -232,14 +232,14 @@ namespace LinkGateWay
             // 
             // cmsList
             // 
-            this.cmsList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmBigAnSmall });
+            this.cmsList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmCopyToAllAirConditioners });
             this.cmsList.Name = "cmsList";
             // 
-            // tsmBigAnSmall
+            // tsmCopyToAllAirConditioners
             // 
-            this.tsmBigAnSmall.Name = "tsmBigAnSmall";
-            this.tsmBigAnSmall.Text = "Copy to all air conditioners";
-            this.tsmBigAnSmall.Click += new System.EventHandler(this.tsmBigAnSmall_Click);
+            this.tsmCopyToAllAirConditioners.Name = "tsmCopyToAllAirConditioners";
+            this.tsmCopyToAllAirConditioners.Text = "Copy to all air conditioners";
+            this.tsmCopyToAllAirConditioners.Click += new System.EventHandler(this.tsmBigAnSmall_Click);
             // 
             // UserGateWayAddGroupAddressControl
             // 
@@ -279,6 +279,6 @@ namespace LinkGateWay
         private System.Windows.Forms.DataGridViewTextBoxColumn clKnxObj;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.ContextMenuStrip cmsList;
-        private System.Windows.Forms.ToolStripMenuItem tsmBigAnSmall;
+        private System.Windows.Forms.ToolStripMenuItem tsmCopyToAllAirConditioners;
     }
 }

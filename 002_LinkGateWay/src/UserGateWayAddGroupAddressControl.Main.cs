@@ -245,7 +245,7 @@ namespace LinkGateWay
             if (e.Button != MouseButtons.Right || e.RowIndex < 0) return;
             AddDeviceDBKNXObjects knxObj = (AddDeviceDBKNXObjects)dgvProjectList[clKnxObj.Index, e.RowIndex].Value;
             sidObjectTmp = GateWayCommonTmp.SidLists.objects.FirstOrDefault(p => p.sid == knxObj.sid);
-            tsmBigAnSmall.Enabled = sidObjectTmp != null && (knxObj.spk.StartsWith("ac") || new[] { "hvac.ac", "hvac.ac_panel", "hvac.cac" }.Contains(knxObj.spk));
+            tsmCopyToAllAirConditioners.Enabled = sidObjectTmp != null && (knxObj.spk.StartsWith("ac") || new[] { "hvac.ac", "hvac.ac_panel", "hvac.cac" }.Contains(knxObj.spk));
         }
 
         #region 批量导入

@@ -450,7 +450,7 @@ namespace LinkGateWay
             this.Name = "UserGateWayKnxDriverFilter";
             this.Size = new System.Drawing.Size(790, 357);
             this.Tag = "";
-            this.Load += new System.EventHandler(this.UserDLPSoundControl_Load);
+            this.Load += new System.EventHandler(this.UserGateWayKnxDriverFilter_Load);
             this.SizeChanged += new System.EventHandler(this.UserGateWayKnxDriverFilter_SizeChanged);
             this.pnlBroadcast.ResumeLayout(false);
             this.pnlBroadcast.PerformLayout();

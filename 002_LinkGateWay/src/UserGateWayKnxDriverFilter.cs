@@ -33,7 +33,7 @@ namespace LinkGateWay
         bool isLoad = false;
         ControlCommonCscont.PanelPageDefine CurrentSelectedPage = ControlCommonCscont.PanelPageDefine.PanelPageDefine_Main;
 
-        private void UserDLPSoundControl_Load(object sender, EventArgs e)
+        private void UserGateWayKnxDriverFilter_Load(object sender, EventArgs e)
         {
             LoadControlsText.DisplayTextToFormWhenFirstShow(this);
             CommonFunction.SetDataGridViewColumnHeader(dgvGroup, 11f);

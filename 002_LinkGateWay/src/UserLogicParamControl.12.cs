@@ -244,7 +244,7 @@ namespace LinkGateWay
             isSelectedMinOrSecond = false;
         }
 
-        private void GateWaySceneFunctionChoose_DragLeave(object sender, EventArgs e)
+        private void UserLogicParamControl_DragLeave(object sender, EventArgs e)
         {
             if (CurrentLogicObj != null)
             {
@@ -256,7 +256,7 @@ namespace LinkGateWay
             }
         }
 
-        private void GateWaySceneFunctionChoose_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        private void UserLogicParamControl_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
             try
             {
@@ -347,7 +347,7 @@ namespace LinkGateWay
             }
         }
 
-        private void GateWaySceneFunctionChoose_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
+        private void UserLogicParamControl_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
         {
             try
             {
@@ -683,9 +683,9 @@ namespace LinkGateWay
             this.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvParam_RowsAdded);
 
             //添加拖动排序的回调
-            this.DragDrop += new System.Windows.Forms.DragEventHandler(GateWaySceneFunctionChoose_DragDrop);
-            this.DragOver += new System.Windows.Forms.DragEventHandler(GateWaySceneFunctionChoose_DragOver);
-            this.DragLeave += new System.EventHandler(GateWaySceneFunctionChoose_DragLeave);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(UserLogicParamControl_DragDrop);
+            this.DragOver += new System.Windows.Forms.DragEventHandler(UserLogicParamControl_DragOver);
+            this.DragLeave += new System.EventHandler(UserLogicParamControl_DragLeave);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
         }

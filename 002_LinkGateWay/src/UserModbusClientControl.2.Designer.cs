@@ -961,8 +961,8 @@ namespace LinkGateWay
             this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             this.Name = "UserModbusClientControl";
             this.Size = new System.Drawing.Size(1225, 580);
-            this.Load += new System.EventHandler(this.UserModbusStandarServerControl_Load);
-            this.SizeChanged += new System.EventHandler(this.UserSiemensBASControl_SizeChanged);
+            this.Load += new System.EventHandler(this.UserModbusClientControl_Load);
+            this.SizeChanged += new System.EventHandler(this.UserModbusClientControl_SizeChanged);
             this.P1.ResumeLayout(false);
             this.P1.PerformLayout();
             this.pnlPort.ResumeLayout(false);

@@ -274,7 +274,7 @@ namespace LinkGateWay
         /// Each child layout depends on the current panel size, so all buttons and grids are
         /// repositioned on every resize.
         /// </summary>
-        private void UserSiemensBASControl_SizeChanged(object sender, EventArgs e)
+        private void UserModbusClientControl_SizeChanged(object sender, EventArgs e)
         {
             SetbtnAddDownLeft();
             SetbtnAddStatusLeft();
@@ -411,7 +411,7 @@ namespace LinkGateWay
         /// handlers depend on. Reordering any of these lists breaks both directions of that
         /// mapping.
         /// </summary>
-        private void UserModbusStandarServerControl_Load(object sender, EventArgs e)
+        private void UserModbusClientControl_Load(object sender, EventArgs e)
         {
             cbConfigMode.Items.Add(myLanguageList[300].CurrentDisplay);
             cbDataType.Items.Add(myLanguageList[2486].CurrentDisplay);

@@ -254,9 +254,9 @@ namespace LinkGateWay
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FrmChooseZone";
             this.Activated += new System.EventHandler(this.frmChooseSidProperty_Activated);
-            this.Deactivate += new System.EventHandler(this.FrmChooseZone_Deactivate);
-            this.Load += new System.EventHandler(this.FrmChooseZone_Load);
-            this.SizeChanged += new System.EventHandler(this.FrmNewChooseZone_SizeChanged);
+            this.Deactivate += new System.EventHandler(this.frmChooseSidProperty_Deactivate);
+            this.Load += new System.EventHandler(this.frmChooseSidProperty_Load);
+            this.SizeChanged += new System.EventHandler(this.frmChooseSidProperty_SizeChanged);
             this.P1.ResumeLayout(false);
             this.P1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PageList)).EndInit();

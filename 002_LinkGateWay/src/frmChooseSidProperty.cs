@@ -56,7 +56,7 @@ namespace LinkGateWay
         #endregion
 
         #region 加载
-        private void FrmChooseZone_Load(object sender, EventArgs e)
+        private void frmChooseSidProperty_Load(object sender, EventArgs e)
         {
             string[] SensorArray = new string[] { "sensor.co2", "sensor.pm25", "sensor.tvoc", "sensor.temperature", "sensor.humidity", "sensor.pm10", "sensor.environment.hailin", "sensor.environment", "sensor.hcho"};
             
@@ -91,7 +91,7 @@ namespace LinkGateWay
         #endregion
 
         #region 改变窗口大小
-        private void FrmNewChooseZone_SizeChanged(object sender, EventArgs e)
+        private void frmChooseSidProperty_SizeChanged(object sender, EventArgs e)
         {
             // The grid is stretched to the form's right and bottom edges, leaving a 12-pixel
             // margin on each.
@@ -100,7 +100,7 @@ namespace LinkGateWay
         }
         #endregion
 
-        private void FrmChooseZone_Deactivate(object sender, EventArgs e)
+        private void frmChooseSidProperty_Deactivate(object sender, EventArgs e)
         {
           
         }

@@ -224,7 +224,7 @@ namespace LinkGateWay.Tests
                 DataGridView grid = (DataGridView)page.Controls.Find("dgvProjectList", true)[0];
                 typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
-                List<string> hints = WithDialogs(null, () => grid.ContextMenuStrip.Items["tsmBigAnSmall"].PerformClick());
+                List<string> hints = WithDialogs(null, () => grid.ContextMenuStrip.Items["tsmCopyToAllAirConditioners"].PerformClick());
 
                 Assert.Equal(new[] { ControlCommonCscont.myLanguageList[2824].CurrentDisplay }, hints);
                 Assert.Equal(new[] { "10", "11" }, other.attrs[0].write_para.Select(p => p.value));

@@ -28,7 +28,7 @@ namespace DeviceCommon
             this.lb3.Text = strServerHosts[2];
         }
 
-        private void FrmChooseZone_Load(object sender, EventArgs e)
+        private void FrmChooseServer_Load(object sender, EventArgs e)
         {
             if (ControlCommonCscont.isJALRITRO)
             {
@@ -50,7 +50,7 @@ namespace DeviceCommon
             }
         }
 
-        private void FrmChooseZone_Deactivate(object sender, EventArgs e)
+        private void FrmChooseServer_Deactivate(object sender, EventArgs e)
         {
             // Closes as soon as focus leaves, so a click elsewhere dismisses the list without a
             // choice.
@@ -159,8 +159,8 @@ namespace DeviceCommon
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "FrmChooseZone";
-            this.Deactivate += new System.EventHandler(this.FrmChooseZone_Deactivate);
-            this.Load += new System.EventHandler(this.FrmChooseZone_Load);
+            this.Deactivate += new System.EventHandler(this.FrmChooseServer_Deactivate);
+            this.Load += new System.EventHandler(this.FrmChooseServer_Load);
             this.P1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
