@@ -25,7 +25,7 @@ namespace LinkGateWay
             e.PaintBackground(e.CellBounds, true);
             e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            Pen pen = new Pen(Color.FromArgb(187, 187, 187));
+            Pen pen = new Pen(ControlCommonCscont.BorderColor);
             if (e.RowIndex < 0)
             {
                 Columns[e.ColumnIndex].HeaderCell.Style.Padding = new Padding(2, 0, 0, 0);

@@ -172,7 +172,7 @@ namespace LinkGateWay
                     //支持广播  
                     hjSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
                     //这里需要绑定指定的端口,在发送UDP时 ,远端设备才能回复UDP到这里
-                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), 8585);
+                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), FrmCheckGateWayPort.GateWayUDPPort);
                     hjSocket.Bind(point);
                 }
                 else
@@ -185,7 +185,7 @@ namespace LinkGateWay
                     //支持广播  
                     hjSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
                     //这里需要绑定指定的端口,在发送UDP时 ,远端设备才能回复UDP到这里
-                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), 8585);
+                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), FrmCheckGateWayPort.GateWayUDPPort);
                     hjSocket.Bind(point);
                 }
                 #endregion
@@ -345,7 +345,7 @@ namespace LinkGateWay
             {
                 start = DateTime.Now;
                 end = DateTime.Now;
-                SendBufToRemote(byt, strSearchAddress, 8585);
+                SendBufToRemote(byt, strSearchAddress, FrmCheckGateWayPort.GateWayUDPPort);
                 if (iCount > 5)
                     break;
 
@@ -370,7 +370,7 @@ namespace LinkGateWay
             string sFinal = CreatFinalSendContent(sTopic, jsonContent);
 
             byte[] byt = Encoding.UTF8.GetBytes(sFinal);
-            SendBufToRemote(byt, strSearchAddress, 8585);
+            SendBufToRemote(byt, strSearchAddress, FrmCheckGateWayPort.GateWayUDPPort);
         }
         #endregion
 
@@ -404,7 +404,7 @@ namespace LinkGateWay
             {
                 start = DateTime.Now;
                 end = DateTime.Now;
-                SendBufToRemote(byt, strSearchAddress, 8585);
+                SendBufToRemote(byt, strSearchAddress, FrmCheckGateWayPort.GateWayUDPPort);
                 if (iCount > 10)
                     break;
 

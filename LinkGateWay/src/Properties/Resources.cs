@@ -60,7 +60,7 @@ namespace LinkGateWay.Properties
                     using (Graphics g = Graphics.FromImage(color_select))
                     {
                         g.FillRectangle(Brushes.White, 4, 5, 24, 24);
-                        using (Pen pen = new Pen(Color.FromArgb(187, 187, 187), 2))
+                        using (Pen pen = new Pen(CommonUserControl.ControlCommonCscont.BorderColor, 2))
                             g.DrawRectangle(pen, 4, 5, 24, 24);
                     }
                 }
