@@ -17,7 +17,7 @@ namespace LinkGateWay
     {
         #region ====大小写与其事件===
 
-        private void tsmBigAnSmall_Click(object sender, EventArgs e)
+        private void tsmCopyToAllAirConditioners_Click(object sender, EventArgs e)
         {
             // The hint text comes from entry 2824 of the language list; nothing is changed unless
             // the user answers OK.

@@ -239,7 +239,7 @@ namespace LinkGateWay
             // 
             this.tsmCopyToAllAirConditioners.Name = "tsmCopyToAllAirConditioners";
             this.tsmCopyToAllAirConditioners.Text = "Copy to all air conditioners";
-            this.tsmCopyToAllAirConditioners.Click += new System.EventHandler(this.tsmBigAnSmall_Click);
+            this.tsmCopyToAllAirConditioners.Click += new System.EventHandler(this.tsmCopyToAllAirConditioners_Click);
             // 
             // UserGateWayAddGroupAddressControl
             // 
