@@ -12,8 +12,6 @@ namespace LinkGateWay
     /// </summary>
     public partial class FrmCheckGateWayPort : Form
     {
-        public const int GateWayUDPPort = 8585;
-
         public FrmCheckGateWayPort()
         {
             InitializeComponent();
@@ -29,7 +27,7 @@ namespace LinkGateWay
             {
                 foreach (IPEndPoint ep in IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners())
                 {
-                    if (ep.Port == GateWayUDPPort)
+                    if (ep.Port == KNXUDP.GateWayUDPPort)
                         dgvPro.Rows.Add(ep.Address.ToString(), ep.Port.ToString());
                 }
             }

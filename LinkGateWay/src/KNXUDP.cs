@@ -23,6 +23,11 @@ namespace LinkGateWay
         private static Socket hjSocket;
 
         /// <summary>
+        /// The gateways' UDP port: searches go to it, and the PC binds it to hear their replies.
+        /// </summary>
+        public const int GateWayUDPPort = 8585;
+
+        /// <summary>
         /// Where searches and P2P requests go: LINKGATEWAY_SEARCH_ADDRESS, else the gateways'
         /// multicast group.
         /// </summary>
@@ -172,7 +177,7 @@ namespace LinkGateWay
                     //支持广播  
                     hjSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
                     //这里需要绑定指定的端口,在发送UDP时 ,远端设备才能回复UDP到这里
-                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), FrmCheckGateWayPort.GateWayUDPPort);
+                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), GateWayUDPPort);
                     hjSocket.Bind(point);
                 }
                 else
@@ -185,7 +190,7 @@ namespace LinkGateWay
                     //支持广播  
                     hjSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
                     //这里需要绑定指定的端口,在发送UDP时 ,远端设备才能回复UDP到这里
-                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), FrmCheckGateWayPort.GateWayUDPPort);
+                    EndPoint point = new IPEndPoint(IPAddress.Parse(tmpip), GateWayUDPPort);
                     hjSocket.Bind(point);
                 }
                 #endregion
@@ -345,7 +350,7 @@ namespace LinkGateWay
             {
                 start = DateTime.Now;
                 end = DateTime.Now;
-                SendBufToRemote(byt, strSearchAddress, FrmCheckGateWayPort.GateWayUDPPort);
+                SendBufToRemote(byt, strSearchAddress, GateWayUDPPort);
                 if (iCount > 5)
                     break;
 
@@ -370,7 +375,7 @@ namespace LinkGateWay
             string sFinal = CreatFinalSendContent(sTopic, jsonContent);
 
             byte[] byt = Encoding.UTF8.GetBytes(sFinal);
-            SendBufToRemote(byt, strSearchAddress, FrmCheckGateWayPort.GateWayUDPPort);
+            SendBufToRemote(byt, strSearchAddress, GateWayUDPPort);
         }
         #endregion
 
@@ -404,7 +409,7 @@ namespace LinkGateWay
             {
                 start = DateTime.Now;
                 end = DateTime.Now;
-                SendBufToRemote(byt, strSearchAddress, FrmCheckGateWayPort.GateWayUDPPort);
+                SendBufToRemote(byt, strSearchAddress, GateWayUDPPort);
                 if (iCount > 10)
                     break;
 
