@@ -380,9 +380,7 @@ namespace LinkGateWay
                                 }
                             }
                         }
-                        // Walks from the end so RemoveAt does not shift entries not yet checked;
-                        // the extra j1-- after a removal makes it skip the entry just below, so
-                        // two adjacent nulls leave one behind for this pass.
+                        // Walks from the end so RemoveAt does not shift entries not yet checked.
                         for (int j1 = logictmp.input.Count; j1 >= 0; j1--)
                         {
                             if (j1 >= 1)
@@ -390,7 +388,6 @@ namespace LinkGateWay
                                 if (logictmp.input[j1 - 1] == null)
                                 {
                                     logictmp.input.RemoveAt(j1 - 1);
-                                    j1--;
                                 }
                             }
                         }
@@ -410,8 +407,7 @@ namespace LinkGateWay
                                 }
                             }
                         }
-                        // Same backward sweep as for inputs: after a removal the extra decrement
-                        // skips the neighbouring entry below it.
+                        // Same backward sweep as for inputs.
                         for (int j2 = logictmp.output.Count; j2 >= 0; j2--)
                         {
                             if (j2 >= 1)
@@ -419,7 +415,6 @@ namespace LinkGateWay
                                 if (logictmp.output[j2 - 1] == null)
                                 {
                                     logictmp.output.RemoveAt(j2 - 1);
-                                    j2--;
                                 }
                             }
                         }

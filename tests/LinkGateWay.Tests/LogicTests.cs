@@ -182,6 +182,40 @@ namespace LinkGateWay.Tests
         }
 
         [Fact]
+        public void InputsAndOutputsWithNothingSetAreLeftOutOfTheRuleSent()
+        {
+            GatewayDevice device = StartDevice("[{'sid':'L1','name':'Night','relation':'and','output_delay':'0','enable':'true',"
+                + "'input':[{'sid':'S1','condition':[]},{'sid':'S3','condition':[]},"
+                + "{'sid':'','condition_type':'1','condition':[{'key':'timepoint','data_type':'string','comparator':'=','value':'22:0'}]}],"
+                + "'output':[{'sid':'S3','status':[]},{'sid':'S2','status':[]},"
+                + "{'sid':'S1','target_type':'1','status':[{'key':'on_off','data_type':'string','comparator':'=','value':'off'}]}],"
+                + "'cycle':{'type':'once','value':[]}}]");
+            try
+            {
+                using (FrmProjectManage frmMain = new FrmProjectManage())
+                {
+                    frmMain.Show();
+                    frmMain.AddGateway(TestWindow.GatewayOf(device));
+                    Assert.True(TestWindow.RunJob(frmMain, 0));
+                    frmMain.CurrentGateWay.LogicResponse.objects[0].isSaveInfo = true;
+
+                    Assert.True(TestWindow.RunJob(frmMain, 1));
+
+                    lock (device.State)
+                    {
+                        JObject logic = (JObject)Assert.Single(device.State.Data["logics"]);
+                        Assert.Equal("22:0", (string)Assert.Single(logic["input"])["condition"][0]["value"]);
+                        Assert.Equal("S1", (string)Assert.Single(logic["output"])["sid"]);
+                    }
+                }
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void DisablingARuleSendsTheEnableRequest()
         {
             GatewayDevice device = StartDevice(OneRule);
