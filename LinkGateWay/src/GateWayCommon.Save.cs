@@ -728,7 +728,7 @@ namespace LinkGateWay
                 function4.value.Add("order");
                 function4.value.Add("list_cycle");
                 function4.value.Add("random");
-                function4.max = 3;
+                function4.max = 4;
                 function4.min = 0;
                 if (sidObjectTmp != null)
                     sidObjectTmp.attributes.Add(function4);
@@ -742,7 +742,7 @@ namespace LinkGateWay
                 function5.value.Add("ftp");
                 function5.value.Add("radio");
                 function5.value.Add("bluetooth");
-                function5.max = 3;
+                function5.max = 4;
                 function5.min = 0;
                 if (sidObjectTmp != null)
                     sidObjectTmp.attributes.Add(function5);

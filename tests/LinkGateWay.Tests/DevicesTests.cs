@@ -124,6 +124,18 @@ namespace LinkGateWay.Tests
         }
 
         [Fact]
+        public void AMusicDevicesModeAndSourceRangesTakeInAllTheirValues()
+        {
+            GateWayCommon.sidObject music = GateWayCommon.AddNewSidObject("Music", 9, 1);
+
+            foreach (string key in new[] { "mode", "source" })
+            {
+                UploadProjectInfoToClound.Function function = music.attributes.Single(p => p.key == key);
+                Assert.Equal(function.value.Count - 1, function.max);
+            }
+        }
+
+        [Fact]
         public void AddTakesOnlyTheGroupAddressesItsCheckAccepts()
         {
             using (Form frmHost = new Form())
