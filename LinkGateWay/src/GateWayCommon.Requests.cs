@@ -233,6 +233,7 @@ namespace LinkGateWay
         /// </summary>
         private void ReceiveMessage(IAsyncResult ar)
         {
+            bool isNextReceivePosted = false;
             try
             {
                 if (ar.AsyncState is AppSession && tcpClient != null && tcpClient.Connected)
@@ -240,6 +241,13 @@ namespace LinkGateWay
                     AppSession client = (AppSession)ar.AsyncState;
                     client.ReceivedTime = System.DateTime.Now;
                     client.ReceiveLength = tcpClient.EndReceive(ar);
+                    // No bytes means the gateway closed the connection: it is closed here too, and
+                    // the next send connects anew.
+                    if (client.ReceiveLength == 0)
+                    {
+                        closeClient();
+                        return;
+                    }
                     // A hex frame is read on to the end its length declares, as Receive takes one
                     // buffer as one frame and a 100 KB backup packet may come in several reads.
                     int iFrameEnd = client.ReceiveLength > 10 && Encoding.ASCII.GetString(client.BytesData, 0, 3) == "hex"
@@ -247,13 +255,16 @@ namespace LinkGateWay
                     for (int n = 1; n > 0 && client.ReceiveLength < iFrameEnd; client.ReceiveLength += n)
                         n = tcpClient.Receive(client.BytesData, client.ReceiveLength, iFrameEnd - client.ReceiveLength, SocketFlags.None);
                     this.Run();
+                    isNextReceivePosted = true;
                     Receive(client);   //接收数据显示
                 }
             }
             catch
             {
-                // After a failed EndReceive another receive is posted, keeping the listener alive.
-                this.Run();
+                // After a failed EndReceive another receive is posted, keeping the listener alive;
+                // after a reply that failed to parse, the next one is posted already.
+                if (!isNextReceivePosted)
+                    this.Run();
             }
         }
 
@@ -264,8 +275,6 @@ namespace LinkGateWay
         {
             try
             {
-                dt2 = DateTime.Now;
-                intTmp = 0;
                 if (tcpClient != null && tcpClient.Connected)
                 {
                     AppSession client = new AppSession();
@@ -273,12 +282,14 @@ namespace LinkGateWay
                     client.UdpEndPoint = new IPEndPoint(IPAddress.Any, 0);
                     client.BytesData = new byte[CommonHelper.Len_Receive_Buf];
                     tcpClient.BeginReceive(client.BytesData, 0, client.BytesData.Length, SocketFlags.None, new AsyncCallback(ReceiveMessage), (Object)client);
+                    dt2 = DateTime.Now;
+                    intTmp = 0;
                 }
             }
             catch
             {
                 // On failure Run calls itself again; intTmp counts retries and stops them after
-                // more than five, but it is reset to 0 at the top of each call.
+                // more than five. It and dt2 are reset only once a receive is posted.
                 dt1 = DateTime.Now;
                 if (CommonFunction.Compare(dt1, dt2) > 0)
                 {

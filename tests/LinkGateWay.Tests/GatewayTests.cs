@@ -185,6 +185,9 @@ namespace LinkGateWay.Tests
                     GateWayCommon gone = frmMain.AddGateway(TestWindow.GatewayOf(device));
                     Assert.True(TestWindow.RunJob(frmMain, 0));
                     device.Stop();
+                    // The gateway closed the connection: the program closes its end too.
+                    TestWindow.Pump(() => { }, () => gone.tcpClient == null);
+                    Assert.Null(gone.tcpClient);
                     bool isReset = true;
                     Assert.Contains("The gateway did not answer in time.", TestWindow.Pump(() => isReset = gone.RestoryFactoryG(), () => true));
                     Assert.False(isReset);
