@@ -137,7 +137,7 @@ namespace LinkGateWay.Tests
                     KNXConst.FrmProjectManageTmp = frmMain;
                     UserBasicSettingControl page = OpenPage(device, frmMain);
                     device.Stop();
-                    frmMain.CurrentGateWay.tcpClient.Close();
+                    TestWindow.Pump(() => { }, () => frmMain.CurrentGateWay.tcpClient == null);
 
                     List<string> hints = TestWindow.Pump(() => Find<Button>(page, "btnClear").PerformClick(), () => true);
 
